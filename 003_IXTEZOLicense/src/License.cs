@@ -1,4 +1,3 @@
-using IXTEZO.Utls.StringUtls;
 
 namespace IXTEZO.License
 {
@@ -71,7 +70,7 @@ namespace IXTEZO.License
             _FromDate = "FromDate=" + FromDate;
             _ToDate = "ToDate=" + ToDate;
             _Authority = "Authority=" + Authority;
-            _Flag = "Flag=" + IXTEZO.Utls.StringUtls.Encryption.MD5(_MacCode + "," + _WebsiteDomain + "," + _ColumnID + "," + _FromDate + "," + _ToDate + "," + _Authority);
+            _Flag = "Flag=" + IXTEZO.Utls.StringUtls.MD5(_MacCode + "," + _WebsiteDomain + "," + _ColumnID + "," + _FromDate + "," + _ToDate + "," + _Authority);
         }
     }
 }

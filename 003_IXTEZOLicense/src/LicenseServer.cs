@@ -1,6 +1,5 @@
 using System;
 using System.Text;
-using IXTEZO.Utls.StringUtls;
 using System.Management;
 using System.Net;
 using System.IO;

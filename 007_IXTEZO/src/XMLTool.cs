@@ -174,7 +174,7 @@ public class XMLTool
         {
             f = false;
         }
-        OConfig2.SMTP.ResetHeaderFooter();
+        IXTEZO.OConfig2.SMTP.ResetHeaderFooter();
         return f;
     }
     public static void SerObject(string fileName, object xmlobj)
@@ -185,7 +185,7 @@ public class XMLTool
             XmlSerializer xs = new XmlSerializer(t);
             xs.Serialize(fs, xmlobj);
         }
-        OConfig2.SMTP.ResetHeaderFooter();
+        IXTEZO.OConfig2.SMTP.ResetHeaderFooter();
     }
 
     public static List<MuneXML> Deserialize(string filePath)

@@ -19,6 +19,12 @@ namespace IXTEZO.OEnum
         /// <summary>
         /// 直接付款,确认付款
         /// </summary>
-        Setp2_DirectPayConfirm=8
+        Setp2_DirectPayConfirm=8,
+        SetDelivery=Step1_ConfirmGoods,
+        Address=Step2_ConsigneeAddress,
+        DeliveryMethod=Step3_SelectPaymentMethodAndDeliveryMethod,
+        PaymentMethod=Step4_FillOtherInfo,
+        OrderConfirm=Step5_ConfirmOrder,
+        PaymentNotify=Step6_Payment
     }
 }

@@ -14,5 +14,11 @@ namespace IXTEZO.OEnum
         配送途中4=4,
         已收货5=5,
         未知6=6,
+        Checking=正在审核1,
+        Delivering=正在配送2,
+        Shipped=已发货3,
+        InTransit=配送途中4,
+        Received=已收货5,
+        Unknown=未知6
     }
 }

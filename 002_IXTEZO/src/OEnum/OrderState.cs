@@ -14,5 +14,11 @@ namespace IXTEZO.OEnum
         订单结束4=4,
         废弃订单5=5,
         已取消6=6,
+        Pending=待审核1,
+        Preparing=正在配货2,
+        Shipped=已发货3,
+        Finished=订单结束4,
+        Invalid=废弃订单5,
+        Canceled=已取消6
     }
 }

@@ -12,5 +12,9 @@ namespace IXTEZO.OEnum
         未付款2=2,
         已付款3=3,
         未知4=4,
+        Checking=正在审核1,
+        Unpaid=未付款2,
+        Paid=已付款3,
+        Unknown=未知4
     }
 }

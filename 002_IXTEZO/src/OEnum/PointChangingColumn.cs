@@ -17,5 +17,6 @@ namespace IXTEZO.OEnum
         Other=6,
         /// <summary>消费积分</summary>
         Consumption=7,
+        规则=Award
     }
 }

@@ -11,5 +11,8 @@ namespace IXTEZO.OEnum
         Failed=1,
         /// <summary>要求激活</summary>
         NeedActivity=2,
+        正常=Successful,
+        正常同时激活=NeedActivity,
+        用户名重复=Failed
     }
 }

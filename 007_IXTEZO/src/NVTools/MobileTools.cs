@@ -1,4 +1,5 @@
 using System;
+using IXTEZO.Tools;
 using System.Data;
 using System.Collections;
 using System.Collections.Generic;
@@ -12,10 +13,7 @@ using IXTEZO.Common;
 using IXTEZO.Web.Tools;
 using IXTEZO.Mobile;
 using BlueCrystal.Data;
-using IXTEZO.ORMV2;
 using System.Web.UI.WebControls;
-using IXTEZO.ORMV2.Models;
-using IXTEZO.Web.WebPages.BaseObject;
 using IXTEZO.OConfig;
 
 

@@ -1,4 +1,5 @@
 using System;
+using IXTEZO.Tools;
 using System.Collections;
 using System.Collections.Generic;
 using System.Collections.Specialized;

@@ -16,7 +16,7 @@ namespace NVTools
         /// <returns></returns>
         public static string GetTemp(int tempid)
         {
-            string path = OConfig2.PrivateSet.temppath + "/Survey/";
+            string path = IXTEZO.OConfig2.PrivateSet.temppath + "/Survey/";
             string fileName = string.Format("survey0{0}", tempid);
             if (!string.IsNullOrEmpty(fileName))
             {

@@ -1,4 +1,5 @@
 using System;
+using IXTEZO.Tools;
 using System.IO;
 using System.Data;
 using System.Drawing;
@@ -1141,7 +1142,7 @@ namespace NVTools
         public static IXTEZO.Entities.tbUser GetSessionUser()
         {
             IXTEZO.Entities.tbUser u = null;
-            IXTEZO.BLL.Mem.CheckPassport(out u);
+            IXTEZO.BLL.Mem.CheckPassport(ref u);
             return u;
         }
         /// <summary>
@@ -1160,7 +1161,7 @@ namespace NVTools
         public static bool CheckPassport(string gids)
         {
             IXTEZO.Entities.tbUser u = null;
-            IXTEZO.BLL.Mem.CheckPassport(out u);
+            IXTEZO.BLL.Mem.CheckPassport(ref u);
             if (u != null)
             {
                 gids = "," + gids + ",";

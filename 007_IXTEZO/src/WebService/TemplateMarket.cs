@@ -32,7 +32,7 @@ namespace WebService
             LogingInResult ret = LogingInResult.Default;
             if (o == null)
             {
-                o = WebServiceHelper.InvokeWebService("Login", new object[] { OConfig2.PrivateSet.mbuser, OConfig2.PrivateSet.mbpass,context.Request.Url.Host.ToLower() }, CookieContainer);
+                o = WebServiceHelper.InvokeWebService("Login", new object[] { IXTEZO.OConfig2.PrivateSet.mbuser, IXTEZO.OConfig2.PrivateSet.mbpass,context.Request.Url.Host.ToLower() }, CookieContainer);
                 ret = (LogingInResult)Enum.Parse(typeof(LogingInResult), o.ToString());
                 ComUtls.AddCache(SessionKey, ret, DateTime.Now.AddHours(10));
             }
@@ -65,7 +65,7 @@ namespace WebService
         }
         protected void RedirectErrorPage(string errorMsg)
         {
-            context.Response.Redirect(string.Format("/" + OConfig2.PrivateSet.OverrideManagerPath + "/Error.aspx?msg={0}&url={1}", StringUtls.Encryption.Encrypt(errorMsg), StringUtls.Encryption.Encrypt(context.Request.RawUrl)));
+            context.Response.Redirect(string.Format("/" + IXTEZO.OConfig2.PrivateSet.OverrideManagerPath + "/Error.aspx?msg={0}&url={1}", StringUtls.Encryption.Encrypt(errorMsg), StringUtls.Encryption.Encrypt(context.Request.RawUrl)));
         }
         
         /// <summary>

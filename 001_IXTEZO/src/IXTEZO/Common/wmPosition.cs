@@ -10,6 +10,12 @@ namespace IXTEZO.Common
         RightTop,
         RightBottom,
         LeftMiddle,
-        RightMiddle
+        RightMiddle,
+        Middle=MiddleCenter,
+        TopLeft=LeftTop,
+        BottomLeft=LeftBottom,
+        Top=CenterTop,
+        Bottom=CenterBottom,
+        Left=LeftMiddle
     }
 }

@@ -716,7 +716,8 @@ namespace IXTEZO.Utls
             /// <summary>
             /// 随机
             /// </summary>
-            Mix = 3
+            Mix = 3,
+            Num = Digital
         }
         #endregion
 

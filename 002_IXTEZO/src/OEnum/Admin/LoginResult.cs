@@ -13,5 +13,9 @@ namespace IXTEZO.OEnum.Admin
 		UserNotExists=-1,
 		IncorrectPin=-2,
 		Disabled=-3,
+        Success=Successful,
+        PinError=IncorrectPin,
+        UsernameNotExist=UserNotExists,
+        Enable=Disabled
     }
 }

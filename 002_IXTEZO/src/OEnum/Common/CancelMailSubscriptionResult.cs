@@ -10,5 +10,9 @@ namespace IXTEZO.OEnum.Common
         Failed=-1,
         Canceled=2,
         MailDoNotExists=3,
+        Ok=Successful,
+        Error=Failed,
+        NoExists=MailDoNotExists,
+        AlraadyCancel=Canceled
     }
 }

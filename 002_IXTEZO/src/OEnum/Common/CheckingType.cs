@@ -19,5 +19,10 @@ namespace IXTEZO.OEnum.Common
         GlobalCommentabled = 2,
         VerifyCode = 3,
         GlobalSubmittingFrequency = 4,
+        CheckIP=ForbiddenIP,
+        CheckBlocIP=BlockToSubmitIPs,
+        CheckComment=GlobalCommentabled,
+        CheckVerifyCode=VerifyCode,
+        CheckSubmitFrequency=GlobalSubmittingFrequency
     }
 }

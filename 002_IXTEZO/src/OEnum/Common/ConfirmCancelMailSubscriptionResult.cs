@@ -11,5 +11,10 @@ namespace IXTEZO.OEnum.Common
         IncorrectKey = 2,
         Canceled = 3,
         MailDoNotExists = 4,
+        Ok=Successful,
+        Error=Failed,
+        AuthError=IncorrectKey,
+        NoExists=MailDoNotExists,
+        AlreadyCancel=Canceled
     }
 }

@@ -12,5 +12,11 @@ namespace IXTEZO.OEnum.Common
         Canceled = 3,
         MailDoNotExists = 4,
         Actived=5,
+        Ok=Successful,
+        Error=Failed,
+        AuthError=IncorrectKey,
+        NoExists=MailDoNotExists,
+        AlreadyActive=Actived,
+        IsClose=6
     }
 }

@@ -11,5 +11,6 @@ namespace IXTEZO.OEnum.Common
         Mail = 0,
         Log = 1,
         MailAndLog=2,
+        MailLog=MailAndLog
     }
 }

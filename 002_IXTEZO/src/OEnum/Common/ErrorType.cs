@@ -6,8 +6,10 @@ namespace IXTEZO.OEnum.Common
     public enum ErrorType : int
     {
         /// <summary>
-        /// The only error type defined is Closed, which is 1.
+        /// Closed is 1; TemporarilyClose is the same value.
         /// </summary>
         Closed = 1,
+        TemporarilyClose=Closed,
+        WithAdminLoginLink=2
     }
 }

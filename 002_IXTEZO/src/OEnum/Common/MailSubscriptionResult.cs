@@ -11,5 +11,10 @@ namespace IXTEZO.OEnum.Common
         Subscripted = 2,
         MailExists = 3,
         Inactive = 4,
+        Ok=Successful,
+        Error=Failed,
+        AlreadyExists=Subscripted,
+        NoActive=Inactive,
+        IsClose=5
     }
 }

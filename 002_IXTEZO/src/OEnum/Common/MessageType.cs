@@ -13,5 +13,8 @@ namespace IXTEZO.OEnum.Common
         Information = 2,
         /// <summary>询问确认</summary>
         Question = 3,
+        Normal=4,
+        Error=5,
+        MessageError=6
     }
 }

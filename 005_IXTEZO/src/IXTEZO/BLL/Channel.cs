@@ -42,7 +42,7 @@ namespace IXTEZO.BLL
         {
             Hashtable table = new Hashtable();
             string[] array;
-            string channelHomepage = Common.ChannelHomepage;
+            string channelHomepage = OConfig.Common.ChannelHomepage;
             if (channelHomepage.Length > 0)
             {
                 array = StringUtls.Split(channelHomepage, "||");

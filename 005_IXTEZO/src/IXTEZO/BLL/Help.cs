@@ -5,7 +5,6 @@ using System.Net;
 using IXTEZO;
 using IXTEZO.Common;
 using IXTEZO.Entities;
-using IXTEZO.Collection;
 using IXTEZO.OConfig;
 
 #endregion

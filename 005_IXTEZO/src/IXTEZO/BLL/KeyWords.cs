@@ -1,6 +1,4 @@
-using IXTEZO.Collection;
 using IXTEZO.OConfig;
-using IXTEZO.OModel;
 
 namespace IXTEZO.BLL
 {

@@ -9,7 +9,6 @@ using IXTEZO.OEnum.Mem;
 using IXTEZO.Common;
 using IXTEZO.BLL;
 using IXTEZO.OEnum;
-using IXTEZO.Collection;
 
 namespace IXTEZO.BLL
 {
@@ -538,7 +537,7 @@ namespace IXTEZO.BLL
                 if (nobjInviteLog != null)
                     semail = nobjInviteLog.InvitedUserEmail;
 
-                string key = IXTEZO.OSecurity.GetNormalKey(username + cusername);
+                string key = IXTEZO.BLL.OSecurity.GetNormalKey(username + cusername);
                 string tmpValue = string.Format("username={0}&key={1}&cusername={2}&srcemail={3}", username, key, cusername,semail);
                 string code = IXTEZO.Utls.StringUtls.Encryption.Encrypt(tmpValue, true);
 

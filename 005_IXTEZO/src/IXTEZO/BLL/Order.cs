@@ -10,7 +10,6 @@ using BlueCrystal.Data;
 
 using IXTEZO.OEnum;
 using IXTEZO.Entities;
-using IXTEZO.Entities.VI;
 using IXTEZO.RenmeZa;
 
 namespace IXTEZO.BLL

@@ -7,17 +7,12 @@ using System.Data;
 using System.Web;
 using System.Text.RegularExpressions;
 
-using IXTEZO.Collection;
 using IXTEZO.OConfig;
 using IXTEZO.OEnum.Common;
 
 using IXTEZO.Entities;
-using IXTEZO.Utls.StringUtls;
 
 using BlueCrystal.Data;
-using IXTEZO.Orders.Factory;
-using IXTEZO.OEnum.User;
-using IXTEZO.OCache;
 
 namespace IXTEZO.BLL
 {

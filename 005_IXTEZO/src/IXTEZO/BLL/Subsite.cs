@@ -1,5 +1,4 @@
 using System;
-using IXTEZO.Collection;
 using log4net;
 using BlueCrystal.Data;
 using IXTEZO.Entities;

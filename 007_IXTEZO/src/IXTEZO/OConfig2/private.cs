@@ -5,12 +5,11 @@ using IXTEZO.Entities;
 using IXTEZO.Admin.Tools;
 using System.Data;
 using System.Text;
-using IXTEZO.Tools.SYS;
 using System.Web.UI.WebControls;
 using IXTEZO.Web.API;
 using NVEngine.Tools;
 using System.Web.UI;
-using MyTool = global::MyTool;
+using MyTool = IXTEZO.Tools.MyTool;
 using IXTEZO.Tools.Interface;
 
 namespace IXTEZO.OConfig2

@@ -15,8 +15,6 @@ using System.Threading;
 using BlueCrystal.Data;
 
 using IXTEZO.Entities;
-using IXTEZO.Collection;
-using IXTEZO.Collection.Web;
 using IXTEZO.OSession;
 using IXTEZO.Utls;
 using IXTEZO.OConfig;

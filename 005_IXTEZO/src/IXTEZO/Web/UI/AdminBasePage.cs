@@ -1,6 +1,5 @@
 namespace IXTEZO.Web.UI
 {
-    using LitJSON;
     using IXTEZO.Utls;
     using System;
     using System.Collections;

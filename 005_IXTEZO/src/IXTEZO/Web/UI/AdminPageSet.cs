@@ -9,17 +9,11 @@ using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using IXTEZO.BLL;
 using IXTEZO.Entities;
-using IXTEZO.Data.Common;
-using IXTEZO.Data.OQL;
-using IXTEZO.Data.SqlClient;
 using IXTEZO.Utls;
 using BlueCrystal.Data;
 using System.Text.RegularExpressions;
 using System.Reflection;
 using System.Collections.Generic;
-using IXTEZO.Utls.UserControls;
-using Obvilix.WebControl.IndexNavigator;
-using IXTEZO.Web.OWC;
 using System.Web.UI.WebControls;
 using System.Xml;
 

@@ -719,7 +719,7 @@ namespace IXTEZO.Web.UI
 			ComUtls.AddMeta(this, tag, content);
 		}
 
-		public enum RequestActions { Delete = 1, Insert = 2, Update = 3, Query = 4 }
+		public enum RequestActions { Delete = 1, Insert = 2, Update = 3, Query = 4, Edit = Update }
 
 		#region 获取请求参数值
 

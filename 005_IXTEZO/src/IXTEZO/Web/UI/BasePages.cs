@@ -1030,26 +1030,6 @@ namespace IXTEZO.Web.UI
 
     #region 样式与脚本相对类
 
-	#region Position
-	/// <summary>
-	/// 脚本或样式文件被呈现的位置
-	/// </summary>
-	public enum Position
-	{
-		/// <summary>
-		/// 默认位置 服务器控件被呈现的地方
-		/// </summary>
-		Default,
-		/// <summary>
-		/// 在标签内的第一个位置
-		/// </summary>
-		First,
-		/// <summary>
-		/// 在标签底部
-		/// </summary>
-		Last
-	}
-	#endregion
 
 	#region ResourceData
 	/// <summary>
@@ -1106,39 +1086,7 @@ namespace IXTEZO.Web.UI
 	}
 	#endregion
 
-	#region StyleItem
-	/// <summary>
-	/// 样式单位
-	/// </summary>
-	public class StyleItem : ResourceItem
-	{
-		/// <summary>
-		/// 初始化 <see cref="StyleItem"/> 对象的新实例
-		/// </summary>
-		/// <param name="url">样式URL</param>
-		/// <param name="position">样式被呈现的位置</param>
-		public StyleItem(string url, Position position)
-			: base(url, position)
-		{ }
-	}
-	#endregion
 
-	#region ScriptItem
-	/// <summary>
-	/// 脚本单位
-	/// </summary>
-	public class ScriptItem : ResourceItem
-	{
-		/// <summary>
-		/// 初始化 <see cref="ScriptItem"/> 对象的新实例
-		/// </summary>
-		/// <param name="url">脚本URL</param>
-		/// <param name="position">脚本被呈现的位置</param>
-		public ScriptItem(string url, Position position)
-			: base(url, position)
-		{ }
-	}
-    #endregion
 
     #endregion
 }

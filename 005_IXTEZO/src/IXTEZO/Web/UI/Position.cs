@@ -23,6 +23,11 @@ namespace IXTEZO.Web.UI
         /// <summary>
         /// 最后一个
         /// </summary>
-        Last = 3
+        Last = 3,
+
+        /// <summary>
+        /// 底部，同 Last
+        /// </summary>
+        Foot = Last
     }
 }

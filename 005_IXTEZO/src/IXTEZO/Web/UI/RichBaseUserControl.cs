@@ -384,7 +384,7 @@ namespace IXTEZO.Web.UI
             {
                 if (_UrlExt == null)
                 {
-                    _UrlExt = Common.ReWriteUrlExt;
+                    _UrlExt = OConfig.Common.ReWriteUrlExt;
                 }
 
                 return _UrlExt;

@@ -9,7 +9,7 @@ using IXTEZO.Admin.Tools;
 using IXTEZO.BLL;
 using IXTEZO.Common;
 using IXTEZO.Entities;
-using IXTEZO.Utls.StringUtls;
+using static IXTEZO.Utls.StringUtls;
 
 namespace IXTEZO.Web.UI
 {
@@ -408,7 +408,7 @@ namespace IXTEZO.Web.UI
         /// </summary>
         protected DataTable QueryTable()
         {
-            DataTable dt = AdminTools.GetBatch(TableName, PK, ShowedFields, SqlOrder, SqlWhere, PageSize, PageIndex, out RecordCountVariable);
+            DataTable dt = AdminTools.GetBatch(TableName, PK, ShowedFields, SqlOrder, SqlWhere, PageSize, PageIndex, ref RecordCountVariable);
             RecordCount = RecordCountVariable;
             return dt;
         }

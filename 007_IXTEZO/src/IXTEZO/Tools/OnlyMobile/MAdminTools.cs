@@ -1,19 +1,16 @@
 using System;
 using System.Web;
 using System.Data;
-using IXTEZO.DBA;
 using NVelocity;
 using NVelocity.Context;
 using Ionic.Zip;
 using NVEngine;
 using IXTEZO.BLL;
 using NVTools;
-using MiteBex.Common;
 using IXTEZO.Web.UI;
 using System.IO.Compression;
 using IXTEZO.Web.API;
 using IXTEZO.Entities;
-using IXTEZO.Collection;
 using BlueCrystal.Data;
 
 namespace IXTEZO.Tools.OnlyMobile

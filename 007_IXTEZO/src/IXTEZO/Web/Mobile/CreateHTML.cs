@@ -12,19 +12,13 @@ using IXTEZO.OConfig;
 using IXTEZO.Utls;
 using IXTEZO.Entities;
 using IXTEZO.BLL;
-using IXTEZO.Collection;
 
 using NVelocity;
 using NVEngine;
 using MyTool = NVEngine.Tools.NewTools;
-using IXTEZO.Core;
-using IXTEZO.Data;
 using IXTEZO.Web.API;
-using IXTEZO.Web.Action;
-using IXTEZO.Collection.Generic;
 using IXTEZO.Tools.Interface;
 using System.Data;
-using IXTEZO.Entities.Custom;
 using IXTEZO.Web.Tools;
 using IXTEZO.Tools;
 using System.Data.Common;
@@ -786,7 +780,7 @@ namespace IXTEZO.Web.Mobile
             }
             // At most 5 related articles are fetched, and the current ID is passed so it can be
             // left out.
-            DataTable dt = global::MyTool.GetRelevants("VW_MArticle", tags, model.ID, fields, 5);
+            DataTable dt = IXTEZO.Tools.MyTool.GetRelevants("VW_MArticle", tags, model.ID, fields, 5);
             StringBuilder sbtRet = new StringBuilder();
             if (dt != null && dt.Rows.Count > 0)
             {
@@ -866,7 +860,7 @@ namespace IXTEZO.Web.Mobile
                     {
                         string imgpath = dt.Rows[i]["PhotoPath"] == null ? "" : dt.Rows[i]["PhotoPath"].ToString();
                         string nopic = "/Mobile/Images/Common/nopic.jpg";
-                        string imgurl = global::MyTool.GetNotNullOrEmpty(imgpath, nopic);
+                        string imgurl = IXTEZO.Tools.MyTool.GetNotNullOrEmpty(imgpath, nopic);
                         mainHtml.AppendFormat(templ1, dt.Rows[i]["MPageURL"], dt.Rows[i]["title"], imgurl, dt.Rows[i]["Height"]);
                     }
                 }
@@ -1417,7 +1411,7 @@ namespace IXTEZO.Web.Mobile
             dic.Add("type", typename);
             dic.Add("mpageurl", row["MPageURL"].ToString());
 
-            DataTable grdt = global::MyTool.GetColumnTreeByColumnType(type);
+            DataTable grdt = IXTEZO.Tools.MyTool.GetColumnTreeByColumnType(type);
             DataRow drow2 = IXTEZO.BLL.Site.GetColumnByID(grdt, (int)row["ColumnID"]);
             // If the row's column is not in the tree, column 1 is used instead. Column 1 then gets
             // its title and URL from the column type, so breadcrumbs and titles always have a
@@ -1426,7 +1420,7 @@ namespace IXTEZO.Web.Mobile
                 drow2 = IXTEZO.BLL.Site.GetColumnByID(grdt, 1);
             if (drow2["ID"].ToString().Equals("1")) { drow2["Title"] = NVTools.MobileTools.GetColumnTitle(type); drow2["URL"] = NVTools.MobileTools.GetColumnTypeURL(type); }
 
-            dic.Add("ColumnURL", global::MyTool.GetColumnURL(drow2, type));
+            dic.Add("ColumnURL", IXTEZO.Tools.MyTool.GetColumnURL(drow2, type));
 
 
             //输出title,keyword,description
@@ -1799,7 +1793,7 @@ namespace IXTEZO.Web.Mobile
             {
                 string pcontent = lists[i - 1];
 
-                if (b) pcontent = global::MyTool.SetKeyword(pcontent, _max, _rep);
+                if (b) pcontent = IXTEZO.Tools.MyTool.SetKeyword(pcontent, _max, _rep);
                 dic.Add("content", pcontent);
                 context.Put("CurrentPageIndex", i);
 
@@ -2577,7 +2571,7 @@ namespace IXTEZO.Web.Mobile
             bool b1 = IXTEZO.Web.Tools.CreateHTML.FnRegex.Match(templets).Success;
             string siteServerUrl = string.IsNullOrEmpty(MobileConfig.MSiteDomain) ? OConfig.Common.SiteDomain : MobileConfig.MSiteDomain;
             if (string.IsNullOrEmpty(siteServerUrl))
-                siteServerUrl = global::MyTool.GetCurSiteDomain();
+                siteServerUrl = IXTEZO.Tools.MyTool.GetCurSiteDomain();
             #region 输出TempleteHtml
 
             // Each column gets a heading. The mark text is removed from its title, since the mark
@@ -2732,7 +2726,7 @@ namespace IXTEZO.Web.Mobile
             StringBuilder seditText = new StringBuilder();
             string siteServerUrl = string.IsNullOrEmpty(MobileConfig.MSiteDomain)? OConfig.Common.SiteDomain : MobileConfig.MSiteDomain;
             if (string.IsNullOrEmpty(siteServerUrl))
-                siteServerUrl = global::MyTool.GetCurSiteDomain();
+                siteServerUrl = IXTEZO.Tools.MyTool.GetCurSiteDomain();
 
             for (int i = 0; i < dtNews.Rows.Count; i++)
             {

@@ -7,7 +7,6 @@ using System.Data;
 using System.Web;
 using BlueCrystal.Data;
 
-using IXTEZO.Collection;
 using IXTEZO.Entities;
 using IXTEZO.Web.API;
 using IXTEZO.Web.Tools;

@@ -215,7 +215,7 @@ namespace IXTEZO.Web.Module
             {
                 if (path == "/index.html")
                 {
-                    isMobile = IXTEZO.Mobile.MobileConfig.MEnableMobile == "true" && (isMSiteDomain || WapCommon.CheckAgent());
+                    isMobile = IXTEZO.Mobile.MobileConfig.MEnableMobile == "true" && (isMSiteDomain || IXTEZO.Mobile.WapCommon.CheckAgent());
                     if (isMobile)
                     {
                         context.RewritePath("/mobile/index.aspx");
@@ -249,7 +249,7 @@ namespace IXTEZO.Web.Module
             {
                 // Mobile pages are used only when mobile support is on and either the domain is
                 // the mobile site or the user agent looks like a phone.
-                isMobile = IXTEZO.Mobile.MobileConfig.MEnableMobile == "true" && (isMSiteDomain || WapCommon.CheckAgent());
+                isMobile = IXTEZO.Mobile.MobileConfig.MEnableMobile == "true" && (isMSiteDomain || IXTEZO.Mobile.WapCommon.CheckAgent());
             }
             //将是否是手机的结果写进上下文对象
             context.Items["IsMobile"] = isMobile;

@@ -1,4 +1,5 @@
 using System;
+using IXTEZO.Tools;
 using System.Collections.Generic;
 using System.Collections;
 using System.Collections.Specialized;
@@ -1510,7 +1511,7 @@ namespace IXTEZO.Web.Tools
                 // BannerPath, limited by N-1.
                 if (index > 0)
                 {
-                    Func_<DataRow, bool> fun = (row01) =>
+                    Func<DataRow, bool> fun = (row01) =>
                     {
                         return !string.IsNullOrEmpty(row01["BannerPath"].ToString());
                     };
