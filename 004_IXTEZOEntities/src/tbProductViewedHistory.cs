@@ -1,6 +1,6 @@
 using System;
 using System.Data;
-using VeltaZa.Data;
+using BlueCrystal.Data;
 
 namespace IXTEZO.Entities
 {	
