@@ -1,9 +1,15 @@
 #!/usr/bin/env bash
-# Starts MariaDB, creates the database and its user (ixtezo/ixtezo) and loads db/*.sql when the database is new.
+# Starts MariaDB, creates the database and its user (ixtezo/ixtezo) and loads db/*.sql (each file can be loaded again).
 # Usage: bash db/load.sh [database]   (default: ixtezo)
 set -euo pipefail
 cd "$(dirname "$0")"
 db=${1:-ixtezo}
+# The code names tables in any letter case, as SQL Server allows.
+cnf=/etc/mysql/mariadb.conf.d/60-ixtezo.cnf
+if [ ! -f $cnf ]; then
+  printf '[mysqld]\nlower_case_table_names=1\n' > $cnf
+  service mariadb restart >/dev/null 2>&1 || true
+fi
 service mariadb start >/dev/null 2>&1 || service mysql start >/dev/null
 mysql -uroot <<SQL
 CREATE USER IF NOT EXISTS 'ixtezo'@'%' IDENTIFIED BY 'ixtezo';
@@ -11,8 +17,6 @@ CREATE USER IF NOT EXISTS 'ixtezo'@'localhost' IDENTIFIED BY 'ixtezo';
 GRANT ALL ON \`ixtezo%\`.* TO 'ixtezo'@'%';
 GRANT ALL ON \`ixtezo%\`.* TO 'ixtezo'@'localhost';
 SQL
-if ! mysql -uroot -e "USE \`$db\`" 2>/dev/null; then
-  mysql -uroot -e "CREATE DATABASE \`$db\` CHARACTER SET utf8mb4"
-  for f in *.sql; do [ -e "$f" ] && mysql -uroot "$db" < "$f"; done
-fi
+mysql -uroot -e "CREATE DATABASE IF NOT EXISTS \`$db\` CHARACTER SET utf8mb4"
+for f in *.sql; do mysql -uroot "$db" < "$f"; done
 echo "database $db ready"
