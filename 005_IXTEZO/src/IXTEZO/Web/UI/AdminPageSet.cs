@@ -18,7 +18,6 @@ using System.Text.RegularExpressions;
 using System.Reflection;
 using System.Collections.Generic;
 using IXTEZO.Utls.UserControls;
-using Obvilix.WebControl.IndexNavigator;
 using IXTEZO.Web.OWC;
 using System.Web.UI.WebControls;
 using System.Xml;
