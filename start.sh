@@ -1,6 +1,6 @@
 #!/usr/bin/env bash
 # Builds the back end into site/bin and serves site/ at http://127.0.0.1:${PORT:-8080}/ :
-# MariaDB (database ixtezo, db/*.sql loaded when it is empty), an SMTP sink on 127.0.0.1:2525,
+# MariaDB (database ixtezo, db/*.sql loaded by db/load.sh), an SMTP sink on 127.0.0.1:2525,
 # fastcgi-mono-server4 (MONO_IOMAP=all) behind its own nginx. Run as root. ./stop.sh stops it.
 # Running it again restarts everything; logs and pid files are in .run/.
 set -euo pipefail
@@ -27,21 +27,7 @@ dotnet build "$ROOT/IXTEZO.csproj" -c "$CONF" -nologo
 rm -f "$SITE"/bin/*.dll
 cp "$ROOT/bin/$CONF/net48/"*.dll "$SITE/bin/"
 
-mysqladmin ping >/dev/null 2>&1 || service mariadb start
-mysql -uroot <<'SQL'
-CREATE DATABASE IF NOT EXISTS ixtezo CHARACTER SET utf8mb4;
-CREATE USER IF NOT EXISTS 'ixtezo'@'%' IDENTIFIED BY 'ixtezo';
-CREATE USER IF NOT EXISTS 'ixtezo'@'localhost' IDENTIFIED BY 'ixtezo';
-GRANT ALL ON `ixtezo%`.* TO 'ixtezo'@'%';
-GRANT ALL ON `ixtezo%`.* TO 'ixtezo'@'localhost';
-SQL
-if [ "$(mysql -uroot -N -e "SELECT COUNT(*) FROM information_schema.tables WHERE table_schema='ixtezo'")" = 0 ]; then
-  for f in "$ROOT"/db/*.sql; do
-    [ -e "$f" ] || continue
-    echo "loading $f"
-    mysql -h127.0.0.1 -uixtezo -pixtezo --default-character-set=utf8mb4 ixtezo < "$f"
-  done
-fi
+bash "$ROOT/db/load.sh"
 
 # Mail the site sends is printed to .run/smtp.log.
 nohup /usr/bin/python3 -u -m aiosmtpd -n -l 127.0.0.1:2525 > "$RUN/smtp.log" 2>&1 &
