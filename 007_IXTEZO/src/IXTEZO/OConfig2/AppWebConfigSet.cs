@@ -67,8 +67,8 @@ namespace IXTEZO.OConfig2
             xmlNode.Attributes["value"].Value = newValue;
 
             //清除客户端的缓存
-            NVEngine.ComUtls.RemoveCache("__obvilix__" + key);
-            NVEngine.ComUtls.RemoveCache("__obvilix___" + key);
+            IXTEZO.ComUtls.RemoveCache("__obvilix__" + key);
+            IXTEZO.ComUtls.RemoveCache("__obvilix___" + key);
 
             xmlDocU.Save(path);
 
@@ -94,12 +94,12 @@ namespace IXTEZO.OConfig2
             string cachekey = "__obvilix___" + key;
             // Values are cached under "__obvilix___" plus the key; a missing setting is cached as an
             // empty string so repeated misses skip the configuration lookup.
-            object obj = NVEngine.ComUtls.GetCache(cachekey);
+            object obj = IXTEZO.ComUtls.GetCache(cachekey);
             if (obj == null)
             {
                 obj = System.Configuration.ConfigurationManager.AppSettings[key];
                 if (obj == null) obj = string.Empty;
-                NVEngine.ComUtls.SetCache(cachekey, obj.ToString());
+                IXTEZO.ComUtls.SetCache(cachekey, obj.ToString());
             }
             return obj.ToString();
         }

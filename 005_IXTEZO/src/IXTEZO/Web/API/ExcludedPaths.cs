@@ -1,6 +1,7 @@
 using System;
 using System.Configuration;
 using System.Web.Configuration;
+using IXTEZO.Web.Module;
 
 namespace IXTEZO.Web.API
 {
