@@ -1,0 +1,213 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Threading;
+using System.Web;
+using System.Web.Hosting;
+using System.Web.SessionState;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace IXTEZO.Tests
+{
+    /// <summary>
+    /// The test host: a copy of site/ in a temp folder (database ixtezo_test, mail to the sink below), hosted by
+    /// ASP.NET in its own application domain, so the code runs inside a request as it does on the site.
+    /// Run() executes a lambda (no captured variables, so it can cross domains) in a request made of
+    /// the given url, query, cookies and form, with a session. Get() requests the running site (IXTEZO_URL).
+    /// </summary>
+    public static class TestSite
+    {
+        public static readonly string Dir = Path.Combine(Path.GetTempPath(), "ixtezo-test-" + Environment.UserName);
+        static readonly Lazy<Host> host = new Lazy<Host>(Create);
+        public static readonly SmtpSink Mail = new SmtpSink();
+
+        static Host Create()
+        {
+            string src = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../site"));
+            if (Directory.Exists(Dir)) Directory.Delete(Dir, true);
+            Copy(src, Dir);
+            foreach (string link in new[] { "config Config", "mobile Mobile", "Mobile/config Config" })
+                System.Diagnostics.Process.Start("ln", "-s " + link.Split(' ')[1] + " " + Path.Combine(Dir, link.Split(' ')[0])).WaitForExit();
+            foreach (string f in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory, "*.dll"))
+                File.Copy(f, Path.Combine(Dir, "bin", Path.GetFileName(f)), true);
+            Replace("web.config", "Database=ixtezo;", "Database=ixtezo_test;");
+            Replace("Config/Appsetting.config", "\"SmtpPort\" value=\"2525\"", "\"SmtpPort\" value=\"" + Mail.Port + "\"");
+            return (Host)ApplicationHost.CreateApplicationHost(typeof(Host), "/", Dir);
+        }
+
+        static void Copy(string from, string to)
+        {
+            Directory.CreateDirectory(to);
+            foreach (string d in Directory.GetDirectories(from))
+            {
+                string name = Path.GetFileName(d);
+                if (name == "bin" || new DirectoryInfo(d).Attributes.HasFlag(FileAttributes.ReparsePoint)) continue;
+                Copy(d, Path.Combine(to, name));
+            }
+            Directory.CreateDirectory(Path.Combine(to, "bin"));
+            foreach (string f in Directory.GetFiles(from)) File.Copy(f, Path.Combine(to, Path.GetFileName(f)), true);
+        }
+
+        static void Replace(string file, string a, string b)
+        {
+            string path = Path.Combine(Dir, file);
+            File.WriteAllText(path, File.ReadAllText(path).Replace(a, b));
+        }
+
+        /// <summary>Runs f inside a request of the hosted site and returns its result.</summary>
+        public static T Run<T>(Func<T> f, string path = "/default.aspx", string query = "", string cookies = null, string form = null)
+        {
+            return (T)host.Value.Run(f, path, query, cookies, form);
+        }
+
+        public static void Run(Action f, string path = "/default.aspx", string query = "", string cookies = null, string form = null)
+        {
+            host.Value.Run(f, path, query, cookies, form);
+        }
+
+        /// <summary>Full path of a file of the hosted site's copy.</summary>
+        public static string PathOf(string virtualPath) { host.Value.ToString(); return Path.Combine(Dir, virtualPath.TrimStart('~', '/')); }
+
+        /// <summary>Requests the running site (started by start.sh); returns the response, never throws on an HTTP error status.</summary>
+        public static HttpWebResponse Get(string path, string cookies = null, string acceptEncoding = null, string form = null)
+        {
+            string root = Environment.GetEnvironmentVariable("IXTEZO_URL") ?? "http://127.0.0.1:8080";
+            var req = (HttpWebRequest)WebRequest.Create(root + path);
+            req.AllowAutoRedirect = false;
+            req.Timeout = 120000;
+            if (cookies != null) req.Headers["Cookie"] = cookies;
+            if (acceptEncoding != null) req.Headers["Accept-Encoding"] = acceptEncoding;
+            if (form != null)
+            {
+                req.Method = "POST";
+                req.ContentType = "application/x-www-form-urlencoded";
+                byte[] body = Encoding.UTF8.GetBytes(form);
+                using (Stream s = req.GetRequestStream()) s.Write(body, 0, body.Length);
+            }
+            try { return (HttpWebResponse)req.GetResponse(); }
+            catch (WebException e) when (e.Response != null) { return (HttpWebResponse)e.Response; }
+        }
+
+        public static string Text(HttpWebResponse r)
+        {
+            using (r) using (var sr = new StreamReader(r.GetResponseStream(), Encoding.UTF8)) return sr.ReadToEnd();
+        }
+    }
+
+    /// <summary>The object in the site's domain that makes each request.</summary>
+    public class Host : MarshalByRefObject
+    {
+        public override object InitializeLifetimeService() { return null; }
+
+        public object Run(Delegate f, string path, string query, string cookies, string form)
+        {
+            var output = new StringWriter();
+            var wr = new Request(path.TrimStart('/'), query, output, cookies, form);
+            var ctx = new HttpContext(wr);
+            SessionStateUtility.AddHttpSessionStateToContext(ctx, new HttpSessionStateContainer("test", new SessionStateItemCollection(),
+                new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies, SessionStateMode.InProc, false));
+            HttpContext.Current = ctx;
+            try { return f.DynamicInvoke(); }
+            catch (System.Reflection.TargetInvocationException e) { throw e.InnerException; }
+            finally { HttpContext.Current = null; }
+        }
+
+        class Request : SimpleWorkerRequest
+        {
+            readonly string cookies; readonly byte[] form;
+            public Request(string page, string query, TextWriter output, string cookies, string form) : base(page, query, output)
+            {
+                this.cookies = cookies;
+                this.form = form == null ? null : Encoding.UTF8.GetBytes(form);
+            }
+            public override string GetHttpVerbName() { return form == null ? "GET" : "POST"; }
+            public override string GetKnownRequestHeader(int index)
+            {
+                if (index == HeaderCookie) return cookies;
+                if (index == HeaderHost) return "127.0.0.1";
+                if (form != null && index == HeaderContentType) return "application/x-www-form-urlencoded";
+                if (form != null && index == HeaderContentLength) return form.Length.ToString();
+                return base.GetKnownRequestHeader(index);
+            }
+            public override byte[] GetPreloadedEntityBody() { return form; }
+            public override bool IsEntireEntityBodyIsPreloaded() { return form != null; }
+        }
+    }
+
+    /// <summary>A local SMTP server for the tests: it takes every mail and keeps its raw text.</summary>
+    public class SmtpSink
+    {
+        readonly TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+        readonly List<string> mails = new List<string>();
+        public int Port { get { return ((IPEndPoint)listener.LocalEndpoint).Port; } }
+
+        public SmtpSink()
+        {
+            listener.Start();
+            new Thread(() => { while (true) Serve(listener.AcceptTcpClient()); }) { IsBackground = true }.Start();
+        }
+
+        void Serve(TcpClient c)
+        {
+            using (c)
+            using (var r = new StreamReader(c.GetStream(), Encoding.ASCII))
+            using (var w = new StreamWriter(c.GetStream(), Encoding.ASCII) { AutoFlush = true, NewLine = "\r\n" })
+            {
+                w.WriteLine("220 sink");
+                string line;
+                while ((line = r.ReadLine()) != null)
+                {
+                    string cmd = line.Length < 4 ? line.ToUpper() : line.Substring(0, 4).ToUpper();
+                    if (cmd == "DATA")
+                    {
+                        w.WriteLine("354 go");
+                        var sb = new StringBuilder();
+                        while ((line = r.ReadLine()) != null && line != ".") sb.AppendLine(line);
+                        lock (mails) mails.Add(sb.ToString());
+                        w.WriteLine("250 ok");
+                    }
+                    else if (cmd == "QUIT") { w.WriteLine("221 bye"); return; }
+                    else if (cmd == "EHLO") { w.WriteLine("250 sink"); }
+                    else w.WriteLine("250 ok");
+                }
+            }
+        }
+
+        /// <summary>The mails received so far whose raw text (headers and decoded body) contains text.</summary>
+        public List<string> Find(string text)
+        {
+            lock (mails) return mails.ConvertAll(Decode).FindAll(m => m.Contains(text));
+        }
+
+        public void Clear() { lock (mails) mails.Clear(); }
+
+        static string Decode(string raw)
+        {
+            // Subject and body as the client encoded them (base64 or quoted-printable, UTF-8).
+            string text = Regex.Replace(raw, @"=\?utf-8\?B\?([^?]*)\?=", m => Encoding.UTF8.GetString(Convert.FromBase64String(m.Groups[1].Value)), RegexOptions.IgnoreCase);
+            int i = text.IndexOf("\r\n\r\n");
+            if (i > 0 && Regex.IsMatch(text.Substring(0, i), "Content-Transfer-Encoding: base64", RegexOptions.IgnoreCase))
+            {
+                try { text += "\n" + Encoding.UTF8.GetString(Convert.FromBase64String(Regex.Replace(text.Substring(i), @"\s", ""))); } catch (FormatException) { }
+            }
+            if (i > 0 && Regex.IsMatch(text.Substring(0, i), "Content-Transfer-Encoding: quoted-printable", RegexOptions.IgnoreCase))
+            {
+                var bytes = new List<byte>();
+                string body = Regex.Replace(text.Substring(i), "=\r?\n", "");
+                for (int k = 0; k < body.Length; k++)
+                {
+                    if (body[k] == '=' && k + 2 < body.Length && Uri.IsHexDigit(body[k + 1]) && Uri.IsHexDigit(body[k + 2])) { bytes.Add(Convert.ToByte(body.Substring(k + 1, 2), 16)); k += 2; }
+                    else bytes.AddRange(Encoding.UTF8.GetBytes(body[k].ToString()));
+                }
+                text += "\n" + Encoding.UTF8.GetString(bytes.ToArray());
+            }
+            return text;
+        }
+    }
+}
