@@ -16,14 +16,15 @@ using Xunit;
 namespace IXTEZO.Tests
 {
     /// <summary>
-    /// The test host: a copy of site/ in a temp folder (database ixtezo_test, mail to the sink below), hosted by
+    /// The test host: a copy of site/ in a temp folder (its own database, mail to the sink below), hosted by
     /// ASP.NET in its own application domain, so the code runs inside a request as it does on the site.
     /// Run() executes a lambda (no captured variables, so it can cross domains) in a request made of
-    /// the given url, query, cookies and form, with a session. Get() requests the running site (IXTEZO_URL).
+    /// the given url, query, cookies and form, with a session (database IXTEZO_TEST_DB, default ixtezo_test).
+    /// Get() requests the running site (IXTEZO_URL, default http://127.0.0.1:8080); SiteSql() writes to its database.
     /// </summary>
     public static class TestSite
     {
-        public static readonly string Dir = Path.Combine(Path.GetTempPath(), "ixtezo-test-" + Environment.UserName);
+        public static readonly string Dir = Path.Combine(Path.GetTempPath(), "ixtezo-test-" + (Environment.GetEnvironmentVariable("IXTEZO_TEST_DB") ?? "ixtezo_test"));
         static readonly Lazy<Host> host = new Lazy<Host>(Create);
         public static readonly SmtpSink Mail = new SmtpSink();
 
@@ -36,7 +37,7 @@ namespace IXTEZO.Tests
                 System.Diagnostics.Process.Start("ln", "-s " + link.Split(' ')[1] + " " + Path.Combine(Dir, link.Split(' ')[0])).WaitForExit();
             foreach (string f in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory, "*.dll"))
                 File.Copy(f, Path.Combine(Dir, "bin", Path.GetFileName(f)), true);
-            Replace("web.config", "Database=ixtezo;", "Database=ixtezo_test;");
+            Replace("web.config", "Database=ixtezo;", "Database=" + (Environment.GetEnvironmentVariable("IXTEZO_TEST_DB") ?? "ixtezo_test") + ";");
             Replace("Config/Appsetting.config", "\"SmtpPort\" value=\"2525\"", "\"SmtpPort\" value=\"" + Mail.Port + "\"");
             return (Host)ApplicationHost.CreateApplicationHost(typeof(Host), "/", Dir);
         }
@@ -92,6 +93,19 @@ namespace IXTEZO.Tests
             }
             try { return (HttpWebResponse)req.GetResponse(); }
             catch (WebException e) when (e.Response != null) { return (HttpWebResponse)e.Response; }
+        }
+
+        /// <summary>Runs SQL on the running site's database (IXTEZO_SITE_DB, default ixtezo), e.g. to put in the rows a request needs.</summary>
+        public static int SiteSql(string sql, params object[] args)
+        {
+            string db = Environment.GetEnvironmentVariable("IXTEZO_SITE_DB") ?? "ixtezo";
+            using (var c = new MySqlConnector.MySqlConnection("Server=127.0.0.1;Database=" + db + ";User ID=ixtezo;Password=ixtezo;"))
+            using (var cmd = new MySqlConnector.MySqlCommand(sql, c))
+            {
+                for (int i = 0; i < args.Length; i++) cmd.Parameters.AddWithValue("@p" + i, args[i]);
+                c.Open();
+                return cmd.ExecuteNonQuery();
+            }
         }
 
         public static string Text(HttpWebResponse r)
