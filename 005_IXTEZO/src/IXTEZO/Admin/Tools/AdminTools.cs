@@ -1043,13 +1043,13 @@ namespace IXTEZO.Admin.Tools
             //取得当前请求的URI
             pathOfUri = request.Path;
             if ((
-                (!config.IncludedPaths.Contains(pathOfUri)) & (!config.IncludedPaths.Contains("~/" + pathOfUri)))
+                (!config.IncludedPaths.Contains(pathOfUri)) & (!config.IncludedPaths.Contains("~" + pathOfUri)))
                 & !config.IncludedMimeTypes.Contains(response.ContentType))
             {
                 return;
             }
 
-            if ((config.ExcludedPaths.Contains(pathOfUri)) | (config.ExcludedPaths.Contains("~/" + pathOfUri)) | (config.ExcludedMimeTypes.Contains(response.ContentType)))
+            if ((config.ExcludedPaths.Contains(pathOfUri)) | (config.ExcludedPaths.Contains("~" + pathOfUri)) | (config.ExcludedMimeTypes.Contains(response.ContentType)))
             {
                 return;
             }
@@ -1111,6 +1111,7 @@ namespace IXTEZO.Admin.Tools
                 response.Filter = new DeflateStream(stream,
                 CompressionMode.Compress);
             }
+            else acceptEncoding = "none";
 
             if (acceptEncoding != "none")
             {

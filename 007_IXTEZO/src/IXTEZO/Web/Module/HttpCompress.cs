@@ -80,12 +80,12 @@ namespace IXTEZO.Web.Module
             path = Content.Request.Path;
             // A response must match an included path or MIME type, and exclusions win over
             // inclusions.
-            if (!cfg.IncludedPaths.Contains(path) && !cfg.IncludedPaths.Contains("~/" + path) &&
+            if (!cfg.IncludedPaths.Contains(path) && !cfg.IncludedPaths.Contains("~" + path) &&
                !cfg.IncludedMimeTypes.Contains(Content.Response.ContentType))
             {
                 return;
             }
-            if (cfg.ExcludedPaths.Contains(path) || cfg.ExcludedPaths.Contains("~/" + path) ||
+            if (cfg.ExcludedPaths.Contains(path) || cfg.ExcludedPaths.Contains("~" + path) ||
                cfg.ExcludedMimeTypes.Contains(Content.Response.ContentType))
             {
                 return;
@@ -150,8 +150,7 @@ namespace IXTEZO.Web.Module
                 encodings = "deflate";
                 Content.Response.Filter = new DeflateStream(baseStream, CompressionMode.Compress);
             }
-            // Without a match, encodings still holds the client's header text and is sent as
-            // Content-Encoding.
+            else encodings = "none";
             if (encodings != "none")
             {
                 Content.Response.AppendHeader("Content-Encoding", encodings);

@@ -81,7 +81,7 @@ namespace IXTEZO.Web.Module
                     string idStr = obj[0];
                     string type = obj[1];
                     string parsePath = obj[2];
-                    API.SysCommon.GetParsePage(parsePath, idStr, page);
+                    parsePath = API.SysCommon.GetParsePage(parsePath, idStr, page);
                     if (!string.IsNullOrEmpty(idStr))
                     {
                         ret = parsePath;

@@ -403,15 +403,13 @@ namespace IXTEZO.Web.Module
                     // Each HashExpandURL entry holds sid, real type and parse page, in that order.
                     string realType = columnDataArr[1];
                     string parsePage = columnDataArr[2];//用特定的方式解析页面
-                    SysCommon.GetParsePage(parsePage, sid, pageindex);
+                    parsePage = SysCommon.GetParsePage(parsePage, sid, pageindex);
 
 
                     if (!string.IsNullOrEmpty(sid))
                     {
                         string ntype = realType;
-                        // A char compared with a string is never equal, so ntype keeps realType
-                        // unchanged.
-                        if ('m'.Equals(ntype))//手机的时候
+                        if (ntype.StartsWith("m"))//手机的时候
                         {
                             ntype = "pc_" + ntype;
                         }
@@ -420,7 +418,7 @@ namespace IXTEZO.Web.Module
                         // used only when it is empty.
                         if (string.IsNullOrEmpty(rewritePath))
                         {
-                            if (IXTEZO.OConfig2.PrivateSet.ColumnExpandURL.TryGetValue(ntype, out rewritePath))
+                            if (IXTEZO.OConfig2.PrivateSet.ColumnExpandURL.TryGetValue(ntype, out rewritePath) && !string.IsNullOrEmpty(rewritePath))
                             {
                                 rewritePath = string.Format("{0}?sid={1}{2}", rewritePath, sid, string.IsNullOrEmpty(pageindex) ? string.Empty : string.Format("&page={0}", pageindex));
                             }
