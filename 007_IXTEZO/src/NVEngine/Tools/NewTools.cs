@@ -160,13 +160,20 @@ namespace NVEngine.Tools
         }
 
         /// <summary>
-        /// 经 MobileConfig 读取手机站配置文件
+        /// 经 MobileConfig 读取手机站配置文件；文件中没有的项为空
         /// </summary>
         private class MobileStore : IXTEZO.Mobile.MobileConfig
         {
             internal static string Read(string key)
             {
-                return Get(key) ?? string.Empty;
+                try
+                {
+                    return Get(key) ?? string.Empty;
+                }
+                catch (ArgumentException)
+                {
+                    return string.Empty;
+                }
             }
         }
     }
