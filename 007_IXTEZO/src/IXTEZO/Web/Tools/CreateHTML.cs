@@ -1430,6 +1430,10 @@ namespace IXTEZO.Web.Tools
                         dic.Add("ImagePathes", string.Empty);
                     }
                     break;
+                case ColumnType.DownLoad://下载没有来源、编辑、作者字段
+                    dic.Add("loadjs", "IXTEZO_Details");
+                    dic.Add("Stars", string.Format("{0}星级", row["Stars"].ToString()));
+                    break;
                 default:
                     dic.Add("loadjs", "IXTEZO_Details");
                     string auth = string.Empty;

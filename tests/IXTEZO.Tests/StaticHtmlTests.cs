@@ -1,0 +1,76 @@
+using System;
+using System.IO;
+using System.Web;
+using IXTEZO.Web.Tools;
+using MySqlConnector;
+using Xunit;
+
+namespace IXTEZO.Tests
+{
+    public class StaticHtmlTests
+    {
+        /// <summary>Runs SQL (parameters @p0, @p1 ...) on the test host's database; returns the new row's id.</summary>
+        static long Db(string sql, params object[] args)
+        {
+            string db = Environment.GetEnvironmentVariable("IXTEZO_TEST_DB") ?? "ixtezo_test";
+            using (var c = new MySqlConnection("Server=127.0.0.1;Database=" + db + ";User ID=ixtezo;Password=ixtezo;"))
+            using (var cmd = new MySqlCommand(sql, c))
+            {
+                for (int i = 0; i < args.Length; i++) cmd.Parameters.AddWithValue("@p" + i, args[i]);
+                c.Open();
+                cmd.ExecuteNonQuery();
+                return cmd.LastInsertedId;
+            }
+        }
+
+        static object Scalar(string sql, params object[] args)
+        {
+            string db = Environment.GetEnvironmentVariable("IXTEZO_TEST_DB") ?? "ixtezo_test";
+            using (var c = new MySqlConnection("Server=127.0.0.1;Database=" + db + ";User ID=ixtezo;Password=ixtezo;"))
+            using (var cmd = new MySqlCommand(sql, c))
+            {
+                for (int i = 0; i < args.Length; i++) cmd.Parameters.AddWithValue("@p" + i, args[i]);
+                c.Open();
+                return cmd.ExecuteScalar();
+            }
+        }
+
+        const string Item = "insert into tb{0} (Title,ColumnID,Content,ShortDesc,Enable,ShowTime,InputTime,FirstPage,URL,KeywordContain,KeywordRepeat,KeywordMax,DetaiPageURL,Stars)"
+            + " values (@p0,@p1,@p2,'',1,now() - interval 1 day,now(),'','',0,0,0,'',3)";
+
+        // Each type: a column with its own folder, two items (the second split at the page-break marker);
+        // Create<Type>Html writes name.html / name_2.html from the type's template and stores the first page's path.
+        [Theory]
+        [InlineData("News")]
+        [InlineData("Product")]
+        [InlineData("Project")]
+        [InlineData("Help")]
+        [InlineData("Agent")]
+        [InlineData("Download")]
+        public void DetailPagesWrittenAndStored(string type)
+        {
+            string tag = type + Guid.NewGuid().ToString("N").Substring(0, 6);
+            Db("insert ignore into tb" + type + "Column (ID,Title,ParentID,Directory,Enable,OrderID,URL,TempPath,ExpandURL) values (1,'root',0,'',1,0,'','','')"); // column 1 stands for "no column"
+            long col = Db("insert into tb" + type + "Column (Title,ParentID,Directory,Enable,OrderID,URL,TempPath,ExpandURL) values (@p0,0,@p1,1,1,'','','')", "Col " + tag, "/sh" + tag + "/");
+            long a = Db(string.Format(Item, type), "First " + tag, col, "<p>one</p>");
+            long b = Db(string.Format(Item, type), "Second " + tag, col, "<p>p1</p><hr class=\"ke-pagebreak\" /><p>p2</p>");
+            TestSite.Run(() =>
+            {
+                var q = HttpContext.Current.Request;
+                IXTEZO.OCache.NewsColumnTree = IXTEZO.OCache.ProductColumnTree = IXTEZO.OCache.ProjectColumnTree = null;
+                IXTEZO.OCache.HelpColumn = IXTEZO.OCache.AgentColumn = IXTEZO.OCache.DownloadColumnTree = null;
+                foreach (string id in new[] { q["a"], q["b"] })
+                    typeof(CreateHTML).GetMethod("Create" + q["t"] + "Html").Invoke(null, new object[] { int.Parse(id), "" });
+            }, form: "t=" + type + "&a=" + a + "&b=" + b);
+            string first = (string)Scalar("select FirstPage from tb" + type + " where ID=@p0", b);
+            Assert.StartsWith(type == "Agent" ? "/agents/" : "/sh" + tag.ToLower() + "/", first.ToLower()); // agents always go to AgentHtmlTargetPath
+            string page1 = File.ReadAllText(TestSite.PathOf(first)), page2 = File.ReadAllText(TestSite.PathOf(first.Replace(".html", "_2.html")));
+            Assert.Contains("<h1>Second " + tag + "</h1>", page1);
+            Assert.Contains("<p>p1</p>", page1);
+            Assert.Contains("<p>p2</p>", page2);
+            Assert.Contains("<title>Second " + tag, page1);
+            Assert.Contains(">Col " + tag + "</a>", page1);
+            Assert.Contains("First " + tag + "</a> |", page1);
+        }
+    }
+}
