@@ -72,5 +72,27 @@ namespace IXTEZO.Tests
             Assert.Contains(">Col " + tag + "</a>", page1);
             Assert.Contains("First " + tag + "</a> |", page1);
         }
+
+        // Settings and item flags on the page's path: no title crumb (LocShowDetailedNewsTitle=false) and
+        // keyword linking switched on with no repeats both still write the page with its content.
+        [Theory]
+        [InlineData("LocShowDetailedNewsTitle", "false", 0, "<div><p>kw body</p></div>")]
+        [InlineData("none", "", 1, "<div><p>kw body</p></div>")]
+        public void NewsPageSettings(string key, string value, int keywordContain, string expected)
+        {
+            long col = Db("insert into tbNewsColumn (Title,ParentID,Directory,Enable,OrderID,URL,TempPath,ExpandURL) values ('SH settings',0,'/shsettings/',1,1,'','','')");
+            long id = Db(string.Format(Item, "News").Replace(",0,0,0,'',3)", ",@p3,0,0,'',3)"), "Settings " + key, col, "<p>kw body</p>", keywordContain);
+            TestSite.Run(() =>
+            {
+                var q = HttpContext.Current.Request;
+                IXTEZO.OCache.NewsColumnTree = null;
+                IXTEZO.ComUtls.SetCache("__obvilix___" + q["k"], q["v"]);
+                try { CreateHTML.CreateNewsHtml(int.Parse(q["id"]), ""); }
+                finally { IXTEZO.ComUtls.RemoveCache("__obvilix___" + q["k"]); }
+            }, form: "k=" + key + "&v=" + value + "&id=" + id);
+            string page = File.ReadAllText(TestSite.PathOf((string)Scalar("select FirstPage from tbNews where ID=@p0", id)));
+            Assert.Contains(expected, page);
+            Assert.Equal(key == "none", page.Contains("\">Settings " + key + "</a></div>")); // the title crumb
+        }
     }
 }

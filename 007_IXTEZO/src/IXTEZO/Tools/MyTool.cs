@@ -2859,7 +2859,7 @@ namespace IXTEZO.Tools
             int KeywordNum = 0;
             if (String.IsNullOrEmpty(Content) || KeywordRepeat <= 0)
             {
-                return String.Empty;
+                return Content ?? String.Empty;
             }
             String cache = "vw_keyword tbkeyword ColumnID = " + ColumnID;
             DataTable DT_keyword = ComUtls.GetCache(cache) as DataTable;

@@ -1805,7 +1805,7 @@ namespace IXTEZO.Web.Tools
             // NVTempHelp.LocTemp.
             dic.Add("Loc", loc.ToString().TrimEnd(new char[] { '#' }).Replace("###", NVTempHelp.LocTemp));
             //对导航进行特殊处理
-            if (pos > 0)
+            if (pos > 0 && pos < lst.Count)
             {
                 lst.RemoveAt(pos);
             }
