@@ -94,5 +94,24 @@ namespace IXTEZO.Tests
             Assert.Contains(expected, page);
             Assert.Equal(key == "none", page.Contains("\">Settings " + key + "</a></div>")); // the title crumb
         }
+
+        // Site maps from tbSiteMapColumn (enabled, ParentID > 0) and their enabled tbSiteMap links, in HTML and XML.
+        [Fact]
+        public void SiteMapsListColumnsAndLinks()
+        {
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
+            long top = Db("insert into tbSiteMapColumn (Title,ParentID,Enable,OrderID,URL,InputTime) values (@p0,0,1,0,'',now())", "Top " + tag);
+            long col = Db("insert into tbSiteMapColumn (Title,ParentID,Enable,OrderID,URL,InputTime) values (@p0,@p1,1,0,'/c.html',now())", "Col " + tag, top);
+            const string link = "insert into tbSiteMap (Title,ColumnID,Enable,OrderID,URL,Priority,ChangeFreq,InputTime) values (@p0,@p1,@p2,0,@p3,'0.8','daily',now())";
+            Db(link, "On " + tag, col, 1, "/on-" + tag + ".html");
+            Db(link, "Off " + tag, col, 0, "/off-" + tag + ".html");
+            TestSite.Run(() => { CreateHTML.CreateSiteMapHtml(); CreateHTML.CreateSiteMapXML(); });
+            string html = File.ReadAllText(TestSite.PathOf("SiteMap.html")), xml = File.ReadAllText(TestSite.PathOf("SiteMap.xml"));
+            Assert.Contains("<a href=\"http://127.0.0.1:8080/c.html\" title=\"Col " + tag + "\" target=\"_blank\">", html);
+            Assert.Contains("<li><a href=\"http://127.0.0.1:8080/on-" + tag + ".html\" title=\"On " + tag + "\" target=\"_blank\">On " + tag + "</a></li>", html);
+            Assert.Contains("<loc>http://127.0.0.1:8080/on-" + tag + ".html</loc>", xml);
+            Assert.DoesNotContain("Top " + tag, html);
+            Assert.DoesNotContain("off-" + tag, html + xml);
+        }
     }
 }
