@@ -89,14 +89,7 @@ namespace IXTEZO.License
 
             byte[] bytOut = ms.GetBuffer();
             //find the len of the encrypted data
-            int i = 0;
-            for (i = 0; i < bytOut.Length; i++)
-            {
-                if (bytOut[i] == 0)
-                {
-                    break;
-                }
-            }
+            int i = (int)ms.Length;
 
             //Close the Stream
             cs.Close();

@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections;
 using System.Collections.Concurrent;
 using System.Linq;
@@ -110,9 +110,12 @@ namespace IXTEZO
             return OConfig2.AppWebConfigSet.GetAppWebConfig(key);
         }
 
+        /// <summary>
+        /// path 为已映射的文件路径（OConfig 的调用方传入 MapPath 的结果），转回虚拟路径交给 AppWebConfigSet
+        /// </summary>
         public static void SetAppWebConfig(string key, string value, string path)
         {
-            OConfig2.AppWebConfigSet.SetAppWebConfig(key, value, path);
+            OConfig2.AppWebConfigSet.SetAppWebConfig(key, value, "~/" + path.Substring(HttpRuntime.AppDomainAppPath.Length).Replace('\\', '/'));
         }
         #endregion
 

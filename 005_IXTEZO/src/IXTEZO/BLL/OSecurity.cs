@@ -26,7 +26,7 @@ namespace IXTEZO.BLL
             {
                 if (ComUtls.IsForbiddenIP(IXTEZO.OConfig.GlobalConfig.ForbiddenIPs, ComUtls.HostAddress))
                 {
-                    ToMessagePage("Sorry, 您的IP或所在IP段被禁止提交数据，请联系管理员。");
+                    ToMessagePage("对不起，您的IP（或IP段）被列入禁止访问本站，请联系管理员。");
                     return false;
                 }
             }
@@ -34,7 +34,7 @@ namespace IXTEZO.BLL
             {
                 if (ComUtls.IsForbiddenIP(IXTEZO.OConfig.GlobalConfig.BlockToSubmitIPs, ComUtls.HostAddress))
                 {
-                    ToMessagePage("对不起，您的IP（或IP段）被列入禁止访问本站，请联系管理员。");
+                    ToMessagePage("Sorry, 您的IP或所在IP段被禁止提交数据，请联系管理员。");
                     return false;
                 }
             }
@@ -85,8 +85,8 @@ namespace IXTEZO.BLL
             var msgType = IXTEZO.OEnum.Common.MessageType.Error;
             string url = string.Format("/Tools/Message.aspx?result={0}&btntitle={1}&btnhref={2}&defaulthref={3}&delay={4}&msg={5}"
                 , msgType
-                , HttpContext.Current.Server.UrlEncode(btntitle), IXTEZO.Utls.StringUtls.Encryption.Decrypt(btnhref, true), IXTEZO.Utls.StringUtls.Encryption.Decrypt(defaulthref, true)
-                , delay, IXTEZO.Utls.StringUtls.Encryption.Decrypt(msg, true));
+                , HttpContext.Current.Server.UrlEncode(btntitle), IXTEZO.Utls.StringUtls.Encryption.Encrypt(btnhref, true), IXTEZO.Utls.StringUtls.Encryption.Encrypt(defaulthref, true)
+                , delay, IXTEZO.Utls.StringUtls.Encryption.Encrypt(msg, true));
             HttpContext.Current.Response.Redirect(url);
         }
 
@@ -203,6 +203,7 @@ namespace IXTEZO.BLL
             {
                 return false;
             }
+            IXTEZO.OSession.Common.LastPost = DateTime.Now;
             return true;
         }
 

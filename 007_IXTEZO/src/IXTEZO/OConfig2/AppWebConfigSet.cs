@@ -62,13 +62,13 @@ namespace IXTEZO.OConfig2
                     xmlDocU.FirstChild.AppendChild(xmlNode);
                 }
             }
-            // Both cache entries for the key are cleared before saving, so the next read reloads
-            // the value.
+            // The property cache is cleared and the appSettings cache takes the new value: the
+            // configuration system keeps the file's old values until the application restarts.
             xmlNode.Attributes["value"].Value = newValue;
 
             //清除客户端的缓存
             IXTEZO.ComUtls.RemoveCache("__obvilix__" + key);
-            IXTEZO.ComUtls.RemoveCache("__obvilix___" + key);
+            IXTEZO.ComUtls.SetCache("__obvilix___" + key, newValue);
 
             xmlDocU.Save(path);
 
