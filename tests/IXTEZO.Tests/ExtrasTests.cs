@@ -1,0 +1,51 @@
+using System;
+using Xunit;
+
+namespace IXTEZO.Tests
+{
+    public class ExtrasTests
+    {
+        [Fact]
+        public void MenusAndHeaderFooterFromMuneXml()
+        {
+            string r = TestSite.Run(() =>
+            {
+                string file = System.Web.HttpContext.Current.Server.MapPath("/") + "/Config/Mune.xml";
+                var list = IXTEZO.OConfig2.SMTP.GetMunelist();
+                list.Add(new MuneXML { OID = "31", Title = "产品", URL = "/products/", Order = 2, ParentID = "0", Target = "新窗口", Enable = 1, MenuType = 1 });
+                list.Add(new MuneXML { OID = "32", Title = "手机", URL = "/products/phone/", Order = 1, ParentID = "31", Target = "本窗口", Enable = 1, MenuType = 1 });
+                list.Add(new MuneXML { OID = "33", Title = "停用", URL = "/off/", Order = 3, ParentID = "0", Target = "本窗口", Enable = 0, MenuType = 1 });
+                list.Add(new MuneXML { OID = "34", Title = "联系", URL = "#", Order = 2, ParentID = "0", Target = "本窗口", Enable = 1, MenuType = 2, IsRel = 1 });
+                XMLTool.SerObject(file, list);
+                string before = IXTEZO.OConfig2.SMTP.GetHeader("1$|$1") + "\n" + IXTEZO.OConfig2.SMTP.GetFooter("|") + "\n" + IXTEZO.OConfig2.SMTP.GetMune(2);
+                XMLTool.UpdateMune(file, new MuneXML { OID = "31", Title = "商品", URL = "/products/", Order = 2, ParentID = "0", Target = "新窗口", Enable = 1, MenuType = 1 });
+                return before + "\n" + IXTEZO.OConfig2.SMTP.GetHeader("1$|$1");
+            });
+            string[] parts = r.Split('\n');
+            // Header: enabled top items in order with the separator between them, a new-window item, its child as a second level.
+            Assert.Contains("<span>首页</span></a>|</li><li><a href=\"http://127.0.0.1:8080/products/\" title=\"产品\" target=\"_blank\"", parts[0]);
+            Assert.Contains("<ul class=\"erj\"><li><a href=\"http://127.0.0.1:8080/products/phone/\" title=\"手机\"", parts[0]);
+            Assert.DoesNotContain("停用", parts[0]);
+            // Footer: a flat list, "#" as a no-op link, nofollow, the last separator trimmed.
+            Assert.EndsWith("|<a href=\"javascript:void(0);\" title=\"联系\"  rel=\"nofollow\" >联系</a>", parts[1]);
+            Assert.Contains("<ul class='erj'>", parts[2]);
+            // Saving a menu item clears the cached header.
+            Assert.Contains("title=\"商品\"", parts[3]);
+        }
+
+        [Fact]
+        public void SpreadsheetImportNeedsTheJetDriver()
+        {
+            // IXTEZO.Web.Excel reads through OLE DB's Jet driver, which only Windows has: here it refuses.
+            string r = TestSite.Run(() =>
+            {
+                string file = System.Web.HttpContext.Current.Server.MapPath("~/App_Data/import.xls");
+                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(file));
+                System.IO.File.WriteAllBytes(file, new byte[512]);
+                try { IXTEZO.Web.Excel.GetExcel(file); return "read"; }
+                catch (Exception e) { return e.GetType().Name + ": " + e.Message; }
+            });
+            Assert.Contains("OleDb", r);
+        }
+    }
+}
