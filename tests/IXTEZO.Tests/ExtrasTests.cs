@@ -56,6 +56,35 @@ namespace IXTEZO.Tests
         }
 
         [Fact]
+        public void ExpandUrlUpkeep()
+        {
+            string r = TestSite.Run(() =>
+            {
+                var db = BlueCrystal.Data.DbSession.Default;
+                db.Delete<IXTEZO.Entities.tbExpandURL>(IXTEZO.Entities.tbExpandURL._.ExpandURL.Like("/xt-%"));
+                // A parent column and its child get their friendly addresses.
+                var parent = IXTEZO.OConfig2.PrivateSet.FillExpandURL("0101", "news", "xt parent", "/xt-parent/", 9101, "/news/list.aspx", null, null);
+                db.Save(parent);
+                db.Save(IXTEZO.OConfig2.PrivateSet.FillExpandURL("0101,0102", "news", "xt child", "/xt-child/", 9102, "/news/list.aspx", null, null));
+                string seen = string.Join(",", IXTEZO.OConfig2.PrivateSet.HashExpandURL["/xt-child/"]);
+                // Moving the parent under another column moves the child's tree path with it.
+                parent = db.Get<IXTEZO.Entities.tbExpandURL>(IXTEZO.Entities.tbExpandURL._.ColumnID == 9101);
+                db.Save(IXTEZO.OConfig2.PrivateSet.FillExpandURL("0100,0101", "news", "xt parent", "/xt-parent/", 9101, "/news/list.aspx", null, parent));
+                seen += "|" + IXTEZO.OConfig2.PrivateSet.HashExpandURL["/xt-child/"][0];
+                // The delete button of a column removes its address (a post from this site only).
+                IXTEZO.OConfig2.PrivateSet.DeleteExpandURLButton(new System.Web.UI.WebControls.Button { CommandName = "Del" }, 9102, IXTEZO.Web.API.ColumnType.News);
+                return seen + "|" + IXTEZO.OConfig2.PrivateSet.HashExpandURL.ContainsKey("/xt-child/");
+            }, referer: "http://127.0.0.1/manager/news.aspx");
+            Assert.Equal("0101,0102,news,/news/list.aspx|0100,0101,0102|False", r);
+            // Without this site as the referrer the button deletes nothing.
+            Assert.True(TestSite.Run(() =>
+            {
+                IXTEZO.OConfig2.PrivateSet.DeleteExpandURLButton(new System.Web.UI.WebControls.Button { CommandName = "del" }, 9101, IXTEZO.Web.API.ColumnType.News);
+                return IXTEZO.OConfig2.PrivateSet.HashExpandURL.ContainsKey("/xt-parent/");
+            }));
+        }
+
+        [Fact]
         public void SpreadsheetImportNeedsTheJetDriver()
         {
             // IXTEZO.Web.Excel reads through OLE DB's Jet driver, which only Windows has: here it refuses.

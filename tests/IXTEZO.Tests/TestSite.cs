@@ -19,7 +19,7 @@ namespace IXTEZO.Tests
     /// The test host: a copy of site/ in a temp folder (its own database, mail to the sink below), hosted by
     /// ASP.NET in its own application domain, so the code runs inside a request as it does on the site.
     /// Run() executes a lambda (no captured variables, so it can cross domains) in a request made of
-    /// the given url, query, cookies and form, with a session (database IXTEZO_TEST_DB, default ixtezo_test).
+    /// the given url, query, cookies, form and referer, with a session (database IXTEZO_TEST_DB, default ixtezo_test).
     /// Get() requests the running site (IXTEZO_URL, default http://127.0.0.1:8080); SiteSql() writes to its database.
     /// </summary>
     public static class TestSite
@@ -62,14 +62,14 @@ namespace IXTEZO.Tests
         }
 
         /// <summary>Runs f inside a request of the hosted site and returns its result.</summary>
-        public static T Run<T>(Func<T> f, string path = "/default.aspx", string query = "", string cookies = null, string form = null)
+        public static T Run<T>(Func<T> f, string path = "/default.aspx", string query = "", string cookies = null, string form = null, string referer = null)
         {
-            return (T)host.Value.Run(f, path, query, cookies, form);
+            return (T)host.Value.Run(f, path, query, cookies, form, referer);
         }
 
-        public static void Run(Action f, string path = "/default.aspx", string query = "", string cookies = null, string form = null)
+        public static void Run(Action f, string path = "/default.aspx", string query = "", string cookies = null, string form = null, string referer = null)
         {
-            host.Value.Run(f, path, query, cookies, form);
+            host.Value.Run(f, path, query, cookies, form, referer);
         }
 
         /// <summary>Full path of a file of the hosted site's copy.</summary>
@@ -119,10 +119,10 @@ namespace IXTEZO.Tests
     {
         public override object InitializeLifetimeService() { return null; }
 
-        public object Run(Delegate f, string path, string query, string cookies, string form)
+        public object Run(Delegate f, string path, string query, string cookies, string form, string referer)
         {
             var output = new StringWriter();
-            var wr = new Request(path.TrimStart('/'), query, output, cookies, form);
+            var wr = new Request(path.TrimStart('/'), query, output, cookies, form) { Referer = referer };
             var ctx = new HttpContext(wr);
             SessionStateUtility.AddHttpSessionStateToContext(ctx, new HttpSessionStateContainer("test", new SessionStateItemCollection(),
                 new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies, SessionStateMode.InProc, false));
@@ -135,6 +135,7 @@ namespace IXTEZO.Tests
         class Request : SimpleWorkerRequest
         {
             readonly string cookies; readonly byte[] form;
+            public string Referer;
             public Request(string page, string query, TextWriter output, string cookies, string form) : base(page, query, output)
             {
                 this.cookies = cookies;
@@ -145,6 +146,7 @@ namespace IXTEZO.Tests
             {
                 if (index == HeaderCookie) return cookies;
                 if (index == HeaderHost) return "127.0.0.1";
+                if (index == HeaderReferer) return Referer;
                 if (form != null && index == HeaderContentType) return "application/x-www-form-urlencoded";
                 if (form != null && index == HeaderContentLength) return form.Length.ToString();
                 return base.GetKnownRequestHeader(index);
