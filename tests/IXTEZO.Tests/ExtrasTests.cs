@@ -84,6 +84,38 @@ namespace IXTEZO.Tests
             }));
         }
 
+        static int Ad(string key, int photo, string path, string url, string js, int days)
+        {
+            var db = BlueCrystal.Data.DbSession.Default;
+            var col = new IXTEZO.Entities.tbAdColumn { Title = "xt ads", ParentID = 0, Enable = true };
+            db.Save(col);
+            db.Delete<IXTEZO.Entities.tbAd>(IXTEZO.Entities.tbAd._.KeyName == key);
+            return db.Save(new IXTEZO.Entities.tbAd { KeyName = key, Title = "T{x}", ColumnID = col.ID, Photo = photo, PhotoName = "", PhotoPath = path,
+                Width = 300, Height = 0, URL = url, JS = js, shortDesc = "", StartDate = System.DateTime.Now.AddDays(-2), EndDate = System.DateTime.Now.AddDays(days), Enable = true });
+        }
+
+        [Fact]
+        public void AdsByKeyName()
+        {
+            string r = TestSite.Run(() =>
+            {
+                Ad("xt-img", 1, "/up/a.jpg", "/go/", "", 5);
+                Ad("xt-swf", 2, "/up/a.swf", "", "", 5);
+                Ad("xt-js", 3, "", "", "<script>ad()</script>", 5);
+                Ad("xt-old", 1, "/up/old.jpg", "", "", -1);
+                return IXTEZO.Web.API.SysCommon.GetAdCodeByKeyNameM("XT-IMG") + "\n" + IXTEZO.Web.API.SysCommon.GetAdCodeByKeyNameM("xt-swf") + "\n"
+                    + IXTEZO.Web.API.SysCommon.GetAdCodeByKeyNameM("xt-old", "xt-js") + "\n" + IXTEZO.Web.API.SysCommon.GetAdCodeByKeyNameM_("xt-img", "{url}|{img}|{width}|{alt}");
+            });
+            string[] ads = r.Split('\n');
+            // An image ad with its link and size; a brace in the title is plain text.
+            Assert.Equal("<a href=\"/go/\" title=\"T{x}\"><img src=\"/up/a.jpg\" title=\"T{x}\" alt=\"T{x}\"  style=\"width:300px;\"/></a>", ads[0]);
+            // A Flash ad embeds its file.
+            Assert.Equal("<object width='300'><param name='movie' value='/up/a.swf'></param><param name='allowFullScreen' value='true'></param><param name='allowscriptaccess' value='always'></param><embed src='/up/a.swf' type='application/x-shockwave-flash' allowscriptaccess='always' allowfullscreen='true' width='300'></embed></object>", ads[1]);
+            // An ad past its end date is not shown: the default key's script ad is.
+            Assert.Equal("<script>ad()</script>", ads[2]);
+            Assert.Equal("/go/|/up/a.jpg|300|T{x}", ads[3]);
+        }
+
         [Fact]
         public void SpreadsheetImportNeedsTheJetDriver()
         {

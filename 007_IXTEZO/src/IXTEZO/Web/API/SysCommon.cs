@@ -314,10 +314,7 @@ namespace IXTEZO.Web.API
                         // background anchor already has a style attribute, so the CSS is appended
                         // inside it.
                         if (!string.IsNullOrEmpty(sss)) { sss = " style=\"" + sss + "\""; }
-                        // The outer AppendFormat receives already-formatted markup as its format
-                        // string, so any brace left in ad titles or paths is read as a format
-                        // item.
-                        html.AppendFormat(string.IsNullOrEmpty(ad.URL)
+                        html.Append(string.IsNullOrEmpty(ad.URL)
                             ? string.Format(imgBody, ad.PhotoPath, altText, sss)
                             : string.Format(imgUrlBody, url, altText, ad.PhotoPath, sss));
                     }
@@ -337,7 +334,7 @@ namespace IXTEZO.Web.API
                     }
                     // The object and embed parts each get the same height and width attributes, so
                     // both ways of embedding get the same size.
-                    html.AppendFormat(@"><param name='movie' value='{0}'></param><param name='allowFullScreen' value='true'></param><param name='allowscriptaccess' value='always'></param><embed src='{0}' type='application/x-shockwave-flash' allowscriptaccess='always' allowfullscreen='true'");
+                    html.AppendFormat(@"><param name='movie' value='{0}'></param><param name='allowFullScreen' value='true'></param><param name='allowscriptaccess' value='always'></param><embed src='{0}' type='application/x-shockwave-flash' allowscriptaccess='always' allowfullscreen='true'", ad.PhotoPath);
                     if (ad.Width > 0 || ad.Height > 0)
                     {
                         if (ad.Height > 0)
@@ -392,7 +389,7 @@ namespace IXTEZO.Web.API
                         if (ad.Width > 0)
                             html.AppendFormat(" width='{0}'", ad.Width);
                     }
-                    html.AppendFormat(@"><param name='movie' value='{0}'></param><param name='allowFullScreen' value='true'></param><param name='allowscriptaccess' value='always'></param><embed src='{0}' type='application/x-shockwave-flash' allowscriptaccess='always' allowfullscreen='true'");
+                    html.AppendFormat(@"><param name='movie' value='{0}'></param><param name='allowFullScreen' value='true'></param><param name='allowscriptaccess' value='always'></param><embed src='{0}' type='application/x-shockwave-flash' allowscriptaccess='always' allowfullscreen='true'", ad.PhotoPath);
                     if (ad.Width > 0 || ad.Height > 0) {
                         if (ad.Height > 0)
                             html.AppendFormat(" height='{0}'", ad.Height);
