@@ -117,6 +117,31 @@ namespace IXTEZO.Tests
         }
 
         [Fact]
+        public void CustomerServiceWidgets()
+        {
+            string r = TestSite.Run(() =>
+            {
+                var db = BlueCrystal.Data.DbSession.Default;
+                db.Excute("DELETE FROM tbIMService");
+                db.Excute("DELETE FROM tbIMGroup");
+                var main = new IXTEZO.Entities.tbIMGroup { Name = "售前", Site = "", Enable = true, OrderID = 1 };
+                var other = new IXTEZO.Entities.tbIMGroup { Name = "分站", Site = "bj", Enable = true, OrderID = 2 };
+                db.Save(main); db.Save(other);
+                db.Save(new IXTEZO.Entities.tbIMService { Account = "10001?call", DisplayName = "电话", Title = "t1", Gid = main.ID, Enable = true, OrderID = 1 });
+                db.Save(new IXTEZO.Entities.tbIMService { Account = "10002", DisplayName = "小王", Title = "t2", Gid = main.ID, Enable = true, OrderID = 2 });
+                db.Save(new IXTEZO.Entities.tbIMService { Account = "10003", DisplayName = "小李", Title = "t3", Gid = other.ID, Enable = true, OrderID = 3 });
+                IXTEZO.OCache.IM = null; IXTEZO.OCache.IMGroups = null;
+                return IXTEZO.Web.Tools.kefu.IMString + "\n" + IXTEZO.OConfig2.SMTP.SiteServiceURL + "\n" + IXTEZO.OConfig.GlobalConfig.ServiceQQ1;
+            });
+            string[] parts = r.Split('\n');
+            // Only the main site's group (this is no sub-site), its services in order.
+            Assert.Equal("售前||10001?call$电话$t1|10002$小王$t2", parts[0]);
+            // The service link takes the first account that is no phone/other link, and keeps it as ServiceQQ1.
+            Assert.Contains("uin=10002\"", parts[1]);
+            Assert.Equal("10002", parts[2]);
+        }
+
+        [Fact]
         public void SpreadsheetImportNeedsTheJetDriver()
         {
             // IXTEZO.Web.Excel reads through OLE DB's Jet driver, which only Windows has: here it refuses.
