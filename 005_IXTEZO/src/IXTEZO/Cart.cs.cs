@@ -162,6 +162,7 @@ namespace IXTEZO
             {
                 uid = -2;
             }
+            if (IsCookie) { CartCookie = null; return; }
             // Deletes only rows inside the time window of GetCartWhere; older rows stay.
             DbSession.Default.Excute("delete from tbCart where " + GetCartWhere());
         }
