@@ -38,19 +38,11 @@ namespace NVEngine.Tools
         }
 
         /// <summary>
-        /// 读取手机站配置；缓存键与 MobileConfig 的属性相同
+        /// 读取手机站配置；缓存键与 MobileConfig 的属性相同，缺少的项为空字符串
         /// </summary>
         public static string GetMobileGlobal(string key, bool cache)
         {
-            if (!cache) return MobileStore.Read(key);
-            string cachekey = "__obvilix__config_" + key;
-            string value = IXTEZO.ComUtls.GetCache(cachekey) as string;
-            if (value == null)
-            {
-                value = MobileStore.Read(key);
-                IXTEZO.ComUtls.AddCache(cachekey, value);
-            }
-            return value;
+            return cache ? IXTEZO.Mobile.MobileConfig.GetConfig(key) : MobileStore.Read(key);
         }
 
         /// <summary>
@@ -166,7 +158,7 @@ namespace NVEngine.Tools
         {
             internal static string Read(string key)
             {
-                return Get(key) ?? string.Empty;
+                try { return Get(key); } catch (ArgumentException) { return string.Empty; }
             }
         }
     }

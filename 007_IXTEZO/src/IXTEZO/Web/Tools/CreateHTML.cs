@@ -1995,7 +1995,7 @@ namespace IXTEZO.Web.Tools
         /// The lookbehind (?&lt;!\{) excludes the "{$x$}" tag form, so only real Velocity
         /// references count.
         /// </summary>
-        public static readonly Regex FnRegex = new Regex(@"\#\w+\([^)]*\)|(?<!\{)\$\w+");
+        public static readonly Regex FnRegex = new Regex(@"\#\w+\([^)]*\)|(?<!\{)\$!?\w+");
         /// <summary>
         /// This matches a quoted value that starts with two or more '#'. An example is '##top',
         /// whose '#' characters are protected by Execution.
