@@ -2593,6 +2593,7 @@ namespace IXTEZO.Web.Mobile
                         sb.AppendLine("<h3 class=\"main_tit\">[" + dtNews.Rows[i]["Title"].ToString().Replace(mark, "") + "]</h3>");
                     }
 
+                    temp = dtNews.Rows[i]["ID"].ToString();
                     DataTable dtSitemap = null;
                     string sqlstr = dtNews.Rows[i]["ShortDesc"].ToString();
                     //判断执行方式
@@ -2628,7 +2629,7 @@ namespace IXTEZO.Web.Mobile
                         sb.AppendLine("<a href=\"" + urls + "\" target=\"_blank\"><li>" + drs["Title"].ToString() + "</li></a>");
                     }
                     // With SiteHTMLAll on and at least 5 parts in the SiteMapColumn setting, the
-                    // first part equal to "0" picks, in order, products, news, help, projects or
+                    // first part equal to this column's ID picks, in order, products, news, help, projects or
                     // agents. Only items whose show time has passed are added.
                     if (MyTool.GetMobileGlobal("SiteHTMLAll").Equals("true"))
                     {
@@ -2660,7 +2661,7 @@ namespace IXTEZO.Web.Mobile
                                 string siteServerUrls = string.Empty;
                                 foreach (DataRow drIRP in dtIRP.Rows)
                                 {
-                                    siteServerUrls = drIRP["MURL"].ToString();
+                                    siteServerUrls = drIRP["PageURL"].ToString();
                                     if (!siteServerUrls.StartsWith("http"))
                                     {
                                         siteServerUrls = siteServerUrl + siteServerUrls;
@@ -2760,7 +2761,7 @@ namespace IXTEZO.Web.Mobile
                     seditText.AppendLine("      <changefreq>" + StringUtls.Filt_XMLBadCode(drs["ChangeFreq"].ToString()) + "</changefreq>");
                     // lastmod appends ":00" to the two-digit zone offset. For example, a +08
                     // offset gives "...+08:00".
-                    seditText.AppendLine("      <lastmod>" + StringUtls.Filt_XMLBadCode(DateTime.Parse(drs["InputTime"].ToString()).ToString("yyyy-MM-ddThh:mm:sszz") + ":00") + "</lastmod>");
+                    seditText.AppendLine("      <lastmod>" + StringUtls.Filt_XMLBadCode(DateTime.Parse(drs["InputTime"].ToString()).ToString("yyyy-MM-ddTHH:mm:sszz") + ":00") + "</lastmod>");
                     seditText.AppendLine("      <data>");
                     seditText.AppendLine("         <display>");
                     // Each entry also carries the mobile address as html5_url, built from the
@@ -2792,7 +2793,7 @@ namespace IXTEZO.Web.Mobile
                         seditText.AppendLine("      <loc>" + siteSeverURL3 + "</loc>");
                         seditText.AppendLine("      <priority>0.7</priority>");
                         seditText.AppendLine("      <changefreq>monthly</changefreq>");
-                        seditText.AppendLine("      <lastmod>" + StringUtls.Filt_XMLBadCode(DateTime.Parse(dr["ShowTime"].ToString()).ToString("yyyy-MM-ddThh:mm:sszz") + ":00") + "</lastmod>");
+                        seditText.AppendLine("      <lastmod>" + StringUtls.Filt_XMLBadCode(DateTime.Parse(dr["ShowTime"].ToString()).ToString("yyyy-MM-ddTHH:mm:sszz") + ":00") + "</lastmod>");
                         seditText.AppendLine("  </url>");
                     }
                 }
