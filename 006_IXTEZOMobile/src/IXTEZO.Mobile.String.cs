@@ -112,7 +112,7 @@ namespace IXTEZO.Mobile
                         };
                     }
                     Pattern = @"(<{0}[^>]*>)(.*?)(</{0}>)".Replace("{0}", ts[0]);
-                    Regex.Replace(Content, Pattern, MeEvaluate, RegexOptions.Singleline);
+                    Content = Regex.Replace(Content, Pattern, MeEvaluate, RegexOptions.Singleline);
                 }
             }
 
@@ -545,7 +545,7 @@ namespace IXTEZO.Mobile
                 {
                     if (!string.IsNullOrEmpty(ImgPath))
                     {
-                        string ImgPathDir = ImgPath.Substring(0, ImgPath.Length - (ImgPath.Length - (ImgPath.LastIndexOf(@"\") + 1)));
+                        string ImgPathDir = ImgPath.Substring(0, ImgPath.Length - (ImgPath.Length - (ImgPath.LastIndexOf(Path.DirectorySeparatorChar) + 1)));
                         if (!System.IO.Directory.Exists(ImgPathDir))
                         {
                             System.IO.Directory.CreateDirectory(ImgPathDir);
@@ -912,7 +912,7 @@ namespace IXTEZO.Mobile
                 {
                     if (!string.IsNullOrEmpty(ImgPath))
                     {
-                        string ImgPathDir = ImgPath.Substring(0, ImgPath.Length - (ImgPath.Length - (ImgPath.LastIndexOf(@"\") + 1)));
+                        string ImgPathDir = ImgPath.Substring(0, ImgPath.Length - (ImgPath.Length - (ImgPath.LastIndexOf(Path.DirectorySeparatorChar) + 1)));
                         if (!System.IO.Directory.Exists(ImgPathDir))
                         {
                             System.IO.Directory.CreateDirectory(ImgPathDir);
