@@ -321,7 +321,7 @@ namespace NVTools
         public static string GetColumnURL(DataRow row, ColumnType type)
         {
             // The row must contain the columns directory, URL, SID and expandURL.
-            return SysCommon.GetColumnURL(row["directory"].ToString(), row["URL"].ToString(),
+            return GetColumnURL(row["directory"].ToString(), row["URL"].ToString(),
                                           row["SID"].ToString(), row["expandURL"].ToString(), type);
         }
         /// <summary>

@@ -3627,7 +3627,7 @@ namespace IXTEZO.Tools
         /// <returns></returns>
         public static int GetOID(int id)
         {
-            return IXTEZO.Tools.OnlyMobile.MAdminTools.GetID(id);
+            return IXTEZO.Tools.OnlyMobile.MAdminTools.GetOID(id);
         }
 
         /// <summary>

@@ -403,9 +403,7 @@ namespace IXTEZO.Tools.OnlyMobile
             {
                 string curdomain = curContext.Request.Url.Host;
                 string dbTable = " tbSubsiteInfo ";
-                // Reads the cache under "key" but stores under " tbSubsiteInfo ", so the read
-                // misses each time and the table is queried again.
-                DataTable AllSubsite = ComUtls.GetCache("key") as DataTable;
+                DataTable AllSubsite = ComUtls.GetCache(dbTable) as DataTable;
                 if (AllSubsite == null)
                 {
                     AllSubsite = DbSession.Default.From<tbSubsiteInfo>().Where(tbSubsiteInfo._.Enable == true).ToDataTable();

@@ -2488,9 +2488,8 @@ namespace IXTEZO.Web.Mobile
         }
         
         /// <summary>
-        /// Maps a desktop address to its mobile counterpart. Checks run in order, so the more
-        /// general prefixes are tested first; for example, "/products/a.html" matches "/product"
-        /// and becomes the product list.
+        /// Maps a desktop address to its mobile counterpart, e.g. "/product/x" to the product list
+        /// and "/products/a.html" to the mobile product page "/mobile/Mproducts/a.html".
         /// </summary>
         public static string UpdateUrlToMobile(string url)
         {
@@ -2503,7 +2502,7 @@ namespace IXTEZO.Web.Mobile
             }
             if (url == "/") murl = "/Mobile";
             else if (url.EndsWith(".shtml")) murl = url;
-            else if (url.StartsWith("/product")) murl = "/mobile/Mproduct/list.aspx?sid=0001";
+            else if (url.StartsWith("/product") && !url.StartsWith("/products")) murl = "/mobile/Mproduct/list.aspx?sid=0001";
             else if (url.StartsWith("news")) murl = "/mobile/MArticle/list.aspx?sid=0001";
             else if (url.StartsWith("/helps") || url.StartsWith("/agents"))
             {
