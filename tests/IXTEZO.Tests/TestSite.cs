@@ -184,7 +184,7 @@ namespace IXTEZO.Tests
                     {
                         w.WriteLine("354 go");
                         var sb = new StringBuilder();
-                        while ((line = r.ReadLine()) != null && line != ".") sb.AppendLine(line);
+                        while ((line = r.ReadLine()) != null && line != ".") sb.Append(line).Append("\r\n");
                         lock (mails) mails.Add(sb.ToString());
                         w.WriteLine("250 ok");
                     }
