@@ -71,6 +71,7 @@ namespace IXTEZO
             HttpCookie c = new HttpCookie(name, value);
             if (expires > 0) c.Expires = DateTime.Now.AddMinutes(expires);
             HttpContext.Current.Response.Cookies.Set(c);
+            HttpContext.Current.Request.Cookies.Set(c); // read back in this request, as ASP.NET on Windows does
         }
 
         public static void RemoveCookie(string name)
@@ -78,6 +79,7 @@ namespace IXTEZO
             HttpCookie c = new HttpCookie(name, string.Empty);
             c.Expires = DateTime.Now.AddDays(-1);
             HttpContext.Current.Response.Cookies.Set(c);
+            HttpContext.Current.Request.Cookies.Set(c);
         }
 
         public static object GetSession(string key)
@@ -110,9 +112,13 @@ namespace IXTEZO
             return OConfig2.AppWebConfigSet.GetAppWebConfig(key);
         }
 
+        /// <summary>
+        /// 写入配置文件；path 为物理路径（调用方传 MapPath 的结果），AppWebConfigSet 要的是虚拟路径
+        /// </summary>
         public static void SetAppWebConfig(string key, string value, string path)
         {
-            OConfig2.AppWebConfigSet.SetAppWebConfig(key, value, path);
+            OConfig2.AppWebConfigSet.SetAppWebConfig(key, value, "~/" + path.Substring(HttpRuntime.AppDomainAppPath.Length).Replace('\\', '/'));
+            AddCache("__obvilix___" + key, value); // GetAppWebConfig reads this first: the config system may not reload the file at once
         }
         #endregion
 
