@@ -713,7 +713,8 @@ CREATE TABLE IF NOT EXISTS `tbUser` (
   `LastIP` varchar(255), `UserMsg` longtext, `UserPower` int, `UserWealth` int, `UserEP` int, `UserCP` int,
   `DomainName` varchar(255), `EUN` varchar(255), `EKN` varchar(255), `ESN` varchar(255), `Hobby` text,
   `Lock` tinyint(1), `Active` tinyint(1), `ActiveDate` datetime, `CustomeFields` longtext, `Enable` tinyint(1),
-  `OrderID` int, `InputTime` datetime, `CumulativePoint` int, `PointLoginIncreasingTime` datetime, PRIMARY KEY (`ID`)
+  `OrderID` int, `InputTime` datetime, `CumulativePoint` int, `PointLoginIncreasingTime` datetime, PRIMARY KEY (`ID`),
+  UNIQUE KEY `UserName` (`UserName`)
 );
 CREATE TABLE IF NOT EXISTS `tbUserAddress` (
   `ID` int NOT NULL AUTO_INCREMENT, `UserID` int, `ChnName` varchar(255), `MPhone` varchar(255),

@@ -635,7 +635,7 @@ namespace IXTEZO.BLL
                 TimeSpan span = DateTime.Now - ENT.LastLogin;
                 if (span.TotalSeconds > 24 * 3600)
                 {
-                    AwardLoginPoint(username);
+                    AwardLoginPoint(ENT.UserName);
                 }
             }            
 
@@ -656,7 +656,7 @@ namespace IXTEZO.BLL
                 {
                     string sessionID = context.Session.SessionID;
                     DbSession.Default.Excute(string.Format(
-@"update tbCart set UserID={0} where UserID=-1 and SessinID='{1}'"
+@"update tbCart set UserID={0} where UserID=-1 and SessionID='{1}'"
                         , ENT.ID, sessionID));
                 }
                 catch
