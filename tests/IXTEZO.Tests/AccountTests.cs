@@ -195,5 +195,77 @@ namespace IXTEZO.Tests
             });
             Assert.Equal("True,True,False|True,False", r);
         }
+        /// <summary>Menu 94901 (enabled, permissions 1-4) and 94902 (disabled); admin 949xx named name, not one of the "system" IDs 1 and 8.</summary>
+        static void Admin(int id, string name, string pin, string authority, bool enable = true, bool system = false)
+        {
+            Sql("REPLACE INTO tbSystemMenu (ID,ParentID,Title,URL,Enable,Permission,InsertPermission,UpdatePermission,DelPermission,InputTime) VALUES " +
+                "(94901,0,'g49','g49.aspx',1,1,2,3,4,NOW()),(94902,0,'g49 off','g49off.aspx',0,1,2,3,4,NOW())");
+            Sql("REPLACE INTO tbAdmin (ID,UserName,UserPassword,Authority,isSystem,Enable,UserLogins,LastLogin,LastIP,InputTime) VALUES (@p0,@p1,@p2,@p3,@p4,@p5,0,'2000-01-01','',NOW())",
+                id, name, StringUtls.MD5(pin), authority, system, enable);
+        }
+
+        [Fact]
+        public void AdminLoginHoldsItsPermissionsUntilLogout()
+        {
+            Admin(94911, "g49-admin", "g49-Secret!", "94901-1,94901-3,94902-1");
+            Admin(94912, "g49-admin-off", "g49-Secret!", "", false);
+            string r = TestSite.Run(() =>
+            {
+                string refused = string.Join(",", (int)BLL.Admin.Login("g49-admin", "wrong", DateTime.Now, "1.1.1.1"), (int)BLL.Admin.Login("g49-nobody", "x", DateTime.Now, "1.1.1.1"),
+                    (int)BLL.Admin.Login("g49-admin-off", "g49-Secret!", DateTime.Now, "1.1.1.1"), BLL.Admin.CheckPassport());
+                int ok = (int)BLL.Admin.Login("g49-admin", "g49-Secret!", new DateTime(2025, 2, 3, 4, 5, 6), "10.0.0.49");
+                string held = string.Join(",", BLL.Admin.CheckPermission("94901-1"), BLL.Admin.CheckPermission("94901-4"), BLL.Admin.CheckPermission("94902-1"),
+                    BLL.Admin.CheckPermission("94901-4;94901-3"), BLL.Admin.CheckPermission("IXTEZO"), BLL.Admin.CheckPermission(""),
+                    IXTEZO.Admin.Tools.AdminTools.CheckPermissions(94901), IXTEZO.Admin.Tools.AdminTools.CheckPermissions(new[] { 5, 94902 }), BLL.Admin.CheckPassport());
+                BLL.Admin.Logout();
+                return refused + "|" + ok + "|" + held + "|" + BLL.Admin.CheckPassport() + "," + BLL.Admin.CheckPermission("94901-1") + "," + IXTEZO.Admin.Tools.AdminTools.CheckPermissions(94901);
+            });
+            Assert.Equal("-2,-1,-3,False|1|True,False,False,True,True,False,True,False,True|False,False,False", r);
+            Assert.Equal("1|10.0.0.49|2025-02-03 04:05:06", Sql("SELECT CONCAT_WS('|',UserLogins,LastIP,LastLogin) FROM tbAdmin WHERE ID=94911"));
+        }
+
+        [Fact]
+        public void RememberedAdminWithAWeakPasswordIsToldToChangeIt()
+        {
+            Admin(94913, "g49-weak", "123456", "94901-1");
+            string cookies = "__obvilix__admin_username=g49-weak; __obvilix__admin_security_string=" + BLL.OSecurity.MakeSecurityString(94913, "g49-weak", StringUtls.MD5("123456"));
+            Func<string, string> visit = path => TestSite.Run(() =>
+            {
+                var capture = new MemoryStream();
+                HttpContext.Current.Response.Filter = capture;
+                bool ok = BLL.Admin.CheckPassport();
+                HttpContext.Current.Response.Flush();
+                return ok + "|" + OSession.Admin.Username + "|" + System.Text.Encoding.UTF8.GetString(capture.ToArray());
+            }, path: path, cookies: cookies);
+            Assert.Equal("True|g49-weak|<script>alert('为了您的网站的安全，请修改密码！'); window.location = 'iindex.aspx';</script>", visit("/manager/news.aspx"));
+            Assert.Equal("True|g49-weak|", visit("/manager/index.aspx"));
+            Assert.Equal("False||", TestSite.Run(() => BLL.Admin.CheckPassport() + "|" + OSession.Admin.Username + "|", cookies: cookies.Replace("security_string=", "security_string=x")));
+        }
+
+        [Fact]
+        public void SystemAdminsGetEveryEnabledMenuAndActionsAreLogged()
+        {
+            Admin(94914, "g49-sys", "g49-Secret!", "", system: true);
+            Sql("DELETE FROM tbSystemLog WHERE UserName='g49-sys'");
+            TestSite.Run(() =>
+            {
+                BLL.Admin.UpdatePermission4SystemAdmin();
+                BLL.Admin.Login("g49-sys", "g49-Secret!", DateTime.Now, "1.1.1.1");
+                BLL.Admin.InsertLog("news", "g49-sys", "g49 edited news 7");
+                Deep(() => OConfig.Admin.TakeLog = false);
+                IXTEZO.Admin.Tools.AdminTools.InsertLog("news", "g49 off", 1, 7);
+                Deep(() => OConfig.Admin.TakeLog = true);
+                IXTEZO.Admin.Tools.AdminTools.InsertLog("news", "g49 no rows", 0, 7);
+                IXTEZO.Admin.Tools.AdminTools.InsertLog("news", "g49 saved", 1, 7);
+                IXTEZO.Admin.Tools.AdminTools.InsertLog("news", "g49 ids", false, 2, IXTEZO.Web.UI.BasePage.RequestActions.Delete, 0);
+            });
+            Assert.Contains(",94901-1,94901-2,94901-3,94901-4,", "," + Sql("SELECT Authority FROM tbAdmin WHERE ID=94914") + ",");
+            Assert.DoesNotContain("94902-", (string)Sql("SELECT Authority FROM tbAdmin WHERE ID=94914"));
+            Assert.Equal("g49 edited news 7;g49 saved;批量删除 news(IDs:g49 ids)", Sql("SELECT GROUP_CONCAT(ShortDesc ORDER BY ID SEPARATOR ';') FROM tbSystemLog WHERE UserName='g49-sys'"));
+        }
+
+        // Settings are written two calls below the request's lambda, as from a page's handler (SetAppWebConfig refuses a reflective Invoke 5 frames up).
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        static void Deep(Action a) { a(); }
     }
 }

@@ -396,6 +396,7 @@ namespace IXTEZO
 				System.Collections.Generic.List<string> permissionIDS = new System.Collections.Generic.List<string>(array);
 				IXTEZO.OSession.Admin.PermissionIDS = permissionIDS;
 				IXTEZO.BLL.Admin.GetHoldedPermissions(ENT.Authority);
+				IXTEZO.OSession.Admin.PermissionIDs = IXTEZO.OSession.Admin.PermissionIDS.ConvertAll(p => ComUtls.ParseInt(p.Split('-')[0], 0)); // menu IDs, read by AdminTools.CheckPermissions
 				if (fillLastInfo)
 				{
 					IXTEZO.OCookie.Admin.LastIP = ENT.LastIP;
@@ -408,6 +409,7 @@ namespace IXTEZO
 				IXTEZO.OSession.Admin.Username = null;
 				IXTEZO.OSession.Admin.Pin = null;
 				IXTEZO.OSession.Admin.PermissionIDs = null;
+				IXTEZO.OSession.Admin.PermissionIDS = null;
 				IXTEZO.OSession.Admin.IsSuperAdmin = false;
 			}
 			public static void GetHoldedPermissions(string permIDs)
