@@ -71,6 +71,7 @@ namespace IXTEZO
             HttpCookie c = new HttpCookie(name, value);
             if (expires > 0) c.Expires = DateTime.Now.AddMinutes(expires);
             HttpContext.Current.Response.Cookies.Set(c);
+            HttpContext.Current.Request.Cookies.Set(c); // read back in this request, as ASP.NET on Windows does
         }
 
         public static void RemoveCookie(string name)
@@ -78,6 +79,7 @@ namespace IXTEZO
             HttpCookie c = new HttpCookie(name, string.Empty);
             c.Expires = DateTime.Now.AddDays(-1);
             HttpContext.Current.Response.Cookies.Set(c);
+            HttpContext.Current.Request.Cookies.Set(c);
         }
 
         public static object GetSession(string key)
