@@ -63,6 +63,7 @@ namespace IXTEZO.BLL
                             outPut += enc.GetString(Recv, 0, bytes);
                             bytes = resStream.Read(Recv, 0, 512);
                         }
+                        rsp.Close();
                     }
                 }
             }
@@ -123,6 +124,7 @@ namespace IXTEZO.BLL
                             outPut += enc.GetString(Recv, 0, bytes);
                             bytes = resStream.Read(Recv, 0, 512);
                         }
+                        rsp.Close();
                     }
                 }
 
