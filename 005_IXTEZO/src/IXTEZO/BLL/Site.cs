@@ -846,7 +846,7 @@ namespace IXTEZO.BLL
             {
                 string subject = GlobalConfig.MailNotify.CancelMailSubscriptionSubject;
                 string body = OTemplates.CancelMailSubscription.Replace("{site_domain}", GetSiteDomain())
-                                                                     .Replace("{site_name}", "IXTEZO")
+                                                                     .Replace("{site_name}", GlobalConfig.SiteName)
                                                                      .Replace("{time}", ComUtls.FormatDateTime(dtNow));
                 bool re = ComUtls.SendMail(email, subject, body, true, 5);
                 if (!re)

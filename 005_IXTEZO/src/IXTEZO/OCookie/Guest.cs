@@ -15,7 +15,7 @@ namespace IXTEZO.OCookie
             get
             {
                 string cookie = ComUtls.GetCookie("__obvilix__admin_GuestID");
-                if (!Regex.Match(cookie, @"GUEST\d+").Success)
+                if (cookie == null || !Regex.Match(cookie, @"GUEST\d+").Success)
                 {
                     cookie = Site.GetGuestID();
                     GuestID = cookie;

@@ -18,8 +18,8 @@ namespace IXTEZO.OCookie
                 {
                     cookie = new HttpCookie("__obvilix__9jhb823bsx");
                     cookie.Value = string.Empty;
-                    cookie.Expires = DateTime.Now.AddYears(0x3e7);
                 }
+                cookie.Expires = DateTime.Now.AddYears(0x3e7);
                 return cookie;
             }
             set

@@ -1,0 +1,124 @@
+using System;
+using System.Linq;
+using System.Web;
+using BlueCrystal.Data;
+using IXTEZO.BLL;
+using IXTEZO.Entities;
+using IXTEZO.OCookie;
+using Xunit;
+
+namespace IXTEZO.Tests
+{
+    /// <summary>Survey voting, browsing history, related items, embed codes, column helpers, channel cache and the small codecs.</summary>
+    public class ContentTests
+    {
+        static string Q(string name) { return HttpContext.Current.Request[name]; }
+        static int QI(string name) { return int.Parse(Q(name)); }
+        static string[] QA(string name) { return Q(name).Split(','); }
+        static HttpCookie Out(string name) { return HttpContext.Current.Response.Cookies[name]; }
+
+        /// <summary>Runs SQL on the hosted site's database (IXTEZO_TEST_DB); returns the scalar or the new row's ID.</summary>
+        static long Sql(string sql, params object[] args)
+        {
+            string db = Environment.GetEnvironmentVariable("IXTEZO_TEST_DB") ?? "ixtezo_test";
+            using (var c = new MySqlConnector.MySqlConnection("Server=127.0.0.1;Database=" + db + ";User ID=ixtezo;Password=ixtezo;"))
+            using (var cmd = new MySqlConnector.MySqlCommand(sql, c))
+            {
+                for (int i = 0; i < args.Length; i++) cmd.Parameters.AddWithValue("@p" + i, args[i]);
+                c.Open();
+                object r = cmd.ExecuteScalar();
+                return r == null || r is DBNull ? cmd.LastInsertedId : Convert.ToInt64(r);
+            }
+        }
+
+        const string Cookie = "__obvilix__9jhb823bsx";
+
+        [Fact]
+        public void SurveyVote()
+        {
+            string t = "survey" + DateTime.Now.Ticks;
+            long sid = Sql("INSERT INTO tbSurvey (Title, Enable, ShowTime, EndTime) VALUES (@p0, 1, NOW() - INTERVAL 1 DAY, NOW() + INTERVAL 1 DAY)", t);
+            Sql("INSERT INTO tbSurvey (Title, Enable, ShowTime, EndTime) VALUES (@p0, 1, NOW() - INTERVAL 2 DAY, NOW() - INTERVAL 1 DAY)", t);
+            Sql("INSERT INTO tbSurvey (Title, Enable, ShowTime, EndTime) VALUES (@p0, 0, NOW() - INTERVAL 1 DAY, NOW() + INTERVAL 1 DAY)", t);
+            long a = Sql("INSERT INTO tbSurveyDetail (SubjectID, Title, Enable, Vote) VALUES (@p0, 'a', 1, 3)", sid);
+            long b = Sql("INSERT INTO tbSurveyDetail (SubjectID, Title, Enable, Vote) VALUES (@p0, 'b', 1, 0)", sid);
+            long off = Sql("INSERT INTO tbSurveyDetail (SubjectID, Title, Enable, Vote) VALUES (@p0, 'c', 0, 0)", sid);
+            string q = "s=" + sid + "&t=" + t + "&ok=" + a + "," + b + "&bad=" + a + "," + off + "&other=" + a;
+
+            Assert.Equal("1|True|False|False|True", TestSite.Run(() =>
+                DbSession.Default.Count<tbSurvey>(OConst.Survey.WhereEnabled && tbSurvey._.Title == Q("t")) + "|" +
+                Survey.IsLegalSurvey(QA("ok"), QI("s")) + "|" + Survey.IsLegalSurvey(QA("bad"), QI("s")) + "|" +
+                Survey.IsLegalSurvey(QA("other"), QI("s") + 1) + "|" + Survey.IsLegalSurvey(QA("other"), QI("s")), query: q));
+
+            string r = TestSite.Run(() =>
+            {
+                string msg = null;
+                bool ok = Survey.SubmitSurvey(QA("ok"), QI("s"), ref msg);
+                return ok + "|" + Out(Cookie).Values[Q("s")] + "|" + (Out(Cookie).Expires > DateTime.Now.AddYears(1));
+            }, query: q);
+            Assert.Equal("True|1|True", r);
+            Assert.Equal(4 + 1, Sql("SELECT SUM(Vote) FROM tbSurveyDetail WHERE SubjectID=@p0", sid));
+            Assert.Equal(1, Sql("SELECT COUNT(*) FROM tbSurveryLog WHERE SubjectID=@p0 AND VoteDetails=@p1", sid, a + "||" + b));
+        }
+
+        [Fact]
+        public void SurveyCookieKeepsItsExpiryOnTheNextVote()
+        {
+            Assert.Equal("True|False|1|1|True", TestSite.Run(() =>
+            {
+                string r = Survey.HasHistoryInCookie(5) + "|" + Survey.HasHistoryInCookie(6) + "|";
+                Survey.AddSubjectToCookie(6);
+                return r + Out(Cookie).Values["5"] + "|" + Out(Cookie).Values["6"] + "|" + (Out(Cookie).Expires > DateTime.Now.AddYears(1));
+            }, cookies: Cookie + "=5=1"));
+        }
+
+        [Theory]
+        [InlineData("9,7,3,5,4,8,6,2", 3, "3,9,7,5,4,8,6,2")]
+        [InlineData("9,7,3,5,4,8,6,2", 1, "1,9,7,3,5,4,8,6")]
+        [InlineData("17,x", 7, "7|")]
+        public void BrowsingHistoryInTheCookie(string before, int id, string after)
+        {
+            Assert.Equal(after, TestSite.Run(() =>
+            {
+                OHistory.Add(QI("id"), "news");
+                string ids = string.Join(",", OHistory.GetIDArray("news"));
+                return Out(OHistory.COOKIE_KEY_NEWS).Value + (ids == Q("b") ? "" : "|" + ids);
+            }, query: "id=" + id + "&b=" + before, cookies: OHistory.COOKIE_KEY_NEWS + "=" + before));
+        }
+
+        /// <summary>A column and two items of tb{type}; returns the items' IDs.</summary>
+        static long[] Items(string type)
+        {
+            long col = Sql("INSERT INTO tb" + type + "Column (Title, ParentID, Enable) VALUES ('c', 0, 1)");
+            return new[] { Sql("INSERT INTO tb" + type + " (Title, ColumnID, Enable) VALUES ('x', @p0, 1)", col), Sql("INSERT INTO tb" + type + " (Title, ColumnID, Enable) VALUES ('y', @p0, 1)", col) };
+        }
+
+        [Theory]
+        [InlineData("Product", false)]
+        [InlineData("Project", false)]
+        [InlineData("Download", false)]
+        [InlineData("Product", true)]
+        public void BrowsingHistoryPerVisitor(string type, bool guest)
+        {
+            long[] id = Items(type);
+            // A guest's first view gets an ID (sp_GetDocID "GUEST") in a cookie, which the next requests send back.
+            string visitor = guest ? TestSite.Run(() => Guest.GuestID + "|" + Out("__obvilix__admin_GuestID").Value) : (DateTime.Now.Ticks % 100000000).ToString();
+            Assert.Matches(guest ? @"^(GUEST\d+)\|\1$" : @"^\d+$", visitor);
+            visitor = visitor.Split('|')[0];
+            string r = TestSite.Run(() =>
+            {
+                if (Q("m") != null) OSession.Mem.ID = QI("m");
+                Type t = typeof(OHistory).GetNestedType(Q("type"));
+                Func<string, object[], object> call = (n, args) => t.GetMethod(n).Invoke(null, args);
+                foreach (string i in new[] { "a", "b", "a" }) call("Add", new object[] { QI(i) });
+                var dt = (System.Data.DataTable)call("GetHistory", new object[] { new[] { Field.All } });
+                string ids = (string)call("GetIDs", null), history = dt.Rows.Count + "/" + dt.Select("ID=" + Q("a"))[0]["HistoryHits"] + "/" + dt.Rows[0]["HistoryUserID"];
+                call("Clear", null);
+                return ids + "|" + history + "|" + call("GetIDs", null);
+            }, query: "type=" + type + "&a=" + id[0] + "&b=" + id[1] + (guest ? "" : "&m=" + visitor), cookies: "__obvilix__admin_GuestID=" + (guest ? visitor : "GUEST0"));
+            string[] p = r.Split('|');
+            Assert.Equal(new[] { id[0], id[1] }, Array.ConvertAll(p[0].Split(','), long.Parse).OrderBy(x => x));
+            Assert.Equal("2/2/" + visitor + "|", p[1] + "|" + p[2]);
+        }
+    }
+}
