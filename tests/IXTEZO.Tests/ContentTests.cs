@@ -120,5 +120,55 @@ namespace IXTEZO.Tests
             Assert.Equal(new[] { id[0], id[1] }, Array.ConvertAll(p[0].Split(','), long.Parse).OrderBy(x => x));
             Assert.Equal("2/2/" + visitor + "|", p[1] + "|" + p[2]);
         }
+
+        /// <summary>An item of tb{type} in column col with tag, enabled or not, shown days from now.</summary>
+        static long Item(string type, long col, string tag, int enable = 1, int days = -1)
+        {
+            return Sql("INSERT INTO tb" + type + " (Title, ColumnID, Tag, Enable, ShowTime) VALUES ('r', @p0, @p1, @p2, NOW() + INTERVAL @p3 DAY)", col, tag, enable, days);
+        }
+
+        [Theory]
+        [InlineData("News")]
+        [InlineData("Product")]
+        [InlineData("Project")]
+        [InlineData("Download")]
+        public void RelatedItemsShareATag(string type)
+        {
+            string t = "rt" + DateTime.Now.Ticks;
+            long col = Sql("INSERT INTO tb" + type + "Column (Title, ParentID, Enable) VALUES ('c', 0, 1)");
+            long src = Item(type, col, t + "a"), a = Item(type, col, "x," + t + "a"), b = Item(type, col, t + "b");
+            Item(type, col, t + "a", 0); Item(type, col, t + "a", 1, 1); Item(type, col, "other");
+            string r = TestSite.Run(() =>
+            {
+                var dt = (System.Data.DataTable)typeof(Site).GetMethod("GetRelevant" + Q("type") + "s", new[] { typeof(string), typeof(int), typeof(string), typeof(int) })
+                    .Invoke(null, new object[] { Q("t") + "a,," + Q("t") + "a," + Q("t") + "b", QI("src"), "ID,Title", 0 });
+                return string.Join(",", dt.Select("", "ID").Select(x => x["ID"].ToString())) + "|" + dt.Columns.Count;
+            }, query: "type=" + type + "&t=" + t + "&src=" + src);
+            Assert.Equal(a + "," + b + "|2", r);
+        }
+
+        [Theory]
+        [InlineData("Project")]
+        [InlineData("Download")]
+        public void RecommendedByHistoryViewsAndSales(string type)
+        {
+            string t = "rh" + DateTime.Now.Ticks;
+            long col = Sql("INSERT INTO tb" + type + "Column (Title, ParentID, Enable) VALUES ('c', 0, 1)");
+            long src = Item(type, col, t + "a"), a = Item(type, col, t + "a"), b = Item(type, col, t + "b");
+            string m = (DateTime.Now.Ticks % 100000000).ToString();
+            foreach (var v in new[] { new object[] { src, t + "u1" }, new object[] { a, t + "u1" }, new object[] { b, t + "u2" }, new object[] { a, m } })
+                Sql("INSERT INTO tb" + type + "ViewedHistory (" + type + "ID, UserID, LastTime) VALUES (@p0, @p1, NOW())", v);
+            Sql("INSERT INTO tbOrderDetail (OrderID, " + type + "ID) VALUES (@p0, @p1), (@p0, @p2), (@p3, @p4)", t, src, b, t + "x", a);
+            string r = TestSite.Run(() =>
+            {
+                Func<string, object[], string> ids = (n, args) => string.Join(",", ((System.Data.DataTable)typeof(Site).Assembly.GetType("IXTEZO.BLL." + Q("type")).GetMethod(n).Invoke(null, args)).Select("", "ID ASC").Select(x => x["ID"].ToString()));
+                Field[] f = { Field.All };
+                OSession.Mem.ID = QI("m");
+                return ids("GetRelevantViewed", new object[] { QI("src"), f, 10 }) + "|" + ids("GetRecommend" + Q("type") + "ByHistory", new object[] { f, QI("src"), 10 }) + "|" +
+                    ids("GetRelevantSales", new object[] { QI("src"), f, 10 });
+            }, query: "type=" + type + "&src=" + src + "&m=" + m);
+            // Recommended: the items tagged like what the member viewed (a). Bought together: see the report about Download's query.
+            Assert.Equal(a + "|" + a + "|" + (type == "Project" ? b.ToString() : ""), r);
+        }
     }
 }
