@@ -170,5 +170,77 @@ namespace IXTEZO.Tests
             // Recommended: the items tagged like what the member viewed (a). Bought together: see the report about Download's query.
             Assert.Equal(a + "|" + a + "|" + (type == "Project" ? b.ToString() : ""), r);
         }
+
+        [Fact]
+        public void AdAndVideoEmbedCodes()
+        {
+            string k = "k" + DateTime.Now.Ticks;
+            long ac = Sql("INSERT INTO tbAdColumn (Title, ParentID, Enable) VALUES ('c', 0, 1)"), vc = Sql("INSERT INTO tbVideoColumn (Title, ParentID, Enable) VALUES ('c', 0, 1)");
+            Sql("INSERT INTO tbAd (KeyName, Title, ColumnID, Photo, PhotoPath, Width, Height, URL, JS, Enable, StartDate, EndDate) VALUES " +
+                "(@p0, 'T', @p1, 1, '/a.png', 0, 60, '/go', '', 1, NOW() - INTERVAL 1 DAY, NOW() + INTERVAL 1 DAY), (@p2, 'T', @p1, 3, '', 0, 0, '', '<script>ad()</script>', 1, NOW() - INTERVAL 1 DAY, NOW() + INTERVAL 1 DAY), " +
+                "(@p3, 'T', @p1, 1, '/a.png', 0, 0, '', '', 1, NOW() - INTERVAL 2 DAY, NOW() - INTERVAL 1 DAY)", k + "img", ac, k + "js", k + "old");
+            Sql("INSERT INTO tbVideo (KeyName, Title, ColumnID, ShowMode, PhotoPath, Width, Height, VideoURL, VideoCode, ShortDesc, URL, Enable) VALUES " +
+                "(@p0, 'V', @p1, 2, '', 320, 0, '/v.flv', '', '', '', 1), (@p2, 'V', @p1, 5, '', 0, 0, '', '', 'about', '', 1), (@p3, 'V', @p1, 4, '', 0, 0, '', '<iframe/>', '', '', 0)", k + "flv", vc, k + "txt", k + "off");
+            string[] r = TestSite.Run(() => string.Join("\n", new[] { "img", "js", "old", "none" }.Select(x => Site.GetAdCodeByKeyName(Q("k") + x))
+                .Concat(new[] { "flv", "txt", "off" }.Select(x => Site.GetVideoCodeByKeyName(Q("k") + x)))), query: "k=" + k).Split('\n');
+            Assert.Equal("<a href='/go' title='T'><img src='/a.png' alt='T' title='T' style='height:60px;' /></a>", r[0]);
+            Assert.Equal(new[] { "<script>ad()</script>", "", "" }, r.Skip(1).Take(3));
+            Assert.Contains("value=\"vcastr_file=/v.flv&LogoText=&BufferTime=3\"", r[4]);
+            Assert.Contains("width=\"320\" height=\"200\"", r[4]);
+            Assert.Equal(new[] { "<h4>V</h4><div class='cont'>about</div>", "" }, r.Skip(5));
+        }
+
+        [Fact]
+        public void BadWordsAreReplaced()
+        {
+            Assert.Equal("a ** b [x] c", TestSite.Run(() =>
+            {
+                ComUtls.SetCache("__obvilix__ForbiddenWord", "darn||**$$bad||[x]$$broken$$darn||again");
+                OCache.BadWord = null;
+                try { return Site.ReplaceBadWord("a darn b bad c"); }
+                finally { ComUtls.RemoveCache("__obvilix__ForbiddenWord"); OCache.BadWord = null; }
+            }));
+        }
+
+        [Fact]
+        public void HitsTagsAndMessagePage()
+        {
+            long col = Sql("INSERT INTO tbNewsColumn (Title, ParentID, Enable) VALUES ('c', 0, 1)");
+            long id = Sql("INSERT INTO tbNews (Title, ColumnID, Hits, Enable) VALUES ('h', @p0, 4, 1)", col);
+            string r = TestSite.Run(() =>
+            {
+                Site.IncreaseHits(QI("id"), "tbNews");
+                var dt = new System.Data.DataTable();
+                dt.Columns.Add("Tag");
+                dt.Rows.Add("a,b"); dt.Rows.Add("b,c'd");
+                string s = Site.GetTagQuery(dt) + "|";
+                try { Site.ShowMsgPage("Back", "/x?a=1", "Done", IXTEZO.OEnum.Common.MessageType.Successful); }
+                catch (System.Threading.ThreadAbortException) { System.Threading.Thread.ResetAbort(); }
+                return s + HttpContext.Current.Response.RedirectLocation;
+            }, query: "id=" + id);
+            Assert.Equal(5, Sql("SELECT Hits FROM tbNews WHERE ID=@p0", id));
+            string[] p = r.Split('|');
+            Assert.Equal("[Tag] LIKE '%a%' OR [Tag] LIKE '%b%' OR [Tag] LIKE '%c''d%'", p[0]);
+            Func<string, string> D = x => IXTEZO.Utls.StringUtls.Encryption.Decrypt(x.Replace("_", "+"));
+            var url = HttpUtility.ParseQueryString(p[1].Substring(p[1].IndexOf('?')));
+            Assert.Equal(new[] { "Successful", "Back", "/x?a=1", "/x?a=1", "Done" },
+                new[] { url["result"], url["btntitle"], D(url["btnhref"]), D(url["defaulthref"]), D(url["msg"]) });
+        }
+
+        [Fact]
+        public void ColumnTreeHelpers()
+        {
+            var dt = new System.Data.DataTable();
+            foreach (string c in "ID ParentID OrderID".Split(' ')) dt.Columns.Add(c, typeof(int));
+            dt.Columns.Add("Title"); dt.Columns.Add("sid");
+            dt.Rows.Add(1, 0, 1, "Root", "0001"); dt.Rows.Add(3, 1, 2, "B", "0001,0003"); dt.Rows.Add(2, 1, 1, "A's", "0001,0002"); dt.Rows.Add(4, 3, 1, "C", "0001,0003,0004");
+            Assert.Equal("A's|B's parent 1|A's|C|", Site.GetColumnNameByID(dt, 2) + "|" + Site.GetColumnByID(dt, 3)["Title"] + "'s parent " + Site.GetColumnByID(dt, 3)["ParentID"] + "|" +
+                Site.GetColumnTitleBySID(dt, "0001,0002") + "|" + Site.GetColumnBySID(dt, "0001,0003,0004")["Title"] + "|" + Site.GetColumnTitleBySID(dt, "x'") + Site.GetColumnNameByID(dt, 9));
+            Assert.Equal(new[] { "A's", "B" }, Site.GetTopColumns(dt).Select(x => x["Title"].ToString()).OrderBy(x => x));
+            dt.Columns.Remove("sid");
+            Site.RemoveParentID(dt);
+            Site.InitCatTreeView(dt);
+            Assert.Equal(new[] { ",1,Root", "3,1,3,　├─B", "2,1,2,　├─A's", "4,3,4,　└─C" }, dt.Rows.Cast<System.Data.DataRow>().Select(x => x["ObvilixID"] + "," + x["sid"] + "," + x["ReName"]));
+        }
     }
 }
