@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Web;
 using BlueCrystal.Data;
@@ -241,6 +242,80 @@ namespace IXTEZO.Tests
             Site.RemoveParentID(dt);
             Site.InitCatTreeView(dt);
             Assert.Equal(new[] { ",1,Root", "3,1,3,　├─B", "2,1,2,　├─A's", "4,3,4,　└─C" }, dt.Rows.Cast<System.Data.DataRow>().Select(x => x["ObvilixID"] + "," + x["sid"] + "," + x["ReName"]));
+        }
+
+        [Fact]
+        public void ChannelPageIsCachedAsStaticHtml()
+        {
+            string f = "/chan" + DateTime.Now.Ticks + ".htm";
+            Func<string, string> render = q => TestSite.Run(() =>
+            {
+                ComUtls.SetCache("__obvilix___ChannelHomepage", Q("f") + "$$60||/b.htm$$x||broken");
+                try
+                {
+                    var page = new System.Web.UI.Page();
+                    page.Controls.Add(new System.Web.UI.LiteralControl(Q("text")));
+                    Channel.Render(page, Q("f"));
+                    bool redirected = false;
+                    try { redirected = Channel.PageRedirect(Q("f")); } catch (System.Threading.ThreadAbortException) { System.Threading.Thread.ResetAbort(); }
+                    return Channel.GetInterval(Q("f")) + "|" + Channel.GetInterval("/b.htm") + "|" + Channel.GetInterval("/none.htm") + "|" + redirected + "|" + HttpContext.Current.Response.RedirectLocation;
+                }
+                finally { ComUtls.RemoveCache("__obvilix___ChannelHomepage"); }
+            }, query: q);
+            Assert.Equal("60|1|-1|True|" + f, render("f=" + f + "&text=first"));
+            Assert.Equal("60|1|-1|True|" + f, render("f=" + f + "&text=second"));
+            Assert.Equal("first", File.ReadAllText(TestSite.PathOf(f)));
+            File.SetLastWriteTime(TestSite.PathOf(f), DateTime.Now.AddMinutes(-2));
+            Assert.Equal("60|1|-1|True|" + f, render("f=" + f + "&text=third"));
+            Assert.Equal("third", File.ReadAllText(TestSite.PathOf(f)));
+        }
+
+        [Fact]
+        public void RowTemplate()
+        {
+            var dt = new System.Data.DataTable();
+            dt.Columns.Add("ID", typeof(int)); dt.Columns.Add("Title");
+            dt.Rows.Add(1, "One"); dt.Rows.Add(2, DBNull.Value);
+            Assert.Equal("<ul><li id=1>One/One</li><li id=2>/</li></ul>", Template.ProcessTemplate("<ul><$Foreach$><li id={$ID$}>{$Title$}/{$Title$}</li><$EndForeach$></ul>", dt));
+            Assert.Equal("<p>{$ID$}</p>", Template.ProcessTemplate("<p>{$ID$}</p>", dt));
+        }
+
+        [Fact]
+        public void MainSiteContactInfo()
+        {
+            string c = "contact" + DateTime.Now.Ticks;
+            long old = Sql("INSERT INTO tbSubsiteInfo (Domain, ContactInfo, Enable, FormTime, ToTime) VALUES ('www', 'expired', 1, NOW() - INTERVAL 2 DAY, NOW() - INTERVAL 1 DAY)");
+            long off = Sql("INSERT INTO tbSubsiteInfo (Domain, ContactInfo, Enable, FormTime, ToTime) VALUES ('www', 'disabled', 0, NOW() - INTERVAL 1 DAY, NOW() + INTERVAL 1 DAY)");
+            try
+            {
+                Assert.Null(TestSite.Run(() => Subsite.GetSubsiteInfo()));
+                long on = Sql("INSERT INTO tbSubsiteInfo (Domain, ContactInfo, Enable, FormTime, ToTime) VALUES ('www', @p0, 1, NOW() - INTERVAL 1 DAY, NOW() + INTERVAL 1 DAY)", c);
+                Assert.Equal(c + "|" + c, TestSite.Run(() => Subsite.GetSubsiteInfo() + "|" + Subsite.GetMianSiteInfo()));
+                Sql("DELETE FROM tbSubsiteInfo WHERE ID=@p0", on);
+            }
+            finally { Sql("DELETE FROM tbSubsiteInfo WHERE ID IN (@p0, @p1)", old, off); }
+        }
+
+        [Fact]
+        public void KeyValueCodecAesAndKeywords()
+        {
+            var kv = new KV("a$$1||b$$2||junk||c$$");
+            kv.SetVal("b", "3"); kv.SetVal("d", "4");
+            Assert.Equal("1||a$$1||b$$3||c$$||d$$4", kv.GetValue("a") + kv.GetValue("zz") + kv.GetValue(null) + "||" + kv.GetKV());
+            Assert.Equal("x=1;y=2", new KV("=", ";", "x=1;y=2").GetKV());
+            Assert.Throws<ArgumentException>(() => new KV("a$$1||a$$2").GetValue("a"));
+
+            string r = TestSite.Run(() =>
+            {
+                string e = Site.Encrypt_AES("订单 #1+2", true), k = Site.Encrypt_AES("abc", "0123456789abcdef");
+                return Site.Decrypt_AES(HttpUtility.UrlDecode(e), true) + "|" + Site.Decrypt_AES(Site.Encrypt_AES("plain")) + "|" + Site.Decrypt_AES(k, "0123456789abcdef") + "|" + (k != Site.Encrypt_AES("abc"));
+            });
+            Assert.Equal("订单 #1+2|plain|abc|True", r);
+
+            string w = KeyWords.GetKeyWordsGenius("", "", "", "F", "W", "Z", "", "", "U", "", "");
+            Assert.StartsWith("WZ,UZ,ZF,", w);
+            Assert.All(w.Split(','), x => Assert.Contains("Z", x));
+            Assert.Equal("", KeyWords.GetKeyWordsGenius("A", "B", "C", "D", "E", "", "G", "H", "I", "J", "K"));
         }
     }
 }
