@@ -19,7 +19,7 @@ namespace IXTEZO.Tests
         static HttpCookie Out(string name) { return HttpContext.Current.Response.Cookies[name]; }
 
         /// <summary>Runs SQL on the hosted site's database (IXTEZO_TEST_DB); returns the scalar or the new row's ID.</summary>
-        static long Sql(string sql, params object[] args)
+        internal static long Sql(string sql, params object[] args)
         {
             string db = Environment.GetEnvironmentVariable("IXTEZO_TEST_DB") ?? "ixtezo_test";
             using (var c = new MySqlConnector.MySqlConnection("Server=127.0.0.1;Database=" + db + ";User ID=ixtezo;Password=ixtezo;"))
@@ -91,7 +91,7 @@ namespace IXTEZO.Tests
         static long[] Items(string type)
         {
             long col = Sql("INSERT INTO tb" + type + "Column (Title, ParentID, Enable) VALUES ('c', 0, 1)");
-            return new[] { Sql("INSERT INTO tb" + type + " (Title, ColumnID, Enable) VALUES ('x', @p0, 1)", col), Sql("INSERT INTO tb" + type + " (Title, ColumnID, Enable) VALUES ('y', @p0, 1)", col) };
+            return new[] { Item(type, col, "x"), Item(type, col, "y") };
         }
 
         [Theory]

@@ -47,6 +47,22 @@ namespace IXTEZO.Tests
         }
 
         [Fact]
+        public void FirstConfirmedSubscriptionEarnsPointsOnce()
+        {
+            string u = "pts" + DateTime.Now.Ticks, q = "u=" + u;
+            ContentTests.Sql("INSERT INTO tbUser (UserName, UserWealth, CumulativePoint) VALUES (@p0, 5, 5)", u);
+            Assert.Equal("Ok|Ok|Ok|Ok", TestSite.Run(() =>
+            {
+                string r = "";
+                foreach (string e in new[] { Q("u") + "@a.x", Q("u") + "@b.x" })
+                    r += Site.MailSubscription(e, Q("u"), 0) + "|" + Site.ConfirmMailSubscription(e, OSecurity.GetMailSubscriptionKey(e)) + "|";
+                return r.TrimEnd('|').Replace("Successful", "Ok");
+            }, query: q));
+            Assert.Equal(15015, ContentTests.Sql("SELECT UserWealth * 1000 + CumulativePoint FROM tbUser WHERE UserName=@p0", u));
+            Assert.Equal(1, ContentTests.Sql("SELECT COUNT(*) FROM tbMailSubscriptionLog WHERE Username=@p0", u));
+        }
+
+        [Fact]
         public void UnknownAddressCannotBeConfirmedOrCanceled()
         {
             Assert.Equal(ConfirmMailSubscriptionResult.NoExists, TestSite.Run(() => Site.ConfirmMailSubscription("nobody@t.x", "")));
