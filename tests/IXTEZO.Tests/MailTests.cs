@@ -16,14 +16,7 @@ namespace IXTEZO.Tests
     {
         static string Q(string name) { return HttpContext.Current.Request[name]; }
         // The sink keeps lines with "\n" on Linux, so its Find leaves base64 bodies encoded: decode them here.
-        internal static List<string> Mails(string text)
-        {
-            return TestSite.Mail.Find("").ConvertAll(m =>
-            {
-                int i = m.IndexOf("\n\n");
-                return m.Contains("Content-Transfer-Encoding: base64") ? m + "\n" + Encoding.UTF8.GetString(Convert.FromBase64String(Regex.Replace(m.Substring(i), @"\s", ""))) : m;
-            }).FindAll(m => m.Contains(text));
-        }
+        internal static List<string> Mails(string text) { return TestSite.Mail.Find(text); }
         static string Key(string mail) { return Regex.Match(mail, "key=([0-9a-fA-F]{32})").Groups[1].Value; }
 
         [Fact]

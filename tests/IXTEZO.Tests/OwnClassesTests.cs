@@ -12,13 +12,8 @@ namespace IXTEZO.Tests
     /// <summary>The project's own helper classes (ComUtls, IOUtls, ...) as the code that uses them reaches them.</summary>
     public class OwnClassesTests
     {
-        /// <summary>The last mail at the sink that holds text, its base64 body decoded (the sink's lines end in \n here).</summary>
-        public static string LastMail(string text)
-        {
-            string m = TestSite.Mail.Find(text).Last();
-            try { return m + Encoding.UTF8.GetString(Convert.FromBase64String(Regex.Replace(m.Substring(m.IndexOf("\n\n")), @"\s", ""))); }
-            catch (FormatException) { return m; }
-        }
+        /// <summary>The last mail at the sink that holds text.</summary>
+        public static string LastMail(string text) { return TestSite.Mail.Find(text).Last(); }
 
         [Fact]
         public void AdminCookieIsReadBackInTheSameRequest()

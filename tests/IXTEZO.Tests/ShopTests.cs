@@ -183,12 +183,8 @@ namespace IXTEZO.Tests
             Db("INSERT INTO tbOrderDirect (OrderNo, OrderState, PayState, InputTime) VALUES ('I10-D1', 1, 2, NOW())");
         }
 
-        /// <summary>Headers and decoded body of the one mail received whose headers contain text.</summary>
-        static string Mail(string text)
-        {
-            string[] parts = TestSite.Mail.Find(text).Single().Replace("\r", "").Split(new[] { "\n\n" }, StringSplitOptions.None);
-            return parts[0] + "\n" + Encoding.UTF8.GetString(Convert.FromBase64String(Regex.Replace(parts[1], @"\s", "")));
-        }
+        /// <summary>Headers and decoded body of the one mail received that contains text.</summary>
+        static string Mail(string text) { return TestSite.Mail.Find(text).Single(); }
 
         static tbOrder Order(string no) { return DbSession.Default.From<tbOrder>().Where(tbOrder._.OrderNo == no).ToFirst(); }
 

@@ -31,7 +31,7 @@ namespace IXTEZO.Tests
         static Host Create()
         {
             string src = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../site"));
-            if (Directory.Exists(Dir)) Directory.Delete(Dir, true);
+            System.Diagnostics.Process.Start("rm", "-rf " + Dir).WaitForExit();
             Copy(src, Dir);
             foreach (string link in new[] { "config Config", "mobile Mobile", "Mobile/config Config" })
                 System.Diagnostics.Process.Start("ln", "-s " + link.Split(' ')[1] + " " + Path.Combine(Dir, link.Split(' ')[0])).WaitForExit();
