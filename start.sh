@@ -12,7 +12,7 @@ FCGI_PORT=${FCGI_PORT:-9001}
 CONF=${CONFIGURATION:-Release}
 
 "$ROOT/stop.sh"
-mkdir -p "$RUN" "$SITE/bin" "$SITE/App_Data"
+mkdir -p "$RUN" "$SITE/bin" "$SITE/App_Data" "$SITE/UploadFiles"
 
 missing=()
 for p in mono-complete mono-fastcgi-server4 nginx-light mariadb-server python3-aiosmtpd curl; do

@@ -24,7 +24,7 @@ public class UploadTools
                 dic.Add("image", "gif,jpg,jpeg,png,bmp,ico");
                 dic.Add("flash", "swf,flv");
                 dic.Add("media", "swf,flv,mp3,wav,wma,wmv,mid,avi,mpg,asf,rm,rmvb");
-                dic.Add("file", IXTEZO.OConfig.Admin.AdminUploadFileTypes.Replace("|", ","));
+                dic.Add("file", IXTEZO.OConfig.Admin.AdminUploadFileTypes.Replace("|", ",").Replace(".", ""));
                 dic.Add("ico", "ico");
                 IXTEZO.ComUtls.AddCache("ExtTables", dic);
             }
@@ -45,13 +45,13 @@ public class UploadTools
         var imgFile = context.Request.Files["imgFile"];
         var replaceFile = context.Request.Form["ReplaceFile"];
         var title = context.Request.Form["Title"];
-        string filename = imgFile.FileName;//源文件名
-        string fileExt = Path.GetExtension(filename).ToLower();//后缀名
         if (imgFile == null)
         {
             showError("请选择文件。");
             return;
         }
+        string filename = imgFile.FileName;//源文件名
+        string fileExt = Path.GetExtension(filename).ToLower();//后缀名
         if (imgFile.InputStream == null || imgFile.InputStream.Length > IXTEZO.OConfig2.SMTP.SmallSize * 1024 * 1024)
         {//判断文件名
             showError("上传文件大小超过限制。");
@@ -373,7 +373,7 @@ public class UploadTools
         }
         if (String.IsNullOrEmpty(fileExt) || !IXTEZO.OConfig.Admin.AdminUploadFileTypes.Contains(fileExt))
         {//符合文件名
-            showError("上传文件扩展名是不允许的扩展名。\n只允许" + (String)ExtTable["image"] + "格式。");
+            showError("上传文件扩展名是不允许的扩展名。\n只允许" + (String)ExtTable["file"] + "格式。");
         }
         if (replaceFile == -1)
         {
@@ -487,8 +487,8 @@ public class UploadTools
         bool result = false;
         if (addWatermark)
         {
-            string backupPath = savePath.ToLower().Replace("\\uploadfiles\\", "\\uploadfiles\\bak\\");
-            string dirPath = backupPath.Substring(0, backupPath.LastIndexOf('\\'));
+            string backupPath = Regex.Replace(savePath, @"([\\/])uploadfiles[\\/]", "$1uploadfiles$1bak$1", RegexOptions.IgnoreCase);
+            string dirPath = Path.GetDirectoryName(backupPath);
             if (!Directory.Exists(dirPath))
             {
                 Directory.CreateDirectory(dirPath);
@@ -1009,7 +1009,7 @@ public class UploadTools
             {
                 if (imgReal.Width > width)
                 {
-                    var height = width / imgReal.Width * imgReal.Height;
+                    var height = width * imgReal.Height / imgReal.Width;
                     //imgReal 图像的原大小
                     using (System.Drawing.Bitmap piccompress = new System.Drawing.Bitmap(width, height)) //piccompress声明的主要是做图像缩小之用的，用于生以前端显示的缩略图 
                     {

@@ -477,7 +477,7 @@ namespace IXTEZO
         public static object InvokeMethod(string type, string method, object[] args)
         {
             int i = type.LastIndexOf(':');
-            if (i < 2) return InvokeMethod(FindTypeInCurrentDomain(type), method, args);
+            if (i < 2) return string.IsNullOrEmpty(type) ? null : InvokeMethod(FindTypeInCurrentDomain(type), method, args);
             string an = System.IO.Path.GetFileNameWithoutExtension(type.Substring(0, i));
             Assembly asm = AppDomain.CurrentDomain.GetAssemblies().FirstOrDefault(a => a.GetName().Name.Equals(an, StringComparison.OrdinalIgnoreCase)) ?? Assembly.Load(an);
             return InvokeMethod(asm.GetType(type.Substring(i + 1).Split(',')[0].Trim(), false, true), method, args);
