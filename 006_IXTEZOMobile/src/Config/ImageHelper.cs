@@ -156,7 +156,7 @@ namespace IXTEZO.Mobile.Config
                 int originalWidth = image.Width;
                 int originalHeight = image.Height;
 
-                thumbnailPath = thumbnailPath.Replace('/', '\\');
+                thumbnailPath = thumbnailPath.Replace('/', Path.DirectorySeparatorChar);
                 // This value is only used when the size differs. The equal-size branch copies the
                 // file instead.
                 int quality = 10;
@@ -245,11 +245,11 @@ namespace IXTEZO.Mobile.Config
                     }
                 }
                 string direPath = newFile;
-                // Keeps the directory part including its trailing backslash, so CreateDirectory
+                // Keeps the directory part including its trailing separator, so CreateDirectory
                 // gets a folder path.
-                if (direPath.LastIndexOf('\\') > 0)
+                if (direPath.LastIndexOf(Path.DirectorySeparatorChar) > 0)
                 {
-                    direPath = direPath.Substring(0, direPath.LastIndexOf('\\') + 1);
+                    direPath = direPath.Substring(0, direPath.LastIndexOf(Path.DirectorySeparatorChar) + 1);
                 }
                 if (!Directory.Exists(direPath))
                 {
