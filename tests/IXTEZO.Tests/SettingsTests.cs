@@ -82,9 +82,10 @@ namespace IXTEZO.Tests
             DataTests.Sql(add, t + "off", 6, 0);
             DataTests.Sql(add, t + "other", 5, 1);
             Assert.Equal("a", TestSite.Run(() => { OCache.HeaderKeywords = null; return Keywords(); }, query: "t=" + t));
-            DataTests.Sql(add, t + "b", 6, 1);
+            DataTests.Sql(add.Replace("NOW()", "NOW() + INTERVAL 1 MINUTE"), t + "b", 6, 1);
             Assert.Equal("a", TestSite.Run(() => Keywords(), query: "t=" + t));
-            Assert.Equal("a,b", TestSite.Run(() => { OCache.HeaderKeywords = null; return Keywords(); }, query: "t=" + t));
+            // Evicted, the list is read anew: the same order number, the newest first.
+            Assert.Equal("b,a", TestSite.Run(() => { OCache.HeaderKeywords = null; return Keywords(); }, query: "t=" + t));
         }
 
         static string Keywords()
