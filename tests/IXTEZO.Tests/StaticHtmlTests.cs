@@ -113,5 +113,29 @@ namespace IXTEZO.Tests
             Assert.DoesNotContain("Top " + tag, html);
             Assert.DoesNotContain("off-" + tag, html + xml);
         }
+
+        // The help document (setting "document") is put into /Template/document_temp.html (written with a
+        // built-in default when missing) and written as IsOut + "document.html"; no document writes nothing.
+        [Theory]
+        [InlineData("<p>Doc A</p>", "", "<body><p>Doc A</p></body>")]
+        [InlineData("<p>Doc B</p>", "<div>{$content$}</div>", "<div><p>Doc B</p></div>")]
+        [InlineData("", "<div>{$content$}</div>", null)]
+        public void CreateDocumentWritesHelpPage(string doc, string template, string expected)
+        {
+            TestSite.Run(() =>
+            {
+                var q = HttpContext.Current.Request;
+                string t = q.MapPath("/Template/document_temp.html"), o = q.MapPath("/manager/document.html");
+                if (File.Exists(o)) File.Delete(o);
+                if (q["t"] == "") File.Delete(t); else File.WriteAllText(t, q["t"]);
+                IXTEZO.ComUtls.SetCache("__obvilix___document", q["d"]);
+                try { CreateHTML.CreateDocument(); }
+                finally { IXTEZO.ComUtls.RemoveCache("__obvilix___document"); }
+            }, form: "d=" + Uri.EscapeDataString(doc) + "&t=" + Uri.EscapeDataString(template));
+            string page = TestSite.PathOf("manager/document.html");
+            if (expected == null) Assert.False(File.Exists(page));
+            else Assert.Contains(expected, File.ReadAllText(page));
+            if (template == "") Assert.Contains("<body>{$content$}</body>", File.ReadAllText(TestSite.PathOf("Template/document_temp.html")));
+        }
     }
 }
