@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Web;
 using IXTEZO.Tools;
 using IXTEZO.Web.API;
@@ -79,6 +80,96 @@ namespace IXTEZO.Tests
                     MyTool.GetHtmlURL("/u.html", "/p.html"), MyTool.GetHtmlURL("", "http://h.test/p.html"), MyTool.GetHtmlURL("", "/p.html"));
             }, form: "p=" + p);
             Assert.Equal("/prod-" + tag + ".html http://127.0.0.1:8080/News/ /news/ /mobile/marticle/ /mobile/article/ /u.html http://h.test/p.html http://127.0.0.1:8080/p.html", got);
+        }
+
+        /// <summary>Writes files of the hosted copy: "path=text" pairs joined by "|".</summary>
+        static void Files(string spec)
+        {
+            foreach (string f in spec.Split('|'))
+            {
+                string path = HttpContext.Current.Server.MapPath(f.Substring(0, f.IndexOf('=')));
+                Directory.CreateDirectory(Path.GetDirectoryName(path));
+                File.WriteAllText(path, f.Substring(f.IndexOf('=') + 1));
+            }
+        }
+
+        // Templates: a column's own template folder (its css/js and resource.ini registered, style.css replacing
+        // "style"), else <type>01; a numbered template that is missing gives ""; index and other templates fall back
+        // to 01; the ###{...} settings of a template with per-column keys; the shown fields merged with the config's.
+        [Fact]
+        public void TemplateResolution()
+        {
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
+            string own = Column("News", "Own " + tag, "", "", "newsth" + tag), def = Column("News", "Def " + tag, "", "");
+            string ownId = Db("select ID from VW_NewsColumn where sid=@p0", own).ToString();
+            string got = TestSite.Run(() =>
+            {
+                var q = HttpContext.Current.Request;
+                ClearColumnCaches();
+                ComUtls.RemoveCache("TempPaths");
+                NTools.Clear();
+                NTools.BaseDirectory = HttpRuntime.AppDomainAppPath.ToLower(); // the site's root ends in "/" on the running site
+                ComUtls.SetCache("__obvilix___NewsShowedFields", "ID,Hits");
+                string t = "/template/news/newsth" + q["tag"] + "/";
+                Files("/template/news/news01/index.html=###{otherfields='Hits,Author',skin='blue',skin_" + q["id"] + "='red'}|/template/news/index/news01/index.html=i|/template/login/login01/index.html=l|"
+                    + t + "index.html=x|" + t + "a.css=|" + t + "style.css=|" + t + "z.js=|" + t + "resource.ini=css:/r/one.css\ncss:/r/two.css\njs:/r/r.js");
+                NVTools.Tools.AddStyle("style", "/skins/style.css");
+                string path = NTools.GetColumnTempPath(q["own"], Web.API.ColumnType.News);
+                string styles = string.Join(",", NVTools.Tools.GetStyles().Values.Select(v => v.Url).OrderBy(u => u)), scripts = string.Join(",", NVTools.Tools.GetScripts().Keys);
+                string def01 = NTools.GetColumnTempPath(q["def"], Web.API.ColumnType.News);
+                return string.Join(" ", path, styles, scripts, def01, "[" + NTools.GetColumnTempPath(q["def"], Web.API.ColumnType.News, "77") + "]",
+                    NTools.GetIndexTempPath(Web.API.ColumnType.News), NTools.GetOtherTempPath("login", "blue"),
+                    NTools.GetOther("skin", def01, q["def"]), NTools.GetOther("skin", def01, q["own"]), "[" + NTools.GetOther("none", def01, "") + "]",
+                    NTools.GetShowedFields(Web.API.ColumnType.News, def01, ""));
+            }, form: "tag=" + tag + "&own=" + own + "&def=" + def + "&id=" + ownId);
+            string o = "/template/news/newsth" + tag + "/";
+            Assert.Equal(string.Join(" ", o + "index.html", "/r/one.css,/r/two.css," + o + "a.css," + o + "style.css", "z,r", "/template/news/news01/index.html", "[]",
+                "/template/news/index/news01/index.html", "/template/login/login01/index.html", "blue", "red", "[]", "ID,Hits,author"), got);
+        }
+
+        // The template picker lists the folders named like the type: title and description from the .txt file,
+        // small*/big* images (else any image), and a folder without index.html with its name only.
+        [Fact]
+        public void TemplateFolderListing()
+        {
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
+            string got = TestSite.Run(() =>
+            {
+                string d = "/template/th" + HttpContext.Current.Request["tag"] + "/card";
+                Files(d + "01/index.html=x|" + d + "01/Blue card.txt=Blue desc|" + d + "01/small1.png=|" + d + "01/big1.png=|" + d + "02/index.html=x|" + d + "02/other.gif=|" + d + "03/a.gif=|"
+                    + d.Replace("card", "misc") + "/index.html=x");
+                return string.Join(" ", NTools.GetTemps("thk" + HttpContext.Current.Request["tag"], "/template/th" + HttpContext.Current.Request["tag"] + "/", "card")
+                    .Select(kv => kv.Key + "=" + string.Join(";", new[] { "title", "shortdesc", "small", "big", "diretorie" }.Select(k => kv.Value[k]))));
+            }, form: "tag=" + tag);
+            string t = "/template/th" + tag + "/card";
+            Assert.Equal(t + "01=blue card;Blue desc;" + t + "01/small1.png;" + t + "01/big1.png;card01 " + t + "02=card02;;" + t + "02/other.gif;" + t + "02/other.gif;card02 " + t + "03=card03;;;;card03", got);
+        }
+
+        // Title, keywords and description: a column's own (title keyword in front, postfix after), a column without
+        // its own title (column title, empty metas), a missing column on mobile (error, no row), and a dynamic page
+        // found by its address in tbSitePage.
+        [Fact]
+        public void SeoForColumnsAndPages()
+        {
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
+            string own = Column("News", "Seo " + tag, "", ""), plain = Column("News", "Bare " + tag, "", "");
+            Db("update tbNewsColumn set PageTitle=@p0,TitleKeyword='kw',MetaKeyword='mk',MetaDescription='md' where Title=@p1", "PT " + tag, "Seo " + tag);
+            Db("insert into tbSitePage (Title,PageTitle,PageKeyword,PageDescription,PageURL,Enable,InputTime) values ('p',@p0,'dk','dd',@p1,1,now())", "Dyn " + tag, "/seo" + tag + ".aspx");
+            string got = TestSite.Run(() =>
+            {
+                var q = HttpContext.Current.Request;
+                ClearColumnCaches();
+                NTools.SitePage = null;
+                Func<Web.API.ColumnType?, string, bool, string> seo = (type, sid, mobile) =>
+                {
+                    var ctx = new NVelocity.VelocityContext();
+                    var row = NTools.SetColumnSeo(type, sid, ctx, mobile);
+                    return string.Join("|", new[] { "pagetitle", "opagetitle", "meta_keywords", "meta_description", "mark", "error" }.Select(k => ctx.Get(k))) + "|" + (row != null);
+                };
+                return string.Join(" / ", seo(Web.API.ColumnType.News, q["own"], false), seo(Web.API.ColumnType.News, q["plain"], false),
+                    seo(Web.API.ColumnType.News, "9999x", true), seo(null, "", false));
+            }, path: "/seo" + tag + ".aspx", form: "own=" + own + "&plain=" + plain);
+            Assert.Equal("kw-PT " + tag + " - IXTEZO|PT " + tag + "|mk|md|news||True / Bare " + tag + " - IXTEZO||||news||True / |||||分类不存在|False / Dyn " + tag + " - IXTEZO|Dyn " + tag + "|dk|dd|||True", got);
         }
     }
 }
