@@ -26,17 +26,19 @@ namespace IXTEZO.Tests
             }
         }
 
-        static string Column(string type, string title, string url, string expandUrl, string tempPath = "")
+        static string Column(string type, string title, string url, string expandUrl, string tempPath = "", long parent = 1)
         {
             Db("insert ignore into tb" + type + "Column (ID,Title,ParentID,Directory,Enable,OrderID,URL,TempPath,ExpandURL) values (1,'root',0,'',1,0,'','','')"); // column 1 stands for "no column"
-            long id = (long)Db("insert into tb" + type + "Column (Title,ParentID,Directory,Enable,OrderID,URL,TempPath,ExpandURL) values (@p0,1,'/th/',1,1,@p1,@p2,@p3)", title, url, tempPath, expandUrl);
+            long id = (long)Db("insert into tb" + type + "Column (Title,ParentID,Directory,Enable,OrderID,URL,TempPath,ExpandURL) values (@p0,@p4,'/th/',1,1,@p1,@p2,@p3)", title, url, tempPath, expandUrl, parent);
             return (string)Db("select sid from VW_" + type + "Column where ID=@p0", id);
         }
 
+        static long IdOf(string type, string sid) { return Convert.ToInt64(Db("select ID from VW_" + type + "Column where sid=@p0", sid)); }
+
+        /// <summary>Empties the hosted site's cache (column trees, settings, lists), so the rows just written are read.</summary>
         static void ClearColumnCaches()
         {
-            OCache.NewsColumnTree = OCache.ProductColumnTree = null;
-            ComUtls.RemoveCache(NTools.CacheGetColumnBySIDKey);
+            foreach (System.Collections.DictionaryEntry e in HttpRuntime.Cache) HttpRuntime.Cache.Remove((string)e.Key);
         }
 
         // Column links: expand URL in the column format, else /<Type>/<Type>-<sid>[-page].html; an explicit URL wins;
@@ -101,7 +103,7 @@ namespace IXTEZO.Tests
         {
             string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
             string own = Column("News", "Own " + tag, "", "", "newsth" + tag), def = Column("News", "Def " + tag, "", "");
-            string ownId = Db("select ID from VW_NewsColumn where sid=@p0", own).ToString();
+            string ownId = IdOf("News", own).ToString();
             string got = TestSite.Run(() =>
             {
                 var q = HttpContext.Current.Request;
@@ -170,6 +172,34 @@ namespace IXTEZO.Tests
                     seo(Web.API.ColumnType.News, "9999x", true), seo(null, "", false));
             }, path: "/seo" + tag + ".aspx", form: "own=" + own + "&plain=" + plain);
             Assert.Equal("kw-PT " + tag + " - IXTEZO|PT " + tag + "|mk|md|news||True / Bare " + tag + " - IXTEZO||||news||True / |||||分类不存在|False / Dyn " + tag + " - IXTEZO|Dyn " + tag + "|dk|dd|||True", got);
+        }
+
+        // Template data calls: items of a column and its sub-columns (enabled, shown, ordered, limited), the
+        // breadcrumb of a sub-column (type title first), and related items by tag without the item itself.
+        [Fact]
+        public void DetailedListsCrumbsAndRelated()
+        {
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
+            string top = Column("News", "Top " + tag, "", ""), sub = Column("News", "Sub " + tag, "", "", "", IdOf("News", Column("News", "Mid " + tag, "", "", "", 0)));
+            Db("update tbNewsColumn set ParentID=@p0 where Title=@p1", IdOf("News", top), "Mid " + tag);
+            sub = (string)Db("select sid from VW_NewsColumn where Title=@p0", "Sub " + tag);
+            const string item = "insert into tbNews (Title,ColumnID,Tag,Enable,ShowTime,InputTime,OrderID) values (@p0,@p1,@p2,@p3,now() + interval @p4 day,now(),@p5)";
+            long subId = IdOf("News", sub), a = (long)Db(item, "A " + tag, subId, "w" + tag, 1, -1, 2);
+            Db(item, "B " + tag, subId, "w" + tag, 1, -1, 1);
+            Db(item, "Off " + tag, subId, "w" + tag, 0, -1, 0);
+            Db(item, "Later " + tag, subId, "w" + tag, 1, 1, 0);
+            Db(item, "C " + tag, subId, "w" + tag, 1, -1, 3);
+            string got = TestSite.Run(() =>
+            {
+                var q = HttpContext.Current.Request;
+                ClearColumnCaches();
+                var opts = new NVTools.Tools().GetHybridDictionary("sid", q["top"], "selectcount", 2, "cache", false, "unknown", 1);
+                var titles = NVTools.Tools.GetDetailed(Web.API.ColumnType.News, opts).Rows.Cast<System.Data.DataRow>().Select(r => r["Title"]);
+                var loc = NVTools.Tools.GetColumnsLoc("news", q["sub"], true).Select(kv => kv.Key + "=" + kv.Value);
+                var related = NVTools.Tools.GetRelevantByTags(Web.API.ColumnType.News, "w" + q["tag"], 5, int.Parse(q["a"])).Rows.Cast<System.Data.DataRow>().Select(r => r["Title"]);
+                return string.Join(",", titles) + " | " + string.Join(",", loc) + " | " + string.Join(",", related);
+            }, form: "top=" + top + "&sub=" + sub + "&a=" + a + "&tag=" + tag);
+            Assert.Equal("B " + tag + ",A " + tag + " | 新闻中心=http://127.0.0.1:8080/news/,Top " + tag + "=/News/News-" + top + ".html,Mid " + tag + "=/News/News-" + sub.Substring(0, sub.LastIndexOf(',')) + ".html,Sub " + tag + "=/News/News-" + sub + ".html | B " + tag + ",C " + tag, got);
         }
     }
 }
