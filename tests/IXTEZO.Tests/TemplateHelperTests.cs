@@ -201,5 +201,104 @@ namespace IXTEZO.Tests
             }, form: "top=" + top + "&sub=" + sub + "&a=" + a + "&tag=" + tag);
             Assert.Equal("B " + tag + ",A " + tag + " | 新闻中心=http://127.0.0.1:8080/news/,Top " + tag + "=/News/News-" + top + ".html,Mid " + tag + "=/News/News-" + sub.Substring(0, sub.LastIndexOf(',')) + ".html,Sub " + tag + "=/News/News-" + sub + ".html | B " + tag + ",C " + tag, got);
         }
+
+        // Column menu of a type (top columns, their children, the current one marked), the attribute filter of a
+        // column for the chosen value in ?attr=, and the SQL condition made from it.
+        [Fact]
+        public void ColumnMenuAndAttributeFilter()
+        {
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
+            const string value = "insert into tbProductAttributeValue (Title,ParentID,Enable,OrderID,InputTime) values (@p0,0,1,0,now())";
+            long red = (long)Db(value, "Red" + tag), blue = (long)Db(value, "Blue" + tag);
+            long attr = (long)Db("insert into tbProductAttributeColumn (Title,ParentID,ControlType,ValueList,Enable,OrderID,InputTime,isTop) values (@p0,0,'DropDownList',@p1,1,0,now(),0)", "Color" + tag, "," + red + "," + blue + ",");
+            string top = Column("Product", "Shop " + tag, "", "shop-" + tag);
+            string sub = Column("Product", "Shoes " + tag, "", "", "", IdOf("Product", top));
+            Db("update tbProductColumn set Attribute=@p0 where Title=@p1", attr.ToString(), "Shop " + tag);
+            string got = TestSite.Run(() =>
+            {
+                var q = HttpContext.Current.Request;
+                ClearColumnCaches();
+                return MyTool.GetColumnHtml(Web.API.ColumnType.Product, q["sub"]) + " | " + MyTool.GetColumnAttrs(q["top"], q, true) + " | " + MyTool.GetSqlWhere("Enable=1", q["attr"], true);
+            }, path: "/product/list.aspx", query: "attr=" + attr + ":" + red, form: "top=" + top + "&sub=" + sub);
+            string[] part = got.Split(new[] { " | " }, StringSplitOptions.None);
+            Assert.Contains("<h3 sid='" + top + "'><a href=\"/shop-" + tag + ".html\" title=\"Shop " + tag + "\">Shop " + tag + "</a></h3><ul><li sid='" + sub + "' class='cur'><a href=\"/Product/Product-" + sub + ".html\" title=\"Shoes " + tag + "\">Shoes " + tag + "</a></li></ul>", part[0]);
+            Assert.Contains("<b>Color" + tag + "：</b><a href=\"/product", part[1]);
+            Assert.Contains("list.aspx\" class=\"all\">", part[1]); // "all" is not current: a value is chosen
+            Assert.Contains("<span class=' cur'><a href='/product", part[1]);
+            Assert.Contains("list.aspx?attr=" + attr + ":" + red + "' title='Red" + tag + "'>", part[1]);
+            Assert.Contains("<span class=''><a href='/product", part[1]);
+            Assert.Contains("list.aspx?attr=" + attr + ":" + blue + "' title='Blue" + tag + "'>", part[1]);
+            Assert.Equal("Enable=1 and Attribute like'%" + attr + "||Red" + tag + "%'", part[2]);
+        }
+
+        // Search keywords of a keyword column (own URL or the search page), keyword links in content, and the
+        // express lanes: sub-columns of a keyword column and their keywords.
+        [Fact]
+        public void KeywordsAndExpressLanes()
+        {
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
+            const string col = "insert into tbKeywordColumn (Title,ParentID,Enable,OrderID,InputTime) values (@p0,@p1,1,0,now())";
+            long lane = (long)Db(col, "Lanes " + tag, 0), kc = (long)Db(col, "Lane " + tag, lane);
+            const string kw = "insert into tbKeyword (Title,ColumnID,URL,Enable,OrderID,InputTime) values (@p0,@p1,@p2,@p3,@p4,now())";
+            Db(kw, "Alpha" + tag, kc, "/alpha.html", 1, 1);
+            Db(kw, "Beta" + tag, kc, "", 1, 2);
+            Db(kw, "Gamma" + tag, kc, "/gamma.html", 0, 0);
+            string got = TestSite.Run(() =>
+            {
+                var q = HttpContext.Current.Request;
+                ClearColumnCaches();
+                int c = int.Parse(q["kc"]);
+                return MyTool.GetSearchKeyWord(c, 5, "|") + " # " + MyTool.SetKeyword("<p>about Alpha" + q["tag"] + " here</p>", 1, 1, c) + " # "
+                    + string.Join(",", MyTool.GetExpressLaneColumns(int.Parse(q["lane"])).Select(r => r["Title"])) + " # "
+                    + string.Join(",", MyTool.GetExpressLane(c).Rows.Cast<System.Data.DataRow>().Select(r => r["Title"]));
+            }, form: "kc=" + kc + "&lane=" + lane + "&tag=" + tag);
+            Assert.Equal("<a href=\"/alpha.html\" title=\"Alpha" + tag + "\">Alpha" + tag + "</a>|<a href=\"http://127.0.0.1:8080/Search/Index.aspx?kwd=Beta" + tag + "\" title=\"Beta" + tag + "\">Beta" + tag
+                + "</a> # <p>about <a href=\"/alpha.html\" class='con_kwd' title=\"Alpha" + tag + "\">Alpha" + tag + "</a> here</p> # Lane " + tag + " # Alpha" + tag + ",Beta" + tag, got);
+        }
+
+        // Friend links, tag links (a tag's own URL, else the search page), sub-site links and pinyin.
+        [Fact]
+        public void LinksTagsSubSitesPinyin()
+        {
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
+            long links = (long)Db("insert into tbFriendLinkColumn (ParentID,Title,OrderID,Enable,InputTime) values (0,@p0,0,1,now())", "Links " + tag);
+            Db("insert into tbFriendLink (Title,URL,ColumnID,Enable,OrderID,InputTime) values (@p0,@p1,@p2,1,-1000,now())", "FL" + tag, "http://fl.test/" + tag, links);
+            Db("insert into tbTag (Title,URL,Enable,OrderID,InputTime) values (@p0,@p1,1,0,now())", "Tg" + tag, "/tag/" + tag + ".html");
+            Db("insert into tbSubsiteInfo (Title,Domain,Enable,OrderID,InputTime) values (@p0,@p1,1,0,now())", "Sub" + tag, "sub" + tag + ".test");
+            string got = TestSite.Run(() =>
+            {
+                string t = HttpContext.Current.Request["tag"];
+                ClearColumnCaches();
+                MyTool.TagHash = null;
+                return string.Join(" # ", MyTool.GetFirendLink(1000).Contains("<a title=\"FL" + t + "\" target='_blank' href=\"http://fl.test/" + t + "\">FL" + t + "</a>"),
+                    MyTool.GetTagUrl("Tg" + t + ",Other" + t, "<a href='{1}'>{0}</a>,", ",", ","), Web.MyTools.CreateURLListByCodes("Tg" + t + " Other" + t, "/s?k=", "", " ", ".x"),
+                    MyTool.GetTags("a，b|c", "", "[{0}]"), MyTool.SubSiteInfos("<a href='{0}'>{1}</a>;").Contains("<a href='http://sub" + t + ".test'>Sub" + t + "</a>;"),
+                    MyTool.GetPinYin("中国abc"), MyTool.GetPinYin01("中国"));
+            }, form: "tag=" + tag);
+            Assert.Equal("True # <a href='/tag/" + tag + ".html'>Tg" + tag + "</a>,<a href='/Search/Index.aspx?kwd=Other" + tag + "'>Other" + tag + "</a> # <a target='_blank' href=\"/tag/" + tag + ".html\">Tg" + tag
+                + "</a> <a target='_blank' href=\"/s?k=Other" + tag + ".x\">Other" + tag + "</a>  # [a][b][c] # True # ZGabc # zg", got);
+        }
+
+        // Small helpers of pages and templates: cutting text, keeping chosen tags, extension values, list paging
+        // links, survey options and template, custom form templates (and the bracket check).
+        [Fact]
+        public void PageHelpers()
+        {
+            string got = TestSite.Run(() =>
+            {
+                var dt = SurveyTools.GetDataTableByOther("Yes||1||true$$No||0||false$$bad");
+                Files("/Template/Survey/survey01/index.html=s|/Template/Survey/survey01/s.js=");
+                var form = FormTemplate.ReadFormTemplate("<form>content:[name_list:[<li>{item}</li>] size:[3]]</form>");
+                string bad;
+                try { FormTemplate.ReadFormTemplate("content:[x"); bad = "no error"; } catch (Exception e) { bad = e.Message; }
+                return string.Join(" # ", SysCommon.GetSubstring("abcdefgh", 3), SysCommon.GetSubstring("abc", 3), SysCommon.RemoveSpecifyHtml("<p>a<b>b</b><br/></p>", new[] { "b" }),
+                    SysCommon.GetAttr("1||x$$2||y", "2"), SysCommon.GetParsePage("/l.aspx?a=1", "0001", "2"), SysCommon.GetParsePage("/l.aspx", "0001", ""),
+                    string.Join(",", dt.Rows.Cast<System.Data.DataRow>().Select(r => r["Title"] + ":" + r["Value"] + ":" + r["Selected"])),
+                    SurveyTools.GetTemp(7), string.Join(",", NVTools.Tools.GetScripts().Keys),
+                    form.Content, form.ListTemp["name"], form.TypesTemp["size"], bad, FormTemplate.ReadLiTemplate("<ul> x_list:[<li/>]</ul>")["Temp"]);
+            });
+            Assert.Equal("abc... # abc # a<b>b</b> # y # /l.aspx?a=1&sid=0001&page=2 # /l.aspx?sid=0001 # Yes:1:True,No:0:False # /Template/Survey/survey01/index.html # /template/survey/survey01/s.js"
+                + " # <form>{content}</form> # <li>{item}</li> # 3 # 请检查“[”和“]”是否匹配 # <ul> {list}</ul>", got);
+        }
     }
 }

@@ -185,7 +185,7 @@ namespace IXTEZO.Web.API
             // "/" and one whitespace, is one of holdTags. For example, {"p","br"} gives
             // <(?!((/?\s?p\b)|(/?\s?br\b)))[^>]+>. The tag names are inserted as regex text, not
             // escaped.
-            string pattern = string.Format(@"<(?!((/?\s?{0})))[^>]+>",
+            string pattern = string.Format(@"<(?!((/?\s?{0}\b)))[^>]+>",
                 string.Join(@"\b)|(/?\s?", holdTags));
             return RemoveSpecifyHtml(ctx, pattern);
         }
