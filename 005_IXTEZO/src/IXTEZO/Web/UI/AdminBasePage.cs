@@ -20,7 +20,7 @@ namespace IXTEZO.Web.UI
             // The code is compared case-insensitively only if the stored code is lower case, since
             // only the input is lowered.
             string objCode = OSession.Common.VerifyCode;
-            if ((verCode == null) || (objCode == null))
+            if ((verCode == null) || string.IsNullOrEmpty(objCode))
             {
                 return false;
             }

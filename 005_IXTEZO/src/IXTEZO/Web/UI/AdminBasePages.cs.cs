@@ -57,7 +57,7 @@ namespace IXTEZO.Web.UI
         protected bool CheckVerifyCode(string verCode)
         {
             string sessionCode = OSession.Common.VerifyCode;
-            if (verCode == null || sessionCode == null) return false;
+            if (verCode == null || string.IsNullOrEmpty(sessionCode)) return false;
             // Input is lowered but the stored code is not, so the stored code must be lowercase to
             // ever match.
             bool result = verCode.ToLower() == OSession.Common.VerifyCode;

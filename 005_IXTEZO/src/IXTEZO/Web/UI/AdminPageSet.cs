@@ -441,7 +441,8 @@ namespace IXTEZO.Web.UI
                                         // The cached copy of the setting is removed so that the
                                         // next read sees the new value.
                                         xn.Attributes["value"].Value = v.ToString();
-                                        ComUtls.RemoveCache("__App_Config__" + tempStr.ToLower());
+                                        ComUtls.RemoveCache("__obvilix__" + tempStr);
+                                        ComUtls.RemoveCache("__obvilix___" + tempStr);
                                         hasChange = true;
                                     }
                                     catch (Exception ex)
@@ -598,7 +599,7 @@ namespace IXTEZO.Web.UI
                                         // in the input are parsed as XML. If parsing fails, the
                                         // exception is logged and that field is skipped.
                                         xn.InnerXml = v.ToString();
-                                        ComUtls.RemoveCache("_Mobile_Config_" + tempStr.ToLower());
+                                        ComUtls.RemoveCache("__obvilix__config_" + tempStr);
                                         hasChange = true;
                                     }
                                     catch (Exception ex)
