@@ -12,9 +12,9 @@
 <html>
 <head runat="server"><title>AdminPageSet</title></head>
 <body><form runat="server">
-<asp:HiddenField ID="hdOtherConfig" runat="server" Value="txt_ReWriteUrlExt,chk_IsSubSite" /><asp:TextBox ID="txt_ReWriteUrlExt" runat="server" /><asp:CheckBox ID="chk_IsSubSite" runat="server" />
+<asp:HiddenField ID="hdOtherConfig" runat="server" Value="txt_kefutel,chk_IsSubSite" /><asp:TextBox ID="txt_kefutel" runat="server" /><asp:CheckBox ID="chk_IsSubSite" runat="server" />
 <asp:HiddenField ID="hdMobileConfig" runat="server" Value="txt_MWebType" /><asp:TextBox ID="txt_MWebType" runat="server" />
 <asp:HiddenField ID="hdOtherField" runat="server" Value="txtTitle,chkIsTop" /><asp:TextBox ID="txtTitle" runat="server" /><asp:CheckBox ID="chkIsTop" runat="server" />
-|<%= IXTEZO.OConfig.Common.ReWriteUrlExt %>|<%= IXTEZO.OConfig.Common.IsSubSite %>|<%= IXTEZO.Mobile.MobileConfig.MWebType %>|
+|<%= IXTEZO.ComUtls.GetAppWebConfig("kefutel") %>|<%= IXTEZO.OConfig.Common.IsSubSite %>|<%= IXTEZO.Mobile.MobileConfig.MWebType %>|
 </form></body>
 </html>
