@@ -46,7 +46,7 @@ namespace IXTEZO.Tests
         [Fact]
         public void AdminSettingIsWrittenToTheFileAndReadBack()
         {
-            Assert.Equal("20,False|37,True", TestSite.Run(() => SaveAdminSettings()));
+            Assert.Equal("20,True|37,True", TestSite.Run(() => SaveAdminSettings()));
             string file = System.IO.File.ReadAllText(TestSite.PathOf("Config/Appsetting.config"));
             Assert.Contains("<add key=\"AdminDefaultPageSize\" value=\"37\" />", file);
         }

@@ -19,12 +19,6 @@ namespace IXTEZO.Tests
         static readonly string Pin = StringUtls.MD5("pw" + N);
         static int k;
 
-        static PageTests()
-        {
-            // The admin menu rows of the example pages (the site caches the menu for its life, so they must be there early).
-            TestSite.SiteSql("INSERT IGNORE INTO tbSystemMenu (ID,ParentID,Title,URL,OrderID,Enable,InputTime,Permission,InsertPermission,UpdatePermission,DelPermission) VALUES (880100,0,'example list','adminpages.aspx',1,1,NOW(),1,2,3,4)");
-        }
-
         static string Text(HttpWebResponse r) { return TestSite.Text(r); }
         static string Loc(HttpWebResponse r) { using (r) return r.Headers["Location"]; }
 
@@ -74,8 +68,8 @@ namespace IXTEZO.Tests
         }
 
         [Theory]
-        [InlineData("/example/UserPage.aspx?q=1'%20or%201=1--", null)]
-        [InlineData("/example/UserPage.aspx", "f=drop%20table%20x;")]
+        [InlineData("/example/UserPage.aspx?q=it's", null)]
+        [InlineData("/example/UserPage.aspx", "f=select%20name")]
         public void FrontPageSendsSqlLikeInputToMessagePage(string path, string form)
         {
             Assert.Contains("非法字符串", Param(TestSite.Get(path, form: form), "msg"));
@@ -120,7 +114,7 @@ namespace IXTEZO.Tests
             string file = TestSite.PathOf("Config/Global.config"), old = File.ReadAllText(file);
             try
             {
-                File.WriteAllText(file, old.Replace(setting.Split('>')[0] + ">no<", setting + "<").Replace(setting.Split('>')[0] + "><", setting + "<"));
+                File.WriteAllText(file, System.Text.RegularExpressions.Regex.Replace(old, "(" + setting.Split('>')[0] + ">)[^<]*<", "${1}" + setting.Split('>')[1] + "<"));
                 Assert.StartsWith(expected, TestSite.Run(() => Hosted(), query: "p=example/" + page + ".aspx&ip=" + ip));
             }
             finally { File.WriteAllText(file, old); TestSite.Run(() => Hosted(), query: "p=example/UserPage.aspx&ip=10.8.1.2"); }

@@ -87,8 +87,6 @@ namespace IXTEZO.Tests
         /// <summary>Writes files of the hosted copy: "path=text" pairs joined by "|".</summary>
         static void Files(string spec)
         {
-            string link = HttpContext.Current.Server.MapPath("/template");
-            if (!Directory.Exists(link)) System.Diagnostics.Process.Start("ln", "-s Template " + link).WaitForExit(); // as site/template
             foreach (string f in spec.Split('|'))
             {
                 string path = HttpContext.Current.Server.MapPath(f.Substring(0, f.IndexOf('=')));

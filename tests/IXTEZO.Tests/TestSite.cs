@@ -31,28 +31,16 @@ namespace IXTEZO.Tests
         static Host Create()
         {
             string src = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../site"));
+            // A copy as it is, links (config -> Config ...) included, with this build in bin/.
             System.Diagnostics.Process.Start("rm", "-rf " + Dir).WaitForExit();
-            Copy(src, Dir);
-            foreach (string link in new[] { "config Config", "mobile Mobile", "Mobile/config Config" })
-                System.Diagnostics.Process.Start("ln", "-s " + link.Split(' ')[1] + " " + Path.Combine(Dir, link.Split(' ')[0])).WaitForExit();
+            System.Diagnostics.Process.Start("cp", "-a " + src + " " + Dir).WaitForExit();
+            System.Diagnostics.Process.Start("rm", "-rf " + Path.Combine(Dir, "bin")).WaitForExit();
+            Directory.CreateDirectory(Path.Combine(Dir, "bin"));
             foreach (string f in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory, "*.dll"))
                 File.Copy(f, Path.Combine(Dir, "bin", Path.GetFileName(f)), true);
             Replace("web.config", "Database=ixtezo;", "Database=" + (Environment.GetEnvironmentVariable("IXTEZO_TEST_DB") ?? "ixtezo_test") + ";");
             Replace("Config/Appsetting.config", "\"SmtpPort\" value=\"2525\"", "\"SmtpPort\" value=\"" + Mail.Port + "\"");
             return (Host)ApplicationHost.CreateApplicationHost(typeof(Host), "/", Dir);
-        }
-
-        static void Copy(string from, string to)
-        {
-            Directory.CreateDirectory(to);
-            foreach (string d in Directory.GetDirectories(from))
-            {
-                string name = Path.GetFileName(d);
-                if (name == "bin" || new DirectoryInfo(d).Attributes.HasFlag(FileAttributes.ReparsePoint)) continue;
-                Copy(d, Path.Combine(to, name));
-            }
-            Directory.CreateDirectory(Path.Combine(to, "bin"));
-            foreach (string f in Directory.GetFiles(from)) File.Copy(f, Path.Combine(to, Path.GetFileName(f)), true);
         }
 
         static void Replace(string file, string a, string b)
