@@ -1403,7 +1403,7 @@ namespace NVTools
                             //备份文件
                             foreach (var item in @file)
                             {
-                                string name = item.Substring(item.LastIndexOf('\\') + 1);
+                                string name = Path.GetFileName(item);
                                 File.Move(item, path + "\\" + name);
                             }
                             //备份文件夹
@@ -1411,7 +1411,7 @@ namespace NVTools
                             {
                                 foreach (string item in @dir)
                                 {
-                                    string dirname = item.Substring(item.LastIndexOf('\\') + 1);
+                                    string dirname = Path.GetFileName(item);
                                     Directory.Move(item, path + "\\" + dirname);
                                 }
                             }

@@ -28,13 +28,13 @@ namespace WebService
         public void Login()
         {
             //是否登陆过
-            object o = ComUtls.GetCache(SessionKey);
+            object o = ComUtls.GetSession(SessionKey);
             LogingInResult ret = LogingInResult.Default;
             if (o == null)
             {
                 o = WebServiceHelper.InvokeWebService("Login", new object[] { IXTEZO.OConfig2.PrivateSet.mbuser, IXTEZO.OConfig2.PrivateSet.mbpass,context.Request.Url.Host.ToLower() }, CookieContainer);
                 ret = (LogingInResult)Enum.Parse(typeof(LogingInResult), o.ToString());
-                ComUtls.AddCache(SessionKey, ret, DateTime.Now.AddHours(10));
+                ComUtls.AddSession(SessionKey, ret);
             }
             else
             {
@@ -65,7 +65,7 @@ namespace WebService
         }
         protected void RedirectErrorPage(string errorMsg)
         {
-            context.Response.Redirect(string.Format("/" + IXTEZO.OConfig2.PrivateSet.OverrideManagerPath + "/Error.aspx?msg={0}&url={1}", StringUtls.Encryption.Encrypt(errorMsg), StringUtls.Encryption.Encrypt(context.Request.RawUrl)));
+            context.Response.Redirect(string.Format("/" + IXTEZO.OConfig2.PrivateSet.OverrideManagerPath + "/Error.aspx?msg={0}&url={1}", StringUtls.Encryption.Encrypt(errorMsg, true), StringUtls.Encryption.Encrypt(context.Request.RawUrl, true)));
         }
         
         /// <summary>

@@ -514,11 +514,11 @@ namespace IXTEZO.Web.API
             ClearErrorString();
 
             // Username is read from the document and syskey is set to the first 16 hex characters
-            // of MD5(username + API_Key). Partners presumably check it the same way. The key
-            // "06username" is cut to "username" here and cut again inside getNodeText.
-            sPE_Items[sPE_Items.GetKey(conUsername).ToString()] = getNodeText(sPE_Items.GetKey(conUsername).ToString().Substring(2));
+            // of MD5(username + API_Key). Partners presumably check it the same way. getNodeText and
+            // setNodeText cut the two-digit prefix of the key themselves.
+            sPE_Items[sPE_Items.GetKey(conUsername).ToString()] = getNodeText(sPE_Items.GetKey(conUsername).ToString());
             sPE_Items[sPE_Items.GetKey(conSyskey).ToString()] = StringUtls.MD5(sPE_Items[sPE_Items.GetKey(conUsername).ToString()].ToString() + API_Key).Substring(0, 16);
-            setNodeText(sPE_Items.GetKey(conSyskey).ToString().Substring(2), sPE_Items[sPE_Items.GetKey(conSyskey).ToString()].ToString());
+            setNodeText(sPE_Items.GetKey(conSyskey).ToString(), sPE_Items[sPE_Items.GetKey(conSyskey).ToString()].ToString());
             //发送
 
             for (int i = 0; i < arrUrlsSP2.Length; i++)
