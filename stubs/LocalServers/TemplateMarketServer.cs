@@ -34,7 +34,7 @@ namespace LocalServers
         /// <summary>Template columns: SID (parent), Type, ID, Name.</summary>
         public readonly DataTable Columns = Table("Columns", "SID,Type,ID,Name");
         public readonly Dictionary<string, byte[]> Files = new Dictionary<string, byte[]>();
-        /// <summary>Logged-in sessions (cookie value → user); clear it to let logins expire.</summary>
+        /// <summary>Cookie values of the logged-in sessions.</summary>
         public readonly HashSet<string> Sessions = new HashSet<string>();
         public int LoginCount;
 
