@@ -372,7 +372,7 @@ namespace IXTEZO
         /// </summary>
         public static string SelectFilterExpressionReplace(string s)
         {
-            return s == null ? null : s.Replace("'", "''");
+            return Utls.StringUtls.FilterSql(s);
         }
 
         /// <summary>

@@ -36,7 +36,7 @@ namespace NVEngine.Tools
         /// </summary>
         public static string MashSQL(string value)
         {
-            return value == null ? string.Empty : value.Replace("'", "''");
+            return IXTEZO.Utls.StringUtls.FilterSql(value);
         }
     }
 }
