@@ -16,43 +16,26 @@ namespace IXTEZO.Tests
     {
         const string Pw = "pw-g49";
 
-        /// <summary>SQL on the hosted copy's database (IXTEZO_TEST_DB), parameters @p0, @p1...</summary>
-        static object Sql(string sql, params object[] args)
-        {
-            string db = Environment.GetEnvironmentVariable("IXTEZO_TEST_DB") ?? "ixtezo_test";
-            using (var c = new MySqlConnector.MySqlConnection("Server=127.0.0.1;Database=" + db + ";User ID=ixtezo;Password=ixtezo;"))
-            using (var cmd = new MySqlConnector.MySqlCommand(sql, c))
-            {
-                for (int i = 0; i < args.Length; i++) cmd.Parameters.AddWithValue("@p" + i, args[i]);
-                c.Open();
-                return cmd.ExecuteScalar();
-            }
-        }
-
         /// <summary>A fresh enabled member (group 12, no points, last login long ago) named name, with its own cart row and no logs.</summary>
         static void Member(string name, bool enable = true, string phone = "")
         {
-            Sql("DELETE FROM tbUser WHERE UserName=@p0 OR UserEmail=@p1", name, name + "@example.com");
+            TestSite.Sql("DELETE FROM tbUser WHERE UserName=@p0 OR UserEmail=@p1", name, name + "@example.com");
             foreach (string t in new[] { "tbUserWealthLog", "tbMailSubscriptionLog", "tbUserProfilePointLog", "tbInviteLog" })
-                Sql("DELETE FROM " + t + " WHERE Username=@p0", name);
-            Sql("INSERT INTO tbUser (UserName,UserPassword,UserEmail,MPhone,Phone,ChnName,CUserName,Enable,UserGroupID,UserWealth,CumulativePoint,UserLogins,LastLogin,InputTime) " +
+                TestSite.Sql("DELETE FROM " + t + " WHERE Username=@p0", name);
+            TestSite.Sql("INSERT INTO tbUser (UserName,UserPassword,UserEmail,MPhone,Phone,ChnName,CUserName,Enable,UserGroupID,UserWealth,CumulativePoint,UserLogins,LastLogin,InputTime) " +
                 "VALUES (@p0,@p1,@p2,@p3,'','','',@p4,12,0,0,0,'2000-01-01',NOW())", name, StringUtls.MD5(Pw), name + "@example.com", phone, enable);
         }
-
-        static string Q(string key) { return HttpContext.Current.Request.QueryString[key]; }
-
-        static string Mail(string text) { return OwnClassesTests.LastMail(text); }
 
         static string Code(string mail) { return Regex.Match(mail, @"code=([^""&<\s]+)").Groups[1].Value; }
 
         [Fact]
         public void RegisterMailsTheAccountAndRefusesATakenName()
         {
-            Sql("DELETE FROM tbUser WHERE UserName='g49-reg'");
+            TestSite.Sql("DELETE FROM tbUser WHERE UserName='g49-reg'");
             string r = TestSite.Run(() => (int)Mem.Register(NewUser("g49-reg"), Pw, "", null) + "|" + (int)Mem.Register(NewUser("g49-reg"), Pw, "", null));
             Assert.Equal("0|1", r); // 正常, 用户名重复
-            string mail = Mail("To: g49-reg@example.com");
-            Assert.Contains("Welcome, g49-reg (No. " + Sql("SELECT ID FROM tbUser WHERE UserName='g49-reg'") + ", g49-reg@example.com). Your password: " + Pw, mail);
+            string mail = TestSite.Mail.Last("To: g49-reg@example.com");
+            Assert.Contains("Welcome, g49-reg (No. " + TestSite.Sql("SELECT ID FROM tbUser WHERE UserName='g49-reg'") + ", g49-reg@example.com). Your password: " + Pw, mail);
             Assert.Single(TestSite.Mail.Find("To: g49-reg@example.com"));
         }
 
@@ -60,7 +43,7 @@ namespace IXTEZO.Tests
         {
             return new tbUser
             {
-                UserName = name, UserPassword = StringUtls.MD5(Pw), UserEmail = name + "@example.com", CUserName = Q("by") ?? "", MPhone = "", Phone = "",
+                UserName = name, UserPassword = StringUtls.MD5(Pw), UserEmail = name + "@example.com", CUserName = TestSite.Q("by") ?? "", MPhone = "", Phone = "",
                 Enable = !GlobalConfig.NeedActiveMembership, UserGroupID = 12, UserWealth = 0, CumulativePoint = 0, LastLogin = DateTime.Now, InputTime = DateTime.Now
             };
         }
@@ -69,8 +52,8 @@ namespace IXTEZO.Tests
         public void RegisterWithActivationMailsALinkThatEnablesTheMemberAndRewardsTheInviter()
         {
             Member("g49-inviter");
-            Sql("DELETE FROM tbUser WHERE UserName='g49-invited'");
-            Sql("INSERT INTO tbInviteLog (Username,UserEmail,InvitedUsername,InvitedUserEmail,isClose,isActive,Enable,OrderID,InputTime) " +
+            TestSite.Sql("DELETE FROM tbUser WHERE UserName='g49-invited'");
+            TestSite.Sql("INSERT INTO tbInviteLog (Username,UserEmail,InvitedUsername,InvitedUserEmail,isClose,isActive,Enable,OrderID,InputTime) " +
                 "VALUES ('g49-inviter','g49-inviter@example.com','','g49-invited@example.com',0,0,1,50,'2024-05-06 07:08:09')");
             string r = TestSite.Run(() =>
             {
@@ -83,16 +66,16 @@ namespace IXTEZO.Tests
                 finally { GlobalConfig.NeedActiveMembership = false; }
             }, query: "by=g49-inviter");
             Assert.Equal("2|-3", r); // 正常同时激活, 帐户无效
-            string code = Code(Mail("To: g49-invited@example.com"));
-            Assert.Contains("/Private/ActiveMyPassport.aspx?code=" + code, Mail("To: g49-invited@example.com"));
+            string code = Code(TestSite.Mail.Last("To: g49-invited@example.com"));
+            Assert.Contains("/Private/ActiveMyPassport.aspx?code=" + code, TestSite.Mail.Last("To: g49-invited@example.com"));
 
-            Func<string, string> activate = c => TestSite.Run(() => Mem.ActivePassport(Q("code")) + "|" + (int)Mem.Login("g49-invited", Pw, DateTime.Now, "1.2.3.4"), query: "code=" + c);
+            Func<string, string> activate = c => TestSite.Run(() => Mem.ActivePassport(TestSite.Q("code")) + "|" + (int)Mem.Login("g49-invited", Pw, DateTime.Now, "1.2.3.4"), query: "code=" + c);
             Assert.Equal("False|-3", activate(code.Substring(0, code.Length - 4)));
             Assert.Equal("True|1", activate(code));
             Assert.Equal("True|1", activate(code)); // the reward is given once
-            Assert.Equal(10, Sql("SELECT UserWealth FROM tbUser WHERE UserName='g49-inviter'"));
-            Assert.Equal(1L, Sql("SELECT COUNT(*) FROM tbInviteLog WHERE Username='g49-inviter' AND isActive=1 AND isClose=1"));
-            Assert.Contains("g49-invited@example.com, whom you invited on 2024-05-06 07:08:09, has joined. You get 10 points", Mail("To: g49-inviter@example.com"));
+            Assert.Equal(10, TestSite.Sql("SELECT UserWealth FROM tbUser WHERE UserName='g49-inviter'"));
+            Assert.Equal(1L, TestSite.Sql("SELECT COUNT(*) FROM tbInviteLog WHERE Username='g49-inviter' AND isActive=1 AND isClose=1"));
+            Assert.Contains("g49-invited@example.com, whom you invited on 2024-05-06 07:08:09, has joined. You get 10 points", TestSite.Mail.Last("To: g49-inviter@example.com"));
             Assert.Single(TestSite.Mail.Find("To: g49-inviter@example.com"));
         }
 
@@ -104,19 +87,19 @@ namespace IXTEZO.Tests
         {
             Member("g49-login", phone: "13900049049");
             if (id == "phone") id = "13900049049";
-            Sql("DELETE FROM tbCart WHERE ProductID=94949");
-            Sql("INSERT INTO tbCart (SessionID,UserID,ProductID,Quantity,InputTime,OrderID) VALUES ('test',-1,94949,2,NOW(),0)");
+            TestSite.Sql("DELETE FROM tbCart WHERE ProductID=94949");
+            TestSite.Sql("INSERT INTO tbCart (SessionID,UserID,ProductID,Quantity,InputTime,OrderID) VALUES ('test',-1,94949,2,NOW(),0)");
             string r = TestSite.Run(() =>
             {
-                var result = Mem.Login(Q("id"), Pw, new DateTime(2025, 1, 2, 3, 4, 5), "10.9.8.7");
+                var result = Mem.Login(TestSite.Q("id"), Pw, new DateTime(2025, 1, 2, 3, 4, 5), "10.9.8.7");
                 return (int)result + "|" + OSession.Mem.Username + "|" + OSession.Mem.GroupID + "|" + Mem.CheckPassport() + "|" + OCookie.Mem.Username
                     + "|" + (HttpContext.Current.Response.Cookies["__obvilix__mem_security_string"].Value.Length == 32);
             }, query: "id=" + HttpUtility.UrlEncode(id));
             Assert.Equal("1|g49-login|12|True|g49-login|True", r);
-            object uid = Sql("SELECT ID FROM tbUser WHERE UserName='g49-login'");
-            Assert.Equal(uid, Sql("SELECT UserID FROM tbCart WHERE ProductID=94949"));
-            Assert.Equal("1|1|10.9.8.7|2025-01-02 03:04:05", Sql("SELECT CONCAT_WS('|',UserWealth,UserLogins,LastIP,LastLogin) FROM tbUser WHERE UserName='g49-login'"));
-            Assert.Equal(1L, Sql("SELECT COUNT(*) FROM tbUserWealthLog WHERE Username='g49-login' AND Point=1 AND UserWealthTo=1"));
+            object uid = TestSite.Sql("SELECT ID FROM tbUser WHERE UserName='g49-login'");
+            Assert.Equal(uid, TestSite.Sql("SELECT UserID FROM tbCart WHERE ProductID=94949"));
+            Assert.Equal("1|1|10.9.8.7|2025-01-02 03:04:05", TestSite.Sql("SELECT CONCAT_WS('|',UserWealth,UserLogins,LastIP,LastLogin) FROM tbUser WHERE UserName='g49-login'"));
+            Assert.Equal(1L, TestSite.Sql("SELECT COUNT(*) FROM tbUserWealthLog WHERE Username='g49-login' AND Point=1 AND UserWealthTo=1"));
         }
 
         [Fact]
@@ -127,7 +110,7 @@ namespace IXTEZO.Tests
             string r = TestSite.Run(() => string.Join("|", (int)Mem.Login("g49-back", Pw, DateTime.Now, "1.1.1.1"), (int)Mem.Login("g49-back", "wrong", DateTime.Now, "1.1.1.1"),
                 (int)Mem.Login("g49-nobody", Pw, DateTime.Now, "1.1.1.1"), (int)Mem.Login("g49-off", Pw, DateTime.Now, "1.1.1.1"), (int)Mem.Login("g49-back", Pw, DateTime.Now, "1.1.1.1")));
             Assert.Equal("1|-2|-1|-3|1", r); // 登录成功, 口令错误, 用户名错误, 帐户无效
-            Assert.Equal(1, Sql("SELECT UserWealth FROM tbUser WHERE UserName='g49-back'")); // once a day
+            Assert.Equal(1, TestSite.Sql("SELECT UserWealth FROM tbUser WHERE UserName='g49-back'")); // once a day
 
             string secret = TestSite.Run(() => { Mem.Login("g49-back", Pw, DateTime.Now, "1.1.1.1"); return OCookie.Mem.SecurityString; });
             Func<string, string> visit = s => TestSite.Run(() =>
@@ -145,7 +128,7 @@ namespace IXTEZO.Tests
         public void ResetPasswordAndInvitationMails()
         {
             Member("g49-host");
-            Sql("DELETE FROM tbInviteLog WHERE Username='g49-host'");
+            TestSite.Sql("DELETE FROM tbInviteLog WHERE Username='g49-host'");
             string r = TestSite.Run(() =>
             {
                 Mem.Login("g49-host", Pw, DateTime.Now, "1.1.1.1");
@@ -153,21 +136,21 @@ namespace IXTEZO.Tests
                     + Mem.SendInitationRegisterMail("g49-f1@example.com;not-a-mail;g49-f2@example.com", "Come and see");
             });
             Assert.Equal("True|2", r);
-            Assert.Contains("/User/GetPassword-email-changepws.aspx?code=", Mail("To: g49-host@example.com"));
-            Assert.Equal(2L, Sql("SELECT COUNT(*) FROM tbInviteLog WHERE Username='g49-host' AND UserEmail='g49-host@example.com' AND isActive=0"));
-            string mail = Mail("To: g49-f2@example.com");
+            Assert.Contains("/User/GetPassword-email-changepws.aspx?code=", TestSite.Mail.Last("To: g49-host@example.com"));
+            Assert.Equal(2L, TestSite.Sql("SELECT COUNT(*) FROM tbInviteLog WHERE Username='g49-host' AND UserEmail='g49-host@example.com' AND isActive=0"));
+            string mail = TestSite.Mail.Last("To: g49-f2@example.com");
             Assert.Contains("g49-host invites you to join: Come and see", mail);
-            Func<string, string> confirm = c => TestSite.Run(() => { var inv = Mem.InviteConfirm(Q("code")); return inv == null ? "null" : inv.InvitedUserEmail; }, query: "code=" + c);
+            Func<string, string> confirm = c => TestSite.Run(() => { var inv = Mem.InviteConfirm(TestSite.Q("code")); return inv == null ? "null" : inv.InvitedUserEmail; }, query: "code=" + c);
             Assert.Equal("g49-f2@example.com", confirm(Code(mail)));
-            Assert.Equal("null", confirm(Code(Mail("To: g49-f1@example.com")).Substring(4)));
+            Assert.Equal("null", confirm(Code(TestSite.Mail.Last("To: g49-f1@example.com")).Substring(4)));
         }
 
         [Fact]
         public void PointsAreAwardedByTheirRulesAndLogged()
         {
             Member("g49-pts");
-            Sql("DELETE FROM tbComment WHERE UserName='g49-pts'");
-            Sql("INSERT INTO tbComment (UserName,Title,PointPosted,Enable,InputTime) VALUES ('g49-pts','g49',0,1,NOW())");
+            TestSite.Sql("DELETE FROM tbComment WHERE UserName='g49-pts'");
+            TestSite.Sql("INSERT INTO tbComment (UserName,Title,PointPosted,Enable,InputTime) VALUES ('g49-pts','g49',0,1,NOW())");
             string r = TestSite.Run(() =>
             {
                 int comment = DbSession.Default.Get<tbComment>(tbComment._.UserName == "g49-pts").ID;
@@ -178,9 +161,9 @@ namespace IXTEZO.Tests
                     Mem.AwardPoint("g49-nobody", 5, OEnum.PointChangingColumn.Manual, "none"));
             });
             Assert.Equal("10,0,0,10,0,1,10,1,0,0", r);
-            Assert.Equal("36|36", Sql("SELECT CONCAT(UserWealth,'|',CumulativePoint) FROM tbUser WHERE UserName='g49-pts'"));
-            Assert.Equal(true, Sql("SELECT PointPosted FROM tbComment WHERE UserName='g49-pts'"));
-            Assert.Equal("5,31,36,3,g49 manual", Sql("SELECT CONCAT_WS(',',COUNT(*),MAX(UserWealthForm),MAX(UserWealthTo),MAX(ColumnID*(Point=5)),MAX(IF(Point=5,Remark,NULL))) FROM tbUserWealthLog WHERE Username='g49-pts'"));
+            Assert.Equal("36|36", TestSite.Sql("SELECT CONCAT(UserWealth,'|',CumulativePoint) FROM tbUser WHERE UserName='g49-pts'"));
+            Assert.Equal(true, TestSite.Sql("SELECT PointPosted FROM tbComment WHERE UserName='g49-pts'"));
+            Assert.Equal("5,31,36,3,g49 manual", TestSite.Sql("SELECT CONCAT_WS(',',COUNT(*),MAX(UserWealthForm),MAX(UserWealthTo),MAX(ColumnID*(Point=5)),MAX(IF(Point=5,Remark,NULL))) FROM tbUserWealthLog WHERE Username='g49-pts'"));
         }
 
         [Fact]
@@ -198,9 +181,9 @@ namespace IXTEZO.Tests
         /// <summary>Menu 94901 (enabled, permissions 1-4) and 94902 (disabled); admin 949xx named name, not one of the "system" IDs 1 and 8.</summary>
         static void Admin(int id, string name, string pin, string authority, bool enable = true, bool system = false)
         {
-            Sql("REPLACE INTO tbSystemMenu (ID,ParentID,Title,URL,Enable,Permission,InsertPermission,UpdatePermission,DelPermission,InputTime) VALUES " +
+            TestSite.Sql("REPLACE INTO tbSystemMenu (ID,ParentID,Title,URL,Enable,Permission,InsertPermission,UpdatePermission,DelPermission,InputTime) VALUES " +
                 "(94901,0,'g49','g49.aspx',1,1,2,3,4,NOW()),(94902,0,'g49 off','g49off.aspx',0,1,2,3,4,NOW())");
-            Sql("REPLACE INTO tbAdmin (ID,UserName,UserPassword,Authority,isSystem,Enable,UserLogins,LastLogin,LastIP,InputTime) VALUES (@p0,@p1,@p2,@p3,@p4,@p5,0,'2000-01-01','',NOW())",
+            TestSite.Sql("REPLACE INTO tbAdmin (ID,UserName,UserPassword,Authority,isSystem,Enable,UserLogins,LastLogin,LastIP,InputTime) VALUES (@p0,@p1,@p2,@p3,@p4,@p5,0,'2000-01-01','',NOW())",
                 id, name, StringUtls.MD5(pin), authority, system, enable);
         }
 
@@ -221,7 +204,7 @@ namespace IXTEZO.Tests
                 return refused + "|" + ok + "|" + held + "|" + BLL.Admin.CheckPassport() + "," + BLL.Admin.CheckPermission("94901-1") + "," + IXTEZO.Admin.Tools.AdminTools.CheckPermissions(94901);
             });
             Assert.Equal("-2,-1,-3,False|1|True,False,False,True,True,False,True,False,True|False,False,False", r);
-            Assert.Equal("1|10.0.0.49|2025-02-03 04:05:06", Sql("SELECT CONCAT_WS('|',UserLogins,LastIP,LastLogin) FROM tbAdmin WHERE ID=94911"));
+            Assert.Equal("1|10.0.0.49|2025-02-03 04:05:06", TestSite.Sql("SELECT CONCAT_WS('|',UserLogins,LastIP,LastLogin) FROM tbAdmin WHERE ID=94911"));
         }
 
         [Fact]
@@ -246,26 +229,22 @@ namespace IXTEZO.Tests
         public void SystemAdminsGetEveryEnabledMenuAndActionsAreLogged()
         {
             Admin(94914, "g49-sys", "g49-Secret!", "", system: true);
-            Sql("DELETE FROM tbSystemLog WHERE UserName='g49-sys'");
+            TestSite.Sql("DELETE FROM tbSystemLog WHERE UserName='g49-sys'");
             TestSite.Run(() =>
             {
                 BLL.Admin.UpdatePermission4SystemAdmin();
                 BLL.Admin.Login("g49-sys", "g49-Secret!", DateTime.Now, "1.1.1.1");
                 BLL.Admin.InsertLog("news", "g49-sys", "g49 edited news 7");
-                Deep(() => OConfig.Admin.TakeLog = false);
+                TestSite.Deep(() => OConfig.Admin.TakeLog = false);
                 IXTEZO.Admin.Tools.AdminTools.InsertLog("news", "g49 off", 1, 7);
-                Deep(() => OConfig.Admin.TakeLog = true);
+                TestSite.Deep(() => OConfig.Admin.TakeLog = true);
                 IXTEZO.Admin.Tools.AdminTools.InsertLog("news", "g49 no rows", 0, 7);
                 IXTEZO.Admin.Tools.AdminTools.InsertLog("news", "g49 saved", 1, 7);
                 IXTEZO.Admin.Tools.AdminTools.InsertLog("news", "g49 ids", false, 2, IXTEZO.Web.UI.BasePage.RequestActions.Delete, 0);
             });
-            Assert.Contains(",94901-1,94901-2,94901-3,94901-4,", "," + Sql("SELECT Authority FROM tbAdmin WHERE ID=94914") + ",");
-            Assert.DoesNotContain("94902-", (string)Sql("SELECT Authority FROM tbAdmin WHERE ID=94914"));
-            Assert.Equal("g49 edited news 7;g49 saved;批量删除 news(IDs:g49 ids)", Sql("SELECT GROUP_CONCAT(ShortDesc ORDER BY ID SEPARATOR ';') FROM tbSystemLog WHERE UserName='g49-sys'"));
+            Assert.Contains(",94901-1,94901-2,94901-3,94901-4,", "," + TestSite.Sql("SELECT Authority FROM tbAdmin WHERE ID=94914") + ",");
+            Assert.DoesNotContain("94902-", (string)TestSite.Sql("SELECT Authority FROM tbAdmin WHERE ID=94914"));
+            Assert.Equal("g49 edited news 7;g49 saved;批量删除 news(IDs:g49 ids)", TestSite.Sql("SELECT GROUP_CONCAT(ShortDesc ORDER BY ID SEPARATOR ';') FROM tbSystemLog WHERE UserName='g49-sys'"));
         }
-
-        // Settings are written two calls below the request's lambda, as from a page's handler (SetAppWebConfig refuses a reflective Invoke 5 frames up).
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        static void Deep(Action a) { a(); }
     }
 }

@@ -13,24 +13,9 @@ namespace IXTEZO.Tests
     /// <summary>Survey voting, browsing history, related items, embed codes, column helpers, channel cache and the small codecs.</summary>
     public class ContentTests
     {
-        static string Q(string name) { return HttpContext.Current.Request[name]; }
-        static int QI(string name) { return int.Parse(Q(name)); }
-        static string[] QA(string name) { return Q(name).Split(','); }
+        static int QI(string name) { return int.Parse(TestSite.Q(name)); }
+        static string[] QA(string name) { return TestSite.Q(name).Split(','); }
         static HttpCookie Out(string name) { return HttpContext.Current.Response.Cookies[name]; }
-
-        /// <summary>Runs SQL on the hosted site's database (IXTEZO_TEST_DB); returns the scalar or the new row's ID.</summary>
-        internal static long Sql(string sql, params object[] args)
-        {
-            string db = Environment.GetEnvironmentVariable("IXTEZO_TEST_DB") ?? "ixtezo_test";
-            using (var c = new MySqlConnector.MySqlConnection("Server=127.0.0.1;Database=" + db + ";User ID=ixtezo;Password=ixtezo;"))
-            using (var cmd = new MySqlConnector.MySqlCommand(sql, c))
-            {
-                for (int i = 0; i < args.Length; i++) cmd.Parameters.AddWithValue("@p" + i, args[i]);
-                c.Open();
-                object r = cmd.ExecuteScalar();
-                return r == null || r is DBNull ? cmd.LastInsertedId : Convert.ToInt64(r);
-            }
-        }
 
         const string Cookie = "__obvilix__9jhb823bsx";
 
@@ -38,16 +23,16 @@ namespace IXTEZO.Tests
         public void SurveyVote()
         {
             string t = "survey" + DateTime.Now.Ticks;
-            long sid = Sql("INSERT INTO tbSurvey (Title, Enable, ShowTime, EndTime) VALUES (@p0, 1, NOW() - INTERVAL 1 DAY, NOW() + INTERVAL 1 DAY)", t);
-            Sql("INSERT INTO tbSurvey (Title, Enable, ShowTime, EndTime) VALUES (@p0, 1, NOW() - INTERVAL 2 DAY, NOW() - INTERVAL 1 DAY)", t);
-            Sql("INSERT INTO tbSurvey (Title, Enable, ShowTime, EndTime) VALUES (@p0, 0, NOW() - INTERVAL 1 DAY, NOW() + INTERVAL 1 DAY)", t);
-            long a = Sql("INSERT INTO tbSurveyDetail (SubjectID, Title, Enable, Vote) VALUES (@p0, 'a', 1, 3)", sid);
-            long b = Sql("INSERT INTO tbSurveyDetail (SubjectID, Title, Enable, Vote) VALUES (@p0, 'b', 1, 0)", sid);
-            long off = Sql("INSERT INTO tbSurveyDetail (SubjectID, Title, Enable, Vote) VALUES (@p0, 'c', 0, 0)", sid);
+            long sid = (long)TestSite.Sql("INSERT INTO tbSurvey (Title, Enable, ShowTime, EndTime) VALUES (@p0, 1, NOW() - INTERVAL 1 DAY, NOW() + INTERVAL 1 DAY)", t);
+            TestSite.Sql("INSERT INTO tbSurvey (Title, Enable, ShowTime, EndTime) VALUES (@p0, 1, NOW() - INTERVAL 2 DAY, NOW() - INTERVAL 1 DAY)", t);
+            TestSite.Sql("INSERT INTO tbSurvey (Title, Enable, ShowTime, EndTime) VALUES (@p0, 0, NOW() - INTERVAL 1 DAY, NOW() + INTERVAL 1 DAY)", t);
+            long a = (long)TestSite.Sql("INSERT INTO tbSurveyDetail (SubjectID, Title, Enable, Vote) VALUES (@p0, 'a', 1, 3)", sid);
+            long b = (long)TestSite.Sql("INSERT INTO tbSurveyDetail (SubjectID, Title, Enable, Vote) VALUES (@p0, 'b', 1, 0)", sid);
+            long off = (long)TestSite.Sql("INSERT INTO tbSurveyDetail (SubjectID, Title, Enable, Vote) VALUES (@p0, 'c', 0, 0)", sid);
             string q = "s=" + sid + "&t=" + t + "&ok=" + a + "," + b + "&bad=" + a + "," + off + "&other=" + a;
 
             Assert.Equal("1|True|False|False|True", TestSite.Run(() =>
-                DbSession.Default.Count<tbSurvey>(OConst.Survey.WhereEnabled && tbSurvey._.Title == Q("t")) + "|" +
+                DbSession.Default.Count<tbSurvey>(OConst.Survey.WhereEnabled && tbSurvey._.Title == TestSite.Q("t")) + "|" +
                 Survey.IsLegalSurvey(QA("ok"), QI("s")) + "|" + Survey.IsLegalSurvey(QA("bad"), QI("s")) + "|" +
                 Survey.IsLegalSurvey(QA("other"), QI("s") + 1) + "|" + Survey.IsLegalSurvey(QA("other"), QI("s")), query: q));
 
@@ -55,11 +40,11 @@ namespace IXTEZO.Tests
             {
                 string msg = null;
                 bool ok = Survey.SubmitSurvey(QA("ok"), QI("s"), ref msg);
-                return ok + "|" + Out(Cookie).Values[Q("s")] + "|" + (Out(Cookie).Expires > DateTime.Now.AddYears(1));
+                return ok + "|" + Out(Cookie).Values[TestSite.Q("s")] + "|" + (Out(Cookie).Expires > DateTime.Now.AddYears(1));
             }, query: q);
             Assert.Equal("True|1|True", r);
-            Assert.Equal(4 + 1, Sql("SELECT SUM(Vote) FROM tbSurveyDetail WHERE SubjectID=@p0", sid));
-            Assert.Equal(1, Sql("SELECT COUNT(*) FROM tbSurveryLog WHERE SubjectID=@p0 AND VoteDetails=@p1", sid, a + "||" + b));
+            Assert.Equal(4 + 1, Convert.ToInt64(TestSite.Sql("SELECT SUM(Vote) FROM tbSurveyDetail WHERE SubjectID=@p0", sid)));
+            Assert.Equal(1, Convert.ToInt64(TestSite.Sql("SELECT COUNT(*) FROM tbSurveryLog WHERE SubjectID=@p0 AND VoteDetails=@p1", sid, a + "||" + b)));
         }
 
         [Fact]
@@ -83,14 +68,14 @@ namespace IXTEZO.Tests
             {
                 OHistory.Add(QI("id"), "news");
                 string ids = string.Join(",", OHistory.GetIDArray("news"));
-                return Out(OHistory.COOKIE_KEY_NEWS).Value + (ids == Q("b") ? "" : "|" + ids);
+                return Out(OHistory.COOKIE_KEY_NEWS).Value + (ids == TestSite.Q("b") ? "" : "|" + ids);
             }, query: "id=" + id + "&b=" + before, cookies: OHistory.COOKIE_KEY_NEWS + "=" + before));
         }
 
         /// <summary>A column and two items of tb{type}; returns the items' IDs.</summary>
         static long[] Items(string type)
         {
-            long col = Sql("INSERT INTO tb" + type + "Column (Title, ParentID, Enable) VALUES ('c', 0, 1)");
+            long col = (long)TestSite.Sql("INSERT INTO tb" + type + "Column (Title, ParentID, Enable) VALUES ('c', 0, 1)");
             return new[] { Item(type, col, "x"), Item(type, col, "y") };
         }
 
@@ -108,12 +93,12 @@ namespace IXTEZO.Tests
             visitor = visitor.Split('|')[0];
             string r = TestSite.Run(() =>
             {
-                if (Q("m") != null) OSession.Mem.ID = QI("m");
-                Type t = typeof(OHistory).GetNestedType(Q("type"));
+                if (TestSite.Q("m") != null) OSession.Mem.ID = QI("m");
+                Type t = typeof(OHistory).GetNestedType(TestSite.Q("type"));
                 Func<string, object[], object> call = (n, args) => t.GetMethod(n).Invoke(null, args);
                 foreach (string i in new[] { "a", "b", "a" }) call("Add", new object[] { QI(i) });
                 var dt = (System.Data.DataTable)call("GetHistory", new object[] { new[] { Field.All } });
-                string ids = (string)call("GetIDs", null), history = dt.Rows.Count + "/" + dt.Select("ID=" + Q("a"))[0]["HistoryHits"] + "/" + dt.Rows[0]["HistoryUserID"];
+                string ids = (string)call("GetIDs", null), history = dt.Rows.Count + "/" + dt.Select("ID=" + TestSite.Q("a"))[0]["HistoryHits"] + "/" + dt.Rows[0]["HistoryUserID"];
                 call("Clear", null);
                 return ids + "|" + history + "|" + call("GetIDs", null);
             }, query: "type=" + type + "&a=" + id[0] + "&b=" + id[1] + (guest ? "" : "&m=" + visitor), cookies: "__obvilix__admin_GuestID=" + (guest ? visitor : "GUEST0"));
@@ -125,7 +110,7 @@ namespace IXTEZO.Tests
         /// <summary>An item of tb{type} in column col with tag, enabled or not, shown days from now.</summary>
         static long Item(string type, long col, string tag, int enable = 1, int days = -1)
         {
-            return Sql("INSERT INTO tb" + type + " (Title, ColumnID, Tag, Enable, ShowTime) VALUES ('r', @p0, @p1, @p2, NOW() + INTERVAL @p3 DAY)", col, tag, enable, days);
+            return (long)TestSite.Sql("INSERT INTO tb" + type + " (Title, ColumnID, Tag, Enable, ShowTime) VALUES ('r', @p0, @p1, @p2, NOW() + INTERVAL @p3 DAY)", col, tag, enable, days);
         }
 
         [Theory]
@@ -136,13 +121,13 @@ namespace IXTEZO.Tests
         public void RelatedItemsShareATag(string type)
         {
             string t = "rt" + DateTime.Now.Ticks;
-            long col = Sql("INSERT INTO tb" + type + "Column (Title, ParentID, Enable) VALUES ('c', 0, 1)");
+            long col = (long)TestSite.Sql("INSERT INTO tb" + type + "Column (Title, ParentID, Enable) VALUES ('c', 0, 1)");
             long src = Item(type, col, t + "a"), a = Item(type, col, "x," + t + "a"), b = Item(type, col, t + "b");
             Item(type, col, t + "a", 0); Item(type, col, t + "a", 1, 1); Item(type, col, "other");
             string r = TestSite.Run(() =>
             {
-                var dt = (System.Data.DataTable)typeof(Site).GetMethod("GetRelevant" + Q("type") + "s", new[] { typeof(string), typeof(int), typeof(string), typeof(int) })
-                    .Invoke(null, new object[] { Q("t") + "a,," + Q("t") + "a," + Q("t") + "b", QI("src"), "ID,Title", 0 });
+                var dt = (System.Data.DataTable)typeof(Site).GetMethod("GetRelevant" + TestSite.Q("type") + "s", new[] { typeof(string), typeof(int), typeof(string), typeof(int) })
+                    .Invoke(null, new object[] { TestSite.Q("t") + "a,," + TestSite.Q("t") + "a," + TestSite.Q("t") + "b", QI("src"), "ID,Title", 0 });
                 return string.Join(",", dt.Select("", "ID").Select(x => x["ID"].ToString())) + "|" + dt.Columns.Count;
             }, query: "type=" + type + "&t=" + t + "&src=" + src);
             Assert.Equal(a + "," + b + "|2", r);
@@ -154,18 +139,18 @@ namespace IXTEZO.Tests
         public void RecommendedByHistoryViewsAndSales(string type)
         {
             string t = "rh" + DateTime.Now.Ticks;
-            long col = Sql("INSERT INTO tb" + type + "Column (Title, ParentID, Enable) VALUES ('c', 0, 1)");
+            long col = (long)TestSite.Sql("INSERT INTO tb" + type + "Column (Title, ParentID, Enable) VALUES ('c', 0, 1)");
             long src = Item(type, col, t + "a"), a = Item(type, col, t + "a"), b = Item(type, col, t + "b");
             string m = (DateTime.Now.Ticks % 100000000).ToString();
             foreach (var v in new[] { new object[] { src, t + "u1" }, new object[] { a, t + "u1" }, new object[] { b, t + "u2" }, new object[] { a, m } })
-                Sql("INSERT INTO tb" + type + "ViewedHistory (" + type + "ID, UserID, LastTime) VALUES (@p0, @p1, NOW())", v);
-            Sql("INSERT INTO tbOrderDetail (OrderID, " + type + "ID) VALUES (@p0, @p1), (@p0, @p2), (@p3, @p4)", t, src, b, t + "x", a);
+                TestSite.Sql("INSERT INTO tb" + type + "ViewedHistory (" + type + "ID, UserID, LastTime) VALUES (@p0, @p1, NOW())", v);
+            TestSite.Sql("INSERT INTO tbOrderDetail (OrderID, " + type + "ID) VALUES (@p0, @p1), (@p0, @p2), (@p3, @p4)", t, src, b, t + "x", a);
             string r = TestSite.Run(() =>
             {
-                Func<string, object[], string> ids = (n, args) => string.Join(",", ((System.Data.DataTable)typeof(Site).Assembly.GetType("IXTEZO.BLL." + Q("type")).GetMethod(n).Invoke(null, args)).Select("", "ID ASC").Select(x => x["ID"].ToString()));
+                Func<string, object[], string> ids = (n, args) => string.Join(",", ((System.Data.DataTable)typeof(Site).Assembly.GetType("IXTEZO.BLL." + TestSite.Q("type")).GetMethod(n).Invoke(null, args)).Select("", "ID ASC").Select(x => x["ID"].ToString()));
                 Field[] f = { Field.All };
                 OSession.Mem.ID = QI("m");
-                return ids("GetRelevantViewed", new object[] { QI("src"), f, 10 }) + "|" + ids("GetRecommend" + Q("type") + "ByHistory", new object[] { f, QI("src"), 10 }) + "|" +
+                return ids("GetRelevantViewed", new object[] { QI("src"), f, 10 }) + "|" + ids("GetRecommend" + TestSite.Q("type") + "ByHistory", new object[] { f, QI("src"), 10 }) + "|" +
                     ids("GetRelevantSales", new object[] { QI("src"), f, 10 });
             }, query: "type=" + type + "&src=" + src + "&m=" + m);
             // Recommended: the items tagged like what the member viewed (a). Bought together: see the report about Download's query.
@@ -176,14 +161,14 @@ namespace IXTEZO.Tests
         public void AdAndVideoEmbedCodes()
         {
             string k = "k" + DateTime.Now.Ticks;
-            long ac = Sql("INSERT INTO tbAdColumn (Title, ParentID, Enable) VALUES ('c', 0, 1)"), vc = Sql("INSERT INTO tbVideoColumn (Title, ParentID, Enable) VALUES ('c', 0, 1)");
-            Sql("INSERT INTO tbAd (KeyName, Title, ColumnID, Photo, PhotoPath, Width, Height, URL, JS, Enable, StartDate, EndDate) VALUES " +
+            long ac = (long)TestSite.Sql("INSERT INTO tbAdColumn (Title, ParentID, Enable) VALUES ('c', 0, 1)"), vc = (long)TestSite.Sql("INSERT INTO tbVideoColumn (Title, ParentID, Enable) VALUES ('c', 0, 1)");
+            TestSite.Sql("INSERT INTO tbAd (KeyName, Title, ColumnID, Photo, PhotoPath, Width, Height, URL, JS, Enable, StartDate, EndDate) VALUES " +
                 "(@p0, 'T', @p1, 1, '/a.png', 0, 60, '/go', '', 1, NOW() - INTERVAL 1 DAY, NOW() + INTERVAL 1 DAY), (@p2, 'T', @p1, 3, '', 0, 0, '', '<script>ad()</script>', 1, NOW() - INTERVAL 1 DAY, NOW() + INTERVAL 1 DAY), " +
                 "(@p3, 'T', @p1, 1, '/a.png', 0, 0, '', '', 1, NOW() - INTERVAL 2 DAY, NOW() - INTERVAL 1 DAY)", k + "img", ac, k + "js", k + "old");
-            Sql("INSERT INTO tbVideo (KeyName, Title, ColumnID, ShowMode, PhotoPath, Width, Height, VideoURL, VideoCode, ShortDesc, URL, Enable) VALUES " +
+            TestSite.Sql("INSERT INTO tbVideo (KeyName, Title, ColumnID, ShowMode, PhotoPath, Width, Height, VideoURL, VideoCode, ShortDesc, URL, Enable) VALUES " +
                 "(@p0, 'V', @p1, 2, '', 320, 0, '/v.flv', '', '', '', 1), (@p2, 'V', @p1, 5, '', 0, 0, '', '', 'about', '', 1), (@p3, 'V', @p1, 4, '', 0, 0, '', '<iframe/>', '', '', 0)", k + "flv", vc, k + "txt", k + "off");
-            string[] r = TestSite.Run(() => string.Join("\n", new[] { "img", "js", "old", "none" }.Select(x => Site.GetAdCodeByKeyName(Q("k") + x))
-                .Concat(new[] { "flv", "txt", "off" }.Select(x => Site.GetVideoCodeByKeyName(Q("k") + x)))), query: "k=" + k).Split('\n');
+            string[] r = TestSite.Run(() => string.Join("\n", new[] { "img", "js", "old", "none" }.Select(x => Site.GetAdCodeByKeyName(TestSite.Q("k") + x))
+                .Concat(new[] { "flv", "txt", "off" }.Select(x => Site.GetVideoCodeByKeyName(TestSite.Q("k") + x)))), query: "k=" + k).Split('\n');
             Assert.Equal("<a href='/go' title='T'><img src='/a.png' alt='T' title='T' style='height:60px;' /></a>", r[0]);
             Assert.Equal(new[] { "<script>ad()</script>", "", "" }, r.Skip(1).Take(3));
             Assert.Contains("value=\"vcastr_file=/v.flv&LogoText=&BufferTime=3\"", r[4]);
@@ -206,8 +191,8 @@ namespace IXTEZO.Tests
         [Fact]
         public void HitsTagsAndMessagePage()
         {
-            long col = Sql("INSERT INTO tbNewsColumn (Title, ParentID, Enable) VALUES ('c', 0, 1)");
-            long id = Sql("INSERT INTO tbNews (Title, ColumnID, Hits, Enable) VALUES ('h', @p0, 4, 1)", col);
+            long col = (long)TestSite.Sql("INSERT INTO tbNewsColumn (Title, ParentID, Enable) VALUES ('c', 0, 1)");
+            long id = (long)TestSite.Sql("INSERT INTO tbNews (Title, ColumnID, Hits, Enable) VALUES ('h', @p0, 4, 1)", col);
             string r = TestSite.Run(() =>
             {
                 Site.IncreaseHits(QI("id"), "tbNews");
@@ -219,7 +204,7 @@ namespace IXTEZO.Tests
                 catch (System.Threading.ThreadAbortException) { System.Threading.Thread.ResetAbort(); }
                 return s + HttpContext.Current.Response.RedirectLocation;
             }, query: "id=" + id);
-            Assert.Equal(5, Sql("SELECT Hits FROM tbNews WHERE ID=@p0", id));
+            Assert.Equal(5, Convert.ToInt64(TestSite.Sql("SELECT Hits FROM tbNews WHERE ID=@p0", id)));
             string[] p = r.Split('|');
             Assert.Equal("[Tag] LIKE '%a%' OR [Tag] LIKE '%b%' OR [Tag] LIKE '%c''d%'", p[0]);
             Func<string, string> D = x => IXTEZO.Utls.StringUtls.Encryption.Decrypt(x.Replace("_", "+"));
@@ -250,15 +235,15 @@ namespace IXTEZO.Tests
             string f = "/chan" + DateTime.Now.Ticks + ".htm";
             Func<string, string> render = q => TestSite.Run(() =>
             {
-                ComUtls.SetCache("__obvilix___ChannelHomepage", Q("f") + "$$60||/b.htm$$x||broken");
+                ComUtls.SetCache("__obvilix___ChannelHomepage", TestSite.Q("f") + "$$60||/b.htm$$x||broken");
                 try
                 {
                     var page = new System.Web.UI.Page();
-                    page.Controls.Add(new System.Web.UI.LiteralControl(Q("text")));
-                    Channel.Render(page, Q("f"));
+                    page.Controls.Add(new System.Web.UI.LiteralControl(TestSite.Q("text")));
+                    Channel.Render(page, TestSite.Q("f"));
                     bool redirected = false;
-                    try { redirected = Channel.PageRedirect(Q("f")); } catch (System.Threading.ThreadAbortException) { System.Threading.Thread.ResetAbort(); }
-                    return Channel.GetInterval(Q("f")) + "|" + Channel.GetInterval("/b.htm") + "|" + Channel.GetInterval("/none.htm") + "|" + redirected + "|" + HttpContext.Current.Response.RedirectLocation;
+                    try { redirected = Channel.PageRedirect(TestSite.Q("f")); } catch (System.Threading.ThreadAbortException) { System.Threading.Thread.ResetAbort(); }
+                    return Channel.GetInterval(TestSite.Q("f")) + "|" + Channel.GetInterval("/b.htm") + "|" + Channel.GetInterval("/none.htm") + "|" + redirected + "|" + HttpContext.Current.Response.RedirectLocation;
                 }
                 finally { ComUtls.RemoveCache("__obvilix___ChannelHomepage"); }
             }, query: q);
@@ -284,16 +269,16 @@ namespace IXTEZO.Tests
         public void MainSiteContactInfo()
         {
             string c = "contact" + DateTime.Now.Ticks;
-            long old = Sql("INSERT INTO tbSubsiteInfo (Domain, ContactInfo, Enable, FormTime, ToTime) VALUES ('www', 'expired', 1, NOW() - INTERVAL 2 DAY, NOW() - INTERVAL 1 DAY)");
-            long off = Sql("INSERT INTO tbSubsiteInfo (Domain, ContactInfo, Enable, FormTime, ToTime) VALUES ('www', 'disabled', 0, NOW() - INTERVAL 1 DAY, NOW() + INTERVAL 1 DAY)");
+            long old = (long)TestSite.Sql("INSERT INTO tbSubsiteInfo (Domain, ContactInfo, Enable, FormTime, ToTime) VALUES ('www', 'expired', 1, NOW() - INTERVAL 2 DAY, NOW() - INTERVAL 1 DAY)");
+            long off = (long)TestSite.Sql("INSERT INTO tbSubsiteInfo (Domain, ContactInfo, Enable, FormTime, ToTime) VALUES ('www', 'disabled', 0, NOW() - INTERVAL 1 DAY, NOW() + INTERVAL 1 DAY)");
             try
             {
                 Assert.Null(TestSite.Run(() => Subsite.GetSubsiteInfo()));
-                long on = Sql("INSERT INTO tbSubsiteInfo (Domain, ContactInfo, Enable, FormTime, ToTime) VALUES ('www', @p0, 1, NOW() - INTERVAL 1 DAY, NOW() + INTERVAL 1 DAY)", c);
+                long on = (long)TestSite.Sql("INSERT INTO tbSubsiteInfo (Domain, ContactInfo, Enable, FormTime, ToTime) VALUES ('www', @p0, 1, NOW() - INTERVAL 1 DAY, NOW() + INTERVAL 1 DAY)", c);
                 Assert.Equal(c + "|" + c, TestSite.Run(() => Subsite.GetSubsiteInfo() + "|" + Subsite.GetMianSiteInfo()));
-                Sql("DELETE FROM tbSubsiteInfo WHERE ID=@p0", on);
+                TestSite.Sql("DELETE FROM tbSubsiteInfo WHERE ID=@p0", on);
             }
-            finally { Sql("DELETE FROM tbSubsiteInfo WHERE ID IN (@p0, @p1)", old, off); }
+            finally { TestSite.Sql("DELETE FROM tbSubsiteInfo WHERE ID IN (@p0, @p1)", old, off); }
         }
 
         [Fact]

@@ -49,12 +49,7 @@ namespace IXTEZO.Tests
             return m;
         }
 
-        static string Q(string key) { return HttpContext.Current.Request.QueryString[key]; }
-
-        /// <summary>Calls a setting's setter a few frames below the test host's reflective call, which the setter refuses.</summary>
-        static void Set(Action set, int depth = 5) { if (depth > 0) Set(set, depth - 1); else set(); }
-
-        static void SetMarket() { Set(() => OConfig2.PrivateSet.mbaddress = Q("u") + "TemplateMarket.asmx"); }
+        static void SetMarket() { TestSite.Deep(() => OConfig2.PrivateSet.mbaddress = TestSite.Q("u") + "TemplateMarket.asmx"); }
 
         /// <summary>Runs a, which ends the response, and returns what it wrote.</summary>
         static string Output(Action a)
@@ -100,7 +95,7 @@ namespace IXTEZO.Tests
             string r = string.Join("|", new[] { 99, 21, 21, 22, 23 }.Select(id => TestSite.Run(() =>
             {
                 SetMarket();
-                return Download("nvindextemps", ColumnType.News, int.Parse(Q("id")));
+                return Download("nvindextemps", ColumnType.News, int.Parse(TestSite.Q("id")));
             }, query: "u=" + Market.Url + "&id=" + id)));
             string small = "||/template/news/index/vnews2{0}/small.jpg||/template/news/index/vnews2{0}/small.jpg";
             Assert.Equal("模版不存在，请稍后重试！|vnews21||Index 21" + string.Format(small, 1) + "|vnews21||Index 21" + string.Format(small, 1)
@@ -149,7 +144,7 @@ namespace IXTEZO.Tests
 
         static string Sync(string urls, string action, string user, string password)
         {
-            Set(() => OConfig.Common.UserAPIUrls = urls);
+            TestSite.Deep(() => OConfig.Common.UserAPIUrls = urls);
             var s = new SyncUser();
             s.sPE_Items["02action"] = action;
             s.sPE_Items["06username"] = user;
@@ -166,9 +161,9 @@ namespace IXTEZO.Tests
             string user = "sync" + DateTime.Now.Ticks % 1000000;
             string r = TestSite.Run(() =>
             {
-                string urls = "a@@" + Q("a") + "|b@@" + Q("b");
-                return Sync(urls, "reguser", Q("n"), "pw1") + "|" + Sync(urls, "login", Q("n"), "pw1") + "|" + Sync(urls, "login", Q("n"), "pw2")
-                    + "|" + Sync(urls, "reguser", Q("n"), "pw3");
+                string urls = "a@@" + TestSite.Q("a") + "|b@@" + TestSite.Q("b");
+                return Sync(urls, "reguser", TestSite.Q("n"), "pw1") + "|" + Sync(urls, "login", TestSite.Q("n"), "pw1") + "|" + Sync(urls, "login", TestSite.Q("n"), "pw2")
+                    + "|" + Sync(urls, "reguser", TestSite.Q("n"), "pw3");
             }, query: "a=" + PartnerA.Url + "&b=" + PartnerB.Url + "&n=" + user);
             Assert.Equal("ok|ok|wrong password;wrong password|user " + user + " exists;user " + user + " exists", r);
             Assert.Equal("pw1", PartnerA.Users[user]);
@@ -184,7 +179,7 @@ namespace IXTEZO.Tests
         {
             string r = TestSite.Run(() =>
             {
-                string s = Sync("a@@" + Q("a") + "|x@@" + Q("x"), "reguser", "keyuser" + Q("t"), "pw");
+                string s = Sync("a@@" + TestSite.Q("a") + "|x@@" + TestSite.Q("x"), "reguser", "keyuser" + TestSite.Q("t"), "pw");
                 var reply = new SyncUser();
                 reply.createXmlDom();
                 reply.sMyXmlDoc.LoadXml("<root><appid>P</appid><action>login</action><username>u1</username><password>p1</password><email>u1@x.y</email></root>");

@@ -30,7 +30,7 @@ namespace IXTEZO.Tests
             DbSession.Default.Excute("INSERT INTO tb" + type + "(Title,ColumnID,Content,Enable,ShowTime,InputTime,Tag" + fields + ") VALUES('" + title + "',"
                 + Sql("SELECT MAX(ID) FROM tb" + type + "Column") + ",'" + content + "',1,now() - interval 1 minute,now(),''" + values + ")");
             // As the admin pages do after a change: the cached column trees are read anew.
-            foreach (DictionaryEntry e in HttpRuntime.Cache) HttpRuntime.Cache.Remove((string)e.Key);
+            TestSite.ClearCache();
             return Convert.ToInt32(Sql("SELECT MAX(ID) FROM tb" + type));
         }
 

@@ -28,20 +28,10 @@ namespace IXTEZO.Tests
         /// <summary>Puts the friendly URLs modnews, modparse (own list page) and modmart (mobile-only column) into the running site.</summary>
         internal static void ExpandURLRows() { rows.Value.ToString(); }
 
-        /// <summary>Requests the running site with headers TestSite.Get does not set; the body is decompressed as sent.</summary>
+        /// <summary>Requests the running site; the body is decompressed as sent, after its Content-Encoding.</summary>
         public static string Get(string path, string agent = null, string referer = null, string encoding = null, string cookies = null)
         {
-            var req = (HttpWebRequest)WebRequest.Create((Environment.GetEnvironmentVariable("IXTEZO_URL") ?? "http://127.0.0.1:8080") + path);
-            req.Timeout = 120000;
-            req.AllowAutoRedirect = false;
-            if (agent != null) req.UserAgent = agent;
-            if (referer != null) req.Referer = referer;
-            if (encoding != null) req.Headers["Accept-Encoding"] = encoding;
-            if (cookies != null) req.Headers["Cookie"] = cookies;
-            HttpWebResponse r;
-            try { r = (HttpWebResponse)req.GetResponse(); }
-            catch (WebException e) when (e.Response != null) { r = (HttpWebResponse)e.Response; }
-            using (r)
+            using (HttpWebResponse r = TestSite.Get(path, cookies, encoding, referer: referer, agent: agent))
             {
                 Stream s = r.GetResponseStream();
                 string ce = r.Headers["Content-Encoding"];

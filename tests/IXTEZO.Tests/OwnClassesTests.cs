@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Text;
 using System.Text.RegularExpressions;
@@ -12,9 +11,6 @@ namespace IXTEZO.Tests
     /// <summary>The project's own helper classes (ComUtls, IOUtls, ...) as the code that uses them reaches them.</summary>
     public class OwnClassesTests
     {
-        /// <summary>The last mail at the sink that holds text.</summary>
-        public static string LastMail(string text) { return TestSite.Mail.Find(text).Last(); }
-
         [Fact]
         public void AdminCookieIsReadBackInTheSameRequest()
         {
@@ -37,7 +33,7 @@ namespace IXTEZO.Tests
                 Contact = "Zhang <g49>", Title = "Quote please", Email = "zhang-g49@example.com", Content = "Ten boxes"
             }));
             Assert.True(sent);
-            string mail = LastMail("New message from Zhang <g49>");
+            string mail = TestSite.Mail.Last("New message from Zhang <g49>");
             Assert.Contains("To: admin@localhost", mail);
             Assert.Contains("Zhang &lt;g49&gt; (zhang-g49@example.com, , ) left a message [] \"Quote please\":</p><p>Ten boxes</p>", mail);
             Assert.Contains("<a href=\"http://127.0.0.1:8080\">IXTEZO</a>", mail);

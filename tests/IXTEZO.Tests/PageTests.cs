@@ -19,7 +19,6 @@ namespace IXTEZO.Tests
         static readonly string Pin = StringUtls.MD5("pw" + N);
         static int k;
 
-        static string Text(HttpWebResponse r) { return TestSite.Text(r); }
         static string Loc(HttpWebResponse r) { using (r) return r.Headers["Location"]; }
 
         /// <summary>An admin row with the permissions on adminpages.aspx given by perms (e.g. "Permission,DelPermission"); returns its cookies.</summary>
@@ -32,16 +31,7 @@ namespace IXTEZO.Tests
         }
 
         /// <summary>A form post from the site's own page (Referer set, as a browser sends it).</summary>
-        static HttpWebResponse Post(string path, string cookies, string form)
-        {
-            var req = (HttpWebRequest)WebRequest.Create((Environment.GetEnvironmentVariable("IXTEZO_URL") ?? "http://127.0.0.1:8080") + path);
-            req.AllowAutoRedirect = false; req.Method = "POST"; req.Referer = req.RequestUri.ToString();
-            req.Headers["Cookie"] = cookies; req.ContentType = "application/x-www-form-urlencoded";
-            byte[] body = System.Text.Encoding.UTF8.GetBytes(form);
-            using (Stream s = req.GetRequestStream()) s.Write(body, 0, body.Length);
-            try { return (HttpWebResponse)req.GetResponse(); }
-            catch (WebException e) when (e.Response != null) { return (HttpWebResponse)e.Response; }
-        }
+        static HttpWebResponse Post(string path, string cookies, string form) { return TestSite.Get(path, cookies, form: form, referer: TestSite.Url + path); }
 
         /// <summary>The decrypted value of an encrypted query parameter of a redirect.</summary>
         static string Param(HttpWebResponse r, string name)
@@ -59,7 +49,7 @@ namespace IXTEZO.Tests
         [Fact]
         public void FrontPageRendersQueuedFilesInOrderWithTitlePostfixAndMeta()
         {
-            string html = Text(TestSite.Get("/example/UserPage.aspx?q=abc", form: "f=def"));
+            string html = TestSite.Text(TestSite.Get("/example/UserPage.aspx?q=abc", form: "f=def"));
             Assert.Contains("UserPage - IXTEZO", html);
             Assert.Matches("<meta name=\"keywords\"[^>]*/><meta name=\"description\"", html);
             string[] order = { "/first.css", "resetcommon.css", "Style.css", "IXTEZO_JCIA.js", "/JS/last.js" };
@@ -123,14 +113,7 @@ namespace IXTEZO.Tests
         [Fact]
         public void SubSiteTakesTitleKeywordsAndDescriptionFromItsRow()
         {
-            string db = Environment.GetEnvironmentVariable("IXTEZO_TEST_DB") ?? "ixtezo_test";
-            using (var c = new MySqlConnector.MySqlConnection("Server=127.0.0.1;Database=" + db + ";User ID=ixtezo;Password=ixtezo;"))
-            {
-                c.Open();
-                var cmd = new MySqlConnector.MySqlCommand("INSERT INTO tbSubsiteInfo (Domain,Enable,ContactInfo,InputTime) VALUES (@h,1,'Sub title$$sub kw$$sub desc',NOW())", c);
-                cmd.Parameters.AddWithValue("@h", "sub" + N + ".test");
-                cmd.ExecuteNonQuery();
-            }
+            TestSite.Sql("INSERT INTO tbSubsiteInfo (Domain,Enable,ContactInfo,InputTime) VALUES (@p0,1,'Sub title$$sub kw$$sub desc',NOW())", "sub" + N + ".test");
             // The IsSubSite setting, as OConfig.Common.IsSubSite holds it once read.
             string html = TestSite.Run(() => { HttpRuntime.Cache.Insert("__obvilix__IsSubSite", "true"); try { return Hosted(); } finally { HttpRuntime.Cache.Remove("__obvilix__IsSubSite"); } }, query: "p=example/UserPages.aspx&ip=10.8.1.2&host=sub" + N + ".test");
             Assert.Matches(@"<title>\s*Sub title\s*</title>", html);
@@ -146,7 +129,7 @@ namespace IXTEZO.Tests
             int id = 880000000 + N;
             TestSite.SiteSql("INSERT INTO tbUser (ID,UserName,UserPassword,UserEmail,MPhone,Enable,LastLogin,InputTime,UserWealth,UserGroupID) VALUES (@p0,@p1,@p2,'','',1,NOW(),NOW(),0,1)", id, "mem" + N, Pin);
             string ok = "__obvilix__mem_username=mem" + N + "; __obvilix__mem_security_string=";
-            Assert.Contains("mem" + N + "</form>", Text(TestSite.Get("/example/MembershipPage.aspx", ok + OSecurity.MakeSecurityString(id, "mem" + N, Pin))));
+            Assert.Contains("mem" + N + "</form>", TestSite.Text(TestSite.Get("/example/MembershipPage.aspx", ok + OSecurity.MakeSecurityString(id, "mem" + N, Pin))));
             foreach (string cookies in new[] { null, ok + "wrong" })
             {
                 Assert.StartsWith("/Tools/Message.aspx?result=Normal&btntitle=%e7%99%bb%e5%bd%95", Loc(TestSite.Get("/example/MembershipPage.aspx", cookies)));
@@ -174,7 +157,7 @@ namespace IXTEZO.Tests
         {
             Nws = "nws" + N + "x" + ++k;
             for (int i = 1; i <= 3; i++) TestSite.SiteSql("INSERT INTO tbNews (Title,Enable,isTop,isCommend,isBest,InputTime) VALUES (@p0,1,0,0,0,NOW())", Nws + " " + i);
-            string html = Text(TestSite.Get("/example/AdminPages.aspx?kwd=" + Nws + "&field=%5BTitle%5D&order=%5BID%5D%7C0", cookies));
+            string html = TestSite.Text(TestSite.Get("/example/AdminPages.aspx?kwd=" + Nws + "&field=%5BTitle%5D&order=%5BID%5D%7C0", cookies));
             return Regex.Matches(html, @"\[(\d+):nws").Cast<Match>().Select(m => m.Groups[1].Value).ToArray();
         }
 
@@ -184,11 +167,11 @@ namespace IXTEZO.Tests
             string a = Admin("list", "Permission");
             string[] ids = News(a);
             Assert.Equal(3, ids.Length);
-            string page2 = Text(TestSite.Get("/example/AdminPages.aspx?kwd=" + Nws + "&field=%5BTitle%5D&order=%5BID%5D%7C1&ps=2&page=2", a));
+            string page2 = TestSite.Text(TestSite.Get("/example/AdminPages.aspx?kwd=" + Nws + "&field=%5BTitle%5D&order=%5BID%5D%7C1&ps=2&page=2", a));
             Assert.Equal("[" + ids[0] + ":" + Nws + " 1:TrueFalseFalseFalse]", Items(page2));
             Assert.Contains("共3条记录 第2/2页", page2);
             Assert.Contains("list" + N, page2);
-            Assert.Contains("<td>none</td>", Text(TestSite.Get("/example/AdminPages.aspx?kwd=zz" + N + "&field=%5BTitle%5D", a)));
+            Assert.Contains("<td>none</td>", TestSite.Text(TestSite.Get("/example/AdminPages.aspx?kwd=zz" + N + "&field=%5BTitle%5D", a)));
         }
 
         [Theory]
@@ -201,7 +184,7 @@ namespace IXTEZO.Tests
         {
             string a = Admin("b" + action, "Permission,UpdatePermission,DelPermission");
             string[] ids = News(a);
-            string html = Text(Post("/example/AdminPages.aspx?kwd=" + Nws + "&field=%5BTitle%5D&order=%5BID%5D%7C0", a, "__EVENTTARGET=" + action + "&chkItem=" + ids[0] + "," + ids[2]));
+            string html = TestSite.Text(Post("/example/AdminPages.aspx?kwd=" + Nws + "&field=%5BTitle%5D&order=%5BID%5D%7C0", a, "__EVENTTARGET=" + action + "&chkItem=" + ids[0] + "," + ids[2]));
             Assert.Contains("2 条记录已被" + (flags == null ? "删除" : "更新"), html);
             string mid = "[" + ids[1] + ":" + Nws + " 2:TrueFalseFalseFalse]";
             Assert.Contains(flags == null ? mid : "[" + ids[0] + ":" + Nws + " 1:" + flags + "] " + mid + " [" + ids[2] + ":" + Nws + " 3:" + flags + "]", Items(html));
@@ -235,7 +218,7 @@ namespace IXTEZO.Tests
         [InlineData("abcd")]
         public void AdminVerifyCodeRefusedWhenNoneWasIssued(string code)
         {
-            Assert.Contains("verify:False", Text(TestSite.Get("/example/AdminPages.aspx", Admin("vc" + code, "Permission"), form: "vcode=" + code)));
+            Assert.Contains("verify:False", TestSite.Text(TestSite.Get("/example/AdminPages.aspx", Admin("vc" + code, "Permission"), form: "vcode=" + code)));
         }
 
         // ---- job 4: admin settings form ----
@@ -249,14 +232,14 @@ namespace IXTEZO.Tests
             string a = Admin("set", "");
             TestSite.SiteSql("INSERT INTO tbNews (ID,Title,isTop,Enable,InputTime) VALUES (@p0,'set title',1,1,NOW())", 880000000 + N);
             string path = "/example/AdminPageSet.aspx?oid=" + (880000000 + N);
-            string form = Text(TestSite.Get(path, a));
+            string form = TestSite.Text(TestSite.Get(path, a));
             Assert.Matches("value=\"set title\" name=\"txtTitle\"", form);
             Assert.Matches("name=\"chkIsTop\" checked=\"checked\"", form);
             Assert.Contains("|Product|", form);
             try
             {
-                Assert.Contains("|News|", Text(TestSite.Get(path, a, form: SetForm + "&txt_kefutel=tel" + N + "&txt_MWebType=News&txtTitle=new+title")));
-                string again = Text(TestSite.Get("/example/AdminPageSet.aspx", a));
+                Assert.Contains("|News|", TestSite.Text(TestSite.Get(path, a, form: SetForm + "&txt_kefutel=tel" + N + "&txt_MWebType=News&txtTitle=new+title")));
+                string again = TestSite.Text(TestSite.Get("/example/AdminPageSet.aspx", a));
                 Assert.Contains("value=\"tel" + N + "\" name=\"txt_kefutel\"", again);
                 Assert.Contains("|News|", again);
                 Assert.Equal(1, TestSite.SiteSql("UPDATE tbNews SET Enable=Enable WHERE ID=@p0 AND Title='new title' AND isTop=0", 880000000 + N));
@@ -269,9 +252,9 @@ namespace IXTEZO.Tests
         [Fact]
         public void UserControlReadsQueryFormAndPagingAndRedirectsToErrorPage()
         {
-            string html = Text(TestSite.Get("/example/UserPage.aspx?oid=7&tag=t1&ps=5&page=2&order=%5BID%5D%7C0&kwd=ab&field=%5BTitle%5D", form: "f=de"));
+            string html = TestSite.Text(TestSite.Get("/example/UserPage.aspx?oid=7&tag=t1&ps=5&page=2&order=%5BID%5D%7C0&kwd=ab&field=%5BTitle%5D", form: "f=de"));
             Assert.Contains("rich:-|de|7|t1|5|2|[ID] ASC|[Title] LIKE '%ab%'|/Skins/Default/", html);
-            Assert.Contains("rich:-|-|-1||20|1|[InputTime] DESC||", Text(TestSite.Get("/example/UserPage.aspx?tag=a-b&order=x")));
+            Assert.Contains("rich:-|-|-1||20|1|[InputTime] DESC||", TestSite.Text(TestSite.Get("/example/UserPage.aspx?tag=a-b&order=x")));
             Assert.Equal("/error.htm?msg=bad+42&url=/example/UserPage.aspx?action=err&oid=42", Loc(TestSite.Get("/example/UserPage.aspx?action=err&oid=42")));
         }
     }

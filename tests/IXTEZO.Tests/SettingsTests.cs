@@ -1,9 +1,7 @@
 using System;
-using System.Collections;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Runtime.CompilerServices;
 using System.Web;
 using IXTEZO.BLL;
 using IXTEZO.Mobile;
@@ -17,14 +15,6 @@ namespace IXTEZO.Tests
     /// <summary>Settings, caches, security checks, the TOP-n query, logging and the licence check, in requests of the test host.</summary>
     public class SettingsTests
     {
-        static string Q(string key) { return HttpContext.Current.Request.QueryString[key]; }
-
-        // The setters refuse a call whose fifth frame up is an Invoke (a template's call): run them some frames below the test's delegate call.
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        static string Deep(int n, Func<string> f) { return n > 0 ? Deep(n - 1, f) : f(); }
-
-        static void ClearCache() { foreach (DictionaryEntry e in HttpRuntime.Cache) HttpRuntime.Cache.Remove((string)e.Key); }
-
         static readonly string[] Files = { "~/Config/Global.config", "~/Config/Appsetting.config", "~/Mobile/Config/Mobile.config", "~/Template/Mail/ReportsNotify.htm" };
 
         static string ReadAll()
@@ -43,14 +33,14 @@ namespace IXTEZO.Tests
                 string[] saved = Files.Select(f => File.ReadAllText(HttpContext.Current.Server.MapPath(f))).ToArray();
                 try
                 {
-                    return Deep(6, () =>
+                    return TestSite.Deep(() =>
                     {
                         GlobalConfig.LeavewordCategories = "a<&>b"; GlobalConfig.Watermark.FontOpacity = 7; GlobalConfig.Product.ProductShowMode = 2;
                         GlobalConfig.Project.ProjectShowMode = 3; GlobalConfig.EC.EcUserName = "ec"; GlobalConfig.MailNotify.AgencyApplicationSubject = "subj";
                         OConfig.Admin.MaxPageSize = 55; OConfig.ErrorReport.ErrorReportAddressee = "x@y.z"; OConfig.SMTP.Username = "smtpu";
                         OConfig2.SMTP.kefutel = "0101"; MobileConfig.MWeiBo = "wb"; OTemplates.ReportsNotify = "<p>报告</p>";
                         string now = ReadAll();
-                        ClearCache(); // a restart: values come from the files (appSettings as the configuration system loads them)
+                        TestSite.ClearCache(); // a restart: values come from the files (appSettings as the configuration system loads them)
                         var app = System.Web.Configuration.WebConfigurationManager.OpenWebConfiguration("~").AppSettings.Settings;
                         return now + "#" + app["AdminMaxPageSize"].Value + "," + app["kefutel"].Value
                             + "#" + string.Join("|", ReadAll().Split('|').Take(6).Concat(ReadAll().Split('|').Skip(10)));
@@ -59,7 +49,7 @@ namespace IXTEZO.Tests
                 finally
                 {
                     for (int i = 0; i < Files.Length; i++) File.WriteAllText(HttpContext.Current.Server.MapPath(Files[i]), saved[i]);
-                    ClearCache();
+                    TestSite.ClearCache();
                 }
             });
             Assert.Equal("a<&>b|7|2|3|ec|subj|55|x@y.z|smtpu|0101|wb|<p>报告</p>#55,0101#a<&>b|7|2|3|ec|subj|wb|<p>报告</p>", r);
@@ -68,7 +58,7 @@ namespace IXTEZO.Tests
         [Fact]
         public void UnknownSettingKeys()
         {
-            string r = TestSite.Run(() => GlobalConfig.Get("NoSuchKey") + "|" + Assert.Throws<ArgumentException>(() => Deep(6, () => { GlobalConfig.Save("NoSuchKey", 1); return ""; })).Message
+            string r = TestSite.Run(() => GlobalConfig.Get("NoSuchKey") + "|" + Assert.Throws<ArgumentException>(() => TestSite.Deep(() => { GlobalConfig.Save("NoSuchKey", 1); return ""; })).Message
                 + "|" + Assert.Throws<ArgumentException>(() => XmlUtls.Read("NoSuchKey", HttpContext.Current.Server.MapPath("~/Config/Global.config"))).Message);
             Assert.Equal("|Can not find the key NoSuchKey.|Can not find the key NoSuchKey.", r);
         }
@@ -78,11 +68,11 @@ namespace IXTEZO.Tests
         {
             string t = "k" + Guid.NewGuid().ToString("N").Substring(0, 10);
             string add = "INSERT INTO tbKeyword (Title, ColumnID, Enable, OrderID, InputTime) VALUES (@p0, @p1, @p2, 0, NOW())";
-            DataTests.Sql(add, t + "a", 6, 1);
-            DataTests.Sql(add, t + "off", 6, 0);
-            DataTests.Sql(add, t + "other", 5, 1);
+            TestSite.Sql(add, t + "a", 6, 1);
+            TestSite.Sql(add, t + "off", 6, 0);
+            TestSite.Sql(add, t + "other", 5, 1);
             Assert.Equal("a", TestSite.Run(() => { OCache.HeaderKeywords = null; return Keywords(); }, query: "t=" + t));
-            DataTests.Sql(add.Replace("NOW()", "NOW() + INTERVAL 1 MINUTE"), t + "b", 6, 1);
+            TestSite.Sql(add.Replace("NOW()", "NOW() + INTERVAL 1 MINUTE"), t + "b", 6, 1);
             Assert.Equal("a", TestSite.Run(() => Keywords(), query: "t=" + t));
             // Evicted, the list is read anew: the same order number, the newest first.
             Assert.Equal("b,a", TestSite.Run(() => { OCache.HeaderKeywords = null; return Keywords(); }, query: "t=" + t));
@@ -90,7 +80,7 @@ namespace IXTEZO.Tests
 
         static string Keywords()
         {
-            return string.Join(",", OCache.HeaderKeywords.Rows.Cast<DataRow>().Select(x => x["Title"].ToString()).Where(x => x.StartsWith(Q("t"))).Select(x => x.Substring(11)));
+            return string.Join(",", OCache.HeaderKeywords.Rows.Cast<DataRow>().Select(x => x["Title"].ToString()).Where(x => x.StartsWith(TestSite.Q("t"))).Select(x => x.Substring(11)));
         }
 
         [Fact]
@@ -111,13 +101,13 @@ namespace IXTEZO.Tests
         {
             string t = "f" + Guid.NewGuid().ToString("N").Substring(0, 10);
             string add = "INSERT INTO tbMyFavoritesColumn (FolderName, UserName, isSystem, OrderID, InputTime) VALUES (@p0, @p1, @p2, 0, NOW())";
-            DataTests.Sql(add, t + "mine", t, 0);
-            DataTests.Sql(add, t + "theirs", t + "x", 0);
+            TestSite.Sql(add, t + "mine", t, 0);
+            TestSite.Sql(add, t + "theirs", t + "x", 0);
             string r = TestSite.Run(() =>
             {
-                OSession.Mem.ID = 424242; OSession.Mem.Username = Q("t");
+                OSession.Mem.ID = 424242; OSession.Mem.Username = TestSite.Q("t");
                 OCache.UserCache.FavoriteColumns = null;
-                return string.Join(",", OCache.UserCache.FavoriteColumns.Rows.Cast<DataRow>().Select(x => x["FolderName"].ToString()).Where(x => x.StartsWith(Q("t"))));
+                return string.Join(",", OCache.UserCache.FavoriteColumns.Rows.Cast<DataRow>().Select(x => x["FolderName"].ToString()).Where(x => x.StartsWith(TestSite.Q("t"))));
             }, query: "t=" + t);
             Assert.Equal(t + "mine", r);
         }
@@ -132,14 +122,14 @@ namespace IXTEZO.Tests
         {
             string r = TestSite.Run(() =>
             {
-                HttpRuntime.Cache["__obvilix__" + Q("k")] = Q("v") == "True" ? true : Q("v") == "False" ? (object)false : Q("v");
+                HttpRuntime.Cache["__obvilix__" + TestSite.Q("k")] = TestSite.Q("v") == "True" ? true : TestSite.Q("v") == "False" ? (object)false : TestSite.Q("v");
                 try
                 {
-                    if (OSecurity.SecurityCheck("", (CheckingType)int.Parse(Q("c")))) return "pass";
+                    if (OSecurity.SecurityCheck("", (CheckingType)int.Parse(TestSite.Q("c")))) return "pass";
                     string loc = HttpContext.Current.Response.RedirectLocation;
                     return StringUtls.Encryption.Decrypt(HttpUtility.ParseQueryString(loc.Substring(loc.IndexOf('?')))["msg"], true);
                 }
-                finally { HttpRuntime.Cache.Remove("__obvilix__" + Q("k")); }
+                finally { HttpRuntime.Cache.Remove("__obvilix__" + TestSite.Q("k")); }
             }, query: "k=" + key + "&v=" + HttpUtility.UrlEncode(setting.ToString()) + "&c=" + (int)type);
             Assert.Contains(expected, r);
         }
@@ -174,8 +164,8 @@ namespace IXTEZO.Tests
         public void MQueryTakesTopRows()
         {
             string t = "m" + Guid.NewGuid().ToString("N").Substring(0, 10);
-            foreach (string s in new[] { "b", "c", "a" }) DataTests.Sql("INSERT INTO tbKeyword (Title, Enable) VALUES (@p0, 1)", t + s);
-            Func<string> titles = () => string.Join(",", MQuery.GetBatch("[tbKeyword]", "[Title]", "[Title] DESC", "[Title] LIKE '" + Q("t") + "%'", int.Parse(Q("n")))
+            foreach (string s in new[] { "b", "c", "a" }) TestSite.Sql("INSERT INTO tbKeyword (Title, Enable) VALUES (@p0, 1)", t + s);
+            Func<string> titles = () => string.Join(",", MQuery.GetBatch("[tbKeyword]", "[Title]", "[Title] DESC", "[Title] LIKE '" + TestSite.Q("t") + "%'", int.Parse(TestSite.Q("n")))
                 .Rows.Cast<DataRow>().Select(x => x[0].ToString().Substring(11)));
             Assert.Equal("c,b", TestSite.Run(titles, query: "t=" + t + "&n=2"));
             Assert.Equal("c,b,a", TestSite.Run(titles, query: "t=" + t + "&n=0"));
@@ -185,7 +175,7 @@ namespace IXTEZO.Tests
         public void ErrorsAreLoggedWithTheRequestButNoCookies()
         {
             string t = "l" + Guid.NewGuid().ToString("N").Substring(0, 10);
-            TestSite.Run(() => { Log.Error(new InvalidOperationException(Q("t"))); WxPayAPI.Log.Info("Test", Q("t") + "wx"); }, path: "/user/x.aspx", query: "t=" + t, cookies: "secret=" + t + "cookie");
+            TestSite.Run(() => { Log.Error(new InvalidOperationException(TestSite.Q("t"))); WxPayAPI.Log.Info("Test", TestSite.Q("t") + "wx"); }, path: "/user/x.aspx", query: "t=" + t, cookies: "secret=" + t + "cookie");
             string log = File.ReadAllText(TestSite.PathOf("App_Data/log/ixtezo.log"));
             Assert.Contains("System.InvalidOperationException: " + t, log);
             Assert.Contains("/user/x.aspx?t=" + t, log);

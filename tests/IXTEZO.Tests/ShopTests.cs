@@ -14,22 +14,11 @@ namespace IXTEZO.Tests
     /// <summary>Cart, quick order, checkout cookies, orders, cards and payment requests (issue 10).</summary>
     public class ShopTests
     {
-        static int Db(string sql, params object[] args)
-        {
-            using (var c = new MySqlConnector.MySqlConnection("Server=127.0.0.1;Database=" + (Environment.GetEnvironmentVariable("IXTEZO_TEST_DB") ?? "ixtezo_test") + ";User ID=ixtezo;Password=ixtezo;"))
-            using (var cmd = new MySqlConnector.MySqlCommand(sql, c))
-            {
-                for (int i = 0; i < args.Length; i++) cmd.Parameters.AddWithValue("@p" + i, args[i]);
-                c.Open();
-                return cmd.ExecuteNonQuery();
-            }
-        }
-
         static void Products()
         {
-            Db("DELETE FROM tbProduct WHERE ID BETWEEN 910001 AND 910003; DELETE FROM tbProductColumn WHERE ID = 91000");
-            Db("INSERT INTO tbProductColumn (ID, Title, ParentID, Enable, OrderID, InputTime) VALUES (91000, 'i10 shop', 0, 1, 0, NOW())");
-            Db("INSERT INTO tbProduct (ID, Title, ColumnID, Price, Tag, FirstPage, Enable, ShowTime, InputTime) VALUES " +
+            TestSite.Sql("DELETE FROM tbProduct WHERE ID BETWEEN 910001 AND 910003; DELETE FROM tbProductColumn WHERE ID = 91000");
+            TestSite.Sql("INSERT INTO tbProductColumn (ID, Title, ParentID, Enable, OrderID, InputTime) VALUES (91000, 'i10 shop', 0, 1, 0, NOW())");
+            TestSite.Sql("INSERT INTO tbProduct (ID, Title, ColumnID, Price, Tag, FirstPage, Enable, ShowTime, InputTime) VALUES " +
                "(910001, 'Lamp', 91000, 12.50, 'i10light,i10desk', '/p/1.html', 1, NOW() - INTERVAL 1 DAY, NOW())," +
                "(910002, 'Desk', 91000, 99, 'i10desk', '/p/2.html', 1, NOW() - INTERVAL 1 DAY, NOW())," +
                "(910003, 'Hidden', 91000, 5, 'i10desk', '/p/3.html', 0, NOW() - INTERVAL 1 DAY, NOW())");
@@ -74,7 +63,7 @@ namespace IXTEZO.Tests
         [Fact]
         public void CartUsesTheCookieWhenTbCartIsMissing()
         {
-            Db("RENAME TABLE tbCart TO tbCart_i10off");
+            TestSite.Sql("RENAME TABLE tbCart TO tbCart_i10off");
             try
             {
                 string cookie = TestSite.Run(() =>
@@ -99,7 +88,7 @@ namespace IXTEZO.Tests
             }
             finally
             {
-                Db("RENAME TABLE tbCart_i10off TO tbCart");
+                TestSite.Sql("RENAME TABLE tbCart_i10off TO tbCart");
                 TestSite.Run(() => ResetCartMode());
             }
         }
@@ -173,14 +162,14 @@ namespace IXTEZO.Tests
 
         static void Orders()
         {
-            Db("DELETE FROM tbOrder WHERE OrderNo LIKE 'I10-%'; DELETE FROM tbOrderDetail WHERE OrderID LIKE 'I10-%'; DELETE FROM tbOrderDirect WHERE OrderNo LIKE 'I10-%'");
-            Db("INSERT INTO tbOrder (OrderNo, UserName, OrderState, PayState, DeliveryState, EndingColumn, EndingRemark, ChnName, Address, Phone, MPhone, Email, ActOrderAccount, ZipCode, UserRemark, InputTime) VALUES " +
+            TestSite.Sql("DELETE FROM tbOrder WHERE OrderNo LIKE 'I10-%'; DELETE FROM tbOrderDetail WHERE OrderID LIKE 'I10-%'; DELETE FROM tbOrderDirect WHERE OrderNo LIKE 'I10-%'");
+            TestSite.Sql("INSERT INTO tbOrder (OrderNo, UserName, OrderState, PayState, DeliveryState, EndingColumn, EndingRemark, ChnName, Address, Phone, MPhone, Email, ActOrderAccount, ZipCode, UserRemark, InputTime) VALUES " +
                "('I10-1', 'i10user', 1, 2, 1, 0, '', 'Wang \"Fang\"', 'Road <1>', '010', '139', 'w@x.cn', 123.40, '100000', 'tag1', NOW() - INTERVAL 1 MINUTE)," +
                "('I10-2', 'i10user', 3, 3, 5, 2, 'i10 all fine', 'Li', 'Road 2', '010', '139', 'l@x.cn', -5, '100000', '', NOW())," +
                "('I10-3', 'i10user', 2, 1, 1, 0, '', 'Li', 'Road 2', '010', '139', 'l@x.cn', 1, '100000', '', NOW())");
-            Db("INSERT INTO tbOrderDetail (OrderID, ProductID, ProductName, ProductPrice, Num, ShortDesc, PackageIDs, Enable, InputTime) VALUES " +
+            TestSite.Sql("INSERT INTO tbOrderDetail (OrderID, ProductID, ProductName, ProductPrice, Num, ShortDesc, PackageIDs, Enable, InputTime) VALUES " +
                "('I10-1', 910001, 'Lamp', 12.50, 2, 'red 1', '7', 1, NOW()), ('I10-1', 910002, 'Desk', 99, 1, '', '', 1, NOW())");
-            Db("INSERT INTO tbOrderDirect (OrderNo, OrderState, PayState, InputTime) VALUES ('I10-D1', 1, 2, NOW())");
+            TestSite.Sql("INSERT INTO tbOrderDirect (OrderNo, OrderState, PayState, InputTime) VALUES ('I10-D1', 1, 2, NOW())");
         }
 
         /// <summary>Headers and decoded body of the one mail received that contains text.</summary>
@@ -260,23 +249,23 @@ namespace IXTEZO.Tests
 
         static void PayMethods()
         {
-            Db("DELETE FROM tbPayMethod WHERE Title LIKE 'i10 %'; DELETE FROM tbDeliveryMethod WHERE Title LIKE 'i10 %'");
-            Db("INSERT INTO tbPayMethod (Title, PhotoName, PhotoPath, ShortDesc, Flag, Account, PayKey, PayID, OrderID, Enable, InputTime) VALUES " +
+            TestSite.Sql("DELETE FROM tbPayMethod WHERE Title LIKE 'i10 %'; DELETE FROM tbDeliveryMethod WHERE Title LIKE 'i10 %'");
+            TestSite.Sql("INSERT INTO tbPayMethod (Title, PhotoName, PhotoPath, ShortDesc, Flag, Account, PayKey, PayID, OrderID, Enable, InputTime) VALUES " +
                "('i10 alipay', '', '', '', 'alipay', 'acc1', 'alikey9$', '2088i10|seller@x.cn', -9, 1, NOW())," +
                "('i10 99bill', '', '', '', '99bill', 'acc2', 'k2', 'p2', -9, 1, NOW())," +
                "('i10 bank', 'b.gif', '/img/', 'desc', 'chinabank', 'mid910', 'bankkey9$$', '', -9, 1, NOW())," +
                "('i10 wx', '', '', 'short', 'weixinpay', 'mch910', 'wxkey910$$secret0123456789', 'wxappid910', -9, 1, NOW())," +
                "('i10 off', '', '', '', 'i10off', 'acc5', 'k5', 'p5', -9, 0, NOW())");
-            Db("INSERT INTO tbDeliveryMethod (Title, Price, PhotoName, PhotoPath, ShortDesc, OrderID, Enable, InputTime) VALUES ('i10 ems', 15.5, 'e.gif', '/img/', 'fast', 0, 1, NOW())");
+            TestSite.Sql("INSERT INTO tbDeliveryMethod (Title, Price, PhotoName, PhotoPath, ShortDesc, OrderID, Enable, InputTime) VALUES ('i10 ems', 15.5, 'e.gif', '/img/', 'fast', 0, 1, NOW())");
         }
 
         [Fact]
         public void CardsAndPaymentMethodsAreLookedUp()
         {
             PayMethods();
-            Db("DELETE FROM tbCardColunm WHERE Prefix IN ('Q7', 'Q8'); DELETE FROM tbCardValue WHERE Prefix IN ('93', '94')");
-            Db("INSERT INTO tbCardColunm (Title, Prefix, Enable, OrderID, InputTime) VALUES ('i10 gold', 'Q7', 1, 0, NOW()), ('i10 off', 'Q8', 0, 0, NOW())");
-            Db("INSERT INTO tbCardValue (Prefix, CardValue, Enable, OrderID, InputTime) VALUES ('93', 50, 1, 0, NOW()), ('94', 100, 1, 0, NOW())");
+            TestSite.Sql("DELETE FROM tbCardColunm WHERE Prefix IN ('Q7', 'Q8'); DELETE FROM tbCardValue WHERE Prefix IN ('93', '94')");
+            TestSite.Sql("INSERT INTO tbCardColunm (Title, Prefix, Enable, OrderID, InputTime) VALUES ('i10 gold', 'Q7', 1, 0, NOW()), ('i10 off', 'Q8', 0, 0, NOW())");
+            TestSite.Sql("INSERT INTO tbCardValue (Prefix, CardValue, Enable, OrderID, InputTime) VALUES ('93', 50, 1, 0, NOW()), ('94', 100, 1, 0, NOW())");
             string r = TestSite.Run(() =>
             {
                 OCache.CartColumn = null; OCache.CartValue = null; OCache.PaymentMethods = null; OCache.DeliveryMethods = null;

@@ -2,39 +2,12 @@ using System;
 using System.IO;
 using System.Web;
 using IXTEZO.Web.Tools;
-using MySqlConnector;
 using Xunit;
 
 namespace IXTEZO.Tests
 {
     public class StaticHtmlTests
     {
-        /// <summary>Runs SQL (parameters @p0, @p1 ...) on the test host's database; returns the new row's id.</summary>
-        static long Db(string sql, params object[] args)
-        {
-            string db = Environment.GetEnvironmentVariable("IXTEZO_TEST_DB") ?? "ixtezo_test";
-            using (var c = new MySqlConnection("Server=127.0.0.1;Database=" + db + ";User ID=ixtezo;Password=ixtezo;"))
-            using (var cmd = new MySqlCommand(sql, c))
-            {
-                for (int i = 0; i < args.Length; i++) cmd.Parameters.AddWithValue("@p" + i, args[i]);
-                c.Open();
-                cmd.ExecuteNonQuery();
-                return cmd.LastInsertedId;
-            }
-        }
-
-        static object Scalar(string sql, params object[] args)
-        {
-            string db = Environment.GetEnvironmentVariable("IXTEZO_TEST_DB") ?? "ixtezo_test";
-            using (var c = new MySqlConnection("Server=127.0.0.1;Database=" + db + ";User ID=ixtezo;Password=ixtezo;"))
-            using (var cmd = new MySqlCommand(sql, c))
-            {
-                for (int i = 0; i < args.Length; i++) cmd.Parameters.AddWithValue("@p" + i, args[i]);
-                c.Open();
-                return cmd.ExecuteScalar();
-            }
-        }
-
         const string Item = "insert into tb{0} (Title,ColumnID,Content,ShortDesc,Enable,ShowTime,InputTime,FirstPage,URL,KeywordContain,KeywordRepeat,KeywordMax,DetaiPageURL,Stars)"
             + " values (@p0,@p1,@p2,'',1,now() - interval 1 day,now(),'','',0,0,0,'',3)";
 
@@ -50,10 +23,10 @@ namespace IXTEZO.Tests
         public void DetailPagesWrittenAndStored(string type)
         {
             string tag = type + Guid.NewGuid().ToString("N").Substring(0, 6);
-            Db("insert ignore into tb" + type + "Column (ID,Title,ParentID,Directory,Enable,OrderID,URL,TempPath,ExpandURL) values (1,'root',0,'',1,0,'','','')"); // column 1 stands for "no column"
-            long col = Db("insert into tb" + type + "Column (Title,ParentID,Directory,Enable,OrderID,URL,TempPath,ExpandURL) values (@p0,0,@p1,1,1,'','','')", "Col " + tag, "/sh" + tag + "/");
-            long a = Db(string.Format(Item, type), "First " + tag, col, "<p>one</p>");
-            long b = Db(string.Format(Item, type), "Second " + tag, col, "<p>p1</p><hr class=\"ke-pagebreak\" /><p>p2</p>");
+            TestSite.Sql("insert ignore into tb" + type + "Column (ID,Title,ParentID,Directory,Enable,OrderID,URL,TempPath,ExpandURL) values (1,'root',0,'',1,0,'','','')"); // column 1 stands for "no column"
+            long col = (long)TestSite.Sql("insert into tb" + type + "Column (Title,ParentID,Directory,Enable,OrderID,URL,TempPath,ExpandURL) values (@p0,0,@p1,1,1,'','','')", "Col " + tag, "/sh" + tag + "/");
+            long a = (long)TestSite.Sql(string.Format(Item, type), "First " + tag, col, "<p>one</p>");
+            long b = (long)TestSite.Sql(string.Format(Item, type), "Second " + tag, col, "<p>p1</p><hr class=\"ke-pagebreak\" /><p>p2</p>");
             TestSite.Run(() =>
             {
                 var q = HttpContext.Current.Request;
@@ -62,7 +35,7 @@ namespace IXTEZO.Tests
                 foreach (string id in new[] { q["a"], q["b"] })
                     typeof(CreateHTML).GetMethod("Create" + q["t"] + "Html").Invoke(null, new object[] { int.Parse(id), "" });
             }, form: "t=" + type + "&a=" + a + "&b=" + b);
-            string first = (string)Scalar("select FirstPage from tb" + type + " where ID=@p0", b);
+            string first = (string)TestSite.Sql("select FirstPage from tb" + type + " where ID=@p0", b);
             Assert.StartsWith(type == "Agent" ? "/agents/" : "/sh" + tag.ToLower() + "/", first.ToLower()); // agents always go to AgentHtmlTargetPath
             string page1 = File.ReadAllText(TestSite.PathOf(first)), page2 = File.ReadAllText(TestSite.PathOf(first.Replace(".html", "_2.html")));
             Assert.Contains("<h1>Second " + tag + "</h1>", page1);
@@ -80,8 +53,8 @@ namespace IXTEZO.Tests
         [InlineData("none", "", 1, "<div><p>kw body</p></div>")]
         public void NewsPageSettings(string key, string value, int keywordContain, string expected)
         {
-            long col = Db("insert into tbNewsColumn (Title,ParentID,Directory,Enable,OrderID,URL,TempPath,ExpandURL) values ('SH settings',0,'/shsettings/',1,1,'','','')");
-            long id = Db(string.Format(Item, "News").Replace(",0,0,0,'',3)", ",@p3,0,0,'',3)"), "Settings " + key, col, "<p>kw body</p>", keywordContain);
+            long col = (long)TestSite.Sql("insert into tbNewsColumn (Title,ParentID,Directory,Enable,OrderID,URL,TempPath,ExpandURL) values ('SH settings',0,'/shsettings/',1,1,'','','')");
+            long id = (long)TestSite.Sql(string.Format(Item, "News").Replace(",0,0,0,'',3)", ",@p3,0,0,'',3)"), "Settings " + key, col, "<p>kw body</p>", keywordContain);
             TestSite.Run(() =>
             {
                 var q = HttpContext.Current.Request;
@@ -90,7 +63,7 @@ namespace IXTEZO.Tests
                 try { CreateHTML.CreateNewsHtml(int.Parse(q["id"]), ""); }
                 finally { IXTEZO.ComUtls.RemoveCache("__obvilix___" + q["k"]); }
             }, form: "k=" + key + "&v=" + value + "&id=" + id);
-            string page = File.ReadAllText(TestSite.PathOf((string)Scalar("select FirstPage from tbNews where ID=@p0", id)));
+            string page = File.ReadAllText(TestSite.PathOf((string)TestSite.Sql("select FirstPage from tbNews where ID=@p0", id)));
             Assert.Contains(expected, page);
             Assert.Equal(key == "none", page.Contains("\">Settings " + key + "</a></div>")); // the title crumb
         }
@@ -100,11 +73,11 @@ namespace IXTEZO.Tests
         public void SiteMapsListColumnsAndLinks()
         {
             string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
-            long top = Db("insert into tbSiteMapColumn (Title,ParentID,Enable,OrderID,URL,InputTime) values (@p0,0,1,0,'',now())", "Top " + tag);
-            long col = Db("insert into tbSiteMapColumn (Title,ParentID,Enable,OrderID,URL,InputTime) values (@p0,@p1,1,0,'/c.html',now())", "Col " + tag, top);
+            long top = (long)TestSite.Sql("insert into tbSiteMapColumn (Title,ParentID,Enable,OrderID,URL,InputTime) values (@p0,0,1,0,'',now())", "Top " + tag);
+            long col = (long)TestSite.Sql("insert into tbSiteMapColumn (Title,ParentID,Enable,OrderID,URL,InputTime) values (@p0,@p1,1,0,'/c.html',now())", "Col " + tag, top);
             const string link = "insert into tbSiteMap (Title,ColumnID,Enable,OrderID,URL,Priority,ChangeFreq,InputTime) values (@p0,@p1,@p2,0,@p3,'0.8','daily',now())";
-            Db(link, "On " + tag, col, 1, "/on-" + tag + ".html");
-            Db(link, "Off " + tag, col, 0, "/off-" + tag + ".html");
+            TestSite.Sql(link, "On " + tag, col, 1, "/on-" + tag + ".html");
+            TestSite.Sql(link, "Off " + tag, col, 0, "/off-" + tag + ".html");
             TestSite.Run(() => { CreateHTML.CreateSiteMapHtml(); CreateHTML.CreateSiteMapXML(); });
             string html = File.ReadAllText(TestSite.PathOf("SiteMap.html")), xml = File.ReadAllText(TestSite.PathOf("SiteMap.xml"));
             Assert.Contains("<a href=\"http://127.0.0.1:8080/c.html\" title=\"Col " + tag + "\" target=\"_blank\">", html);

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Web;
 using IXTEZO.Tools;
 using IXTEZO.Web.API;
-using MySqlConnector;
 using NVTools;
 using Xunit;
 
@@ -12,34 +11,14 @@ namespace IXTEZO.Tests
 {
     public class TemplateHelperTests
     {
-        /// <summary>Runs SQL (parameters @p0, @p1 ...) on the test host's database; returns the new row's id, or the first value for a select.</summary>
-        static object Db(string sql, params object[] args)
-        {
-            using (var c = new MySqlConnection("Server=127.0.0.1;Database=" + (Environment.GetEnvironmentVariable("IXTEZO_TEST_DB") ?? "ixtezo_test") + ";User ID=ixtezo;Password=ixtezo;"))
-            using (var cmd = new MySqlCommand(sql, c))
-            {
-                for (int i = 0; i < args.Length; i++) cmd.Parameters.AddWithValue("@p" + i, args[i]);
-                c.Open();
-                if (sql.StartsWith("select")) return cmd.ExecuteScalar();
-                cmd.ExecuteNonQuery();
-                return cmd.LastInsertedId;
-            }
-        }
-
         static string Column(string type, string title, string url, string expandUrl, string tempPath = "", long parent = 1)
         {
-            Db("insert ignore into tb" + type + "Column (ID,Title,ParentID,Directory,Enable,OrderID,URL,TempPath,ExpandURL) values (1,'root',0,'',1,0,'','','')"); // column 1 stands for "no column"
-            long id = (long)Db("insert into tb" + type + "Column (Title,ParentID,Directory,Enable,OrderID,URL,TempPath,ExpandURL) values (@p0,@p4,'/th/',1,1,@p1,@p2,@p3)", title, url, tempPath, expandUrl, parent);
-            return (string)Db("select sid from VW_" + type + "Column where ID=@p0", id);
+            TestSite.Sql("insert ignore into tb" + type + "Column (ID,Title,ParentID,Directory,Enable,OrderID,URL,TempPath,ExpandURL) values (1,'root',0,'',1,0,'','','')"); // column 1 stands for "no column"
+            long id = (long)TestSite.Sql("insert into tb" + type + "Column (Title,ParentID,Directory,Enable,OrderID,URL,TempPath,ExpandURL) values (@p0,@p4,'/th/',1,1,@p1,@p2,@p3)", title, url, tempPath, expandUrl, parent);
+            return (string)TestSite.Sql("select sid from VW_" + type + "Column where ID=@p0", id);
         }
 
-        static long IdOf(string type, string sid) { return Convert.ToInt64(Db("select ID from VW_" + type + "Column where sid=@p0", sid)); }
-
-        /// <summary>Empties the hosted site's cache (column trees, settings, lists), so the rows just written are read.</summary>
-        static void ClearColumnCaches()
-        {
-            foreach (System.Collections.DictionaryEntry e in HttpRuntime.Cache) HttpRuntime.Cache.Remove((string)e.Key);
-        }
+        static long IdOf(string type, string sid) { return Convert.ToInt64(TestSite.Sql("select ID from VW_" + type + "Column where sid=@p0", sid)); }
 
         // Column links: expand URL in the column format, else /<Type>/<Type>-<sid>[-page].html; an explicit URL wins;
         // an unknown SID gives the site domain; EnableAbsolutePath puts the domain in front; isdirectorylevel the directory.
@@ -51,7 +30,7 @@ namespace IXTEZO.Tests
             string got = TestSite.Run(() =>
             {
                 var q = HttpContext.Current.Request;
-                ClearColumnCaches();
+                TestSite.ClearCache();
                 var absolute = typeof(OConfig.SMTP).GetField("_EnableAbsolutePath", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
                 Func<string> links = () => string.Join(" ", SysCommon.GetColumnURLBySID(q["a"], ColumnType.News), SysCommon.GetColumnURLBySID(q["b"], ColumnType.News),
                     SysCommon.GetColumnURLBySID(q["c"], ColumnType.News), SysCommon.GetColumnURLBySID("9999x", ColumnType.News),
@@ -76,7 +55,7 @@ namespace IXTEZO.Tests
             string p = Column("Product", "Prod " + tag, "", "prod-" + tag);
             string got = TestSite.Run(() =>
             {
-                ClearColumnCaches();
+                TestSite.ClearCache();
                 return string.Join(" ", NVTools.Tools.GetColumnURL("product", HttpContext.Current.Request["p"]), NVTools.Tools.GetColumnURL(ColumnType.News, "9999x"),
                     NVTools.Tools.GetColumnTypeURL(ColumnType.News), NVTools.Tools.GetColumnTypeURL(ColumnType.News, true), NVTools.Tools.GetColumnTypeURL(ColumnType.MHelp, true),
                     MyTool.GetHtmlURL("/u.html", "/p.html"), MyTool.GetHtmlURL("", "http://h.test/p.html"), MyTool.GetHtmlURL("", "/p.html"));
@@ -107,7 +86,7 @@ namespace IXTEZO.Tests
             string got = TestSite.Run(() =>
             {
                 var q = HttpContext.Current.Request;
-                ClearColumnCaches();
+                TestSite.ClearCache();
                 ComUtls.RemoveCache("TempPaths");
                 NTools.Clear();
                 NTools.BaseDirectory = HttpRuntime.AppDomainAppPath.ToLower(); // the site's root ends in "/" on the running site
@@ -155,12 +134,12 @@ namespace IXTEZO.Tests
         {
             string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
             string own = Column("News", "Seo " + tag, "", ""), plain = Column("News", "Bare " + tag, "", "");
-            Db("update tbNewsColumn set PageTitle=@p0,TitleKeyword='kw',MetaKeyword='mk',MetaDescription='md' where Title=@p1", "PT " + tag, "Seo " + tag);
-            Db("insert into tbSitePage (Title,PageTitle,PageKeyword,PageDescription,PageURL,Enable,InputTime) values ('p',@p0,'dk','dd',@p1,1,now())", "Dyn " + tag, "/seo" + tag + ".aspx");
+            TestSite.Sql("update tbNewsColumn set PageTitle=@p0,TitleKeyword='kw',MetaKeyword='mk',MetaDescription='md' where Title=@p1", "PT " + tag, "Seo " + tag);
+            TestSite.Sql("insert into tbSitePage (Title,PageTitle,PageKeyword,PageDescription,PageURL,Enable,InputTime) values ('p',@p0,'dk','dd',@p1,1,now())", "Dyn " + tag, "/seo" + tag + ".aspx");
             string got = TestSite.Run(() =>
             {
                 var q = HttpContext.Current.Request;
-                ClearColumnCaches();
+                TestSite.ClearCache();
                 NTools.SitePage = null;
                 Func<Web.API.ColumnType?, string, bool, string> seo = (type, sid, mobile) =>
                 {
@@ -181,18 +160,18 @@ namespace IXTEZO.Tests
         {
             string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
             string top = Column("News", "Top " + tag, "", ""), sub = Column("News", "Sub " + tag, "", "", "", IdOf("News", Column("News", "Mid " + tag, "", "", "", 0)));
-            Db("update tbNewsColumn set ParentID=@p0 where Title=@p1", IdOf("News", top), "Mid " + tag);
-            sub = (string)Db("select sid from VW_NewsColumn where Title=@p0", "Sub " + tag);
+            TestSite.Sql("update tbNewsColumn set ParentID=@p0 where Title=@p1", IdOf("News", top), "Mid " + tag);
+            sub = (string)TestSite.Sql("select sid from VW_NewsColumn where Title=@p0", "Sub " + tag);
             const string item = "insert into tbNews (Title,ColumnID,Tag,Enable,ShowTime,InputTime,OrderID) values (@p0,@p1,@p2,@p3,now() + interval @p4 day,now(),@p5)";
-            long subId = IdOf("News", sub), a = (long)Db(item, "A " + tag, subId, "w" + tag, 1, -1, 2);
-            Db(item, "B " + tag, subId, "w" + tag, 1, -1, 1);
-            Db(item, "Off " + tag, subId, "w" + tag, 0, -1, 0);
-            Db(item, "Later " + tag, subId, "w" + tag, 1, 1, 0);
-            Db(item, "C " + tag, subId, "w" + tag, 1, -1, 3);
+            long subId = IdOf("News", sub), a = (long)TestSite.Sql(item, "A " + tag, subId, "w" + tag, 1, -1, 2);
+            TestSite.Sql(item, "B " + tag, subId, "w" + tag, 1, -1, 1);
+            TestSite.Sql(item, "Off " + tag, subId, "w" + tag, 0, -1, 0);
+            TestSite.Sql(item, "Later " + tag, subId, "w" + tag, 1, 1, 0);
+            TestSite.Sql(item, "C " + tag, subId, "w" + tag, 1, -1, 3);
             string got = TestSite.Run(() =>
             {
                 var q = HttpContext.Current.Request;
-                ClearColumnCaches();
+                TestSite.ClearCache();
                 var opts = new NVTools.Tools().GetHybridDictionary("sid", q["top"], "selectcount", 2, "cache", false, "unknown", 1);
                 var titles = NVTools.Tools.GetDetailed(Web.API.ColumnType.News, opts).Rows.Cast<System.Data.DataRow>().Select(r => r["Title"]);
                 var loc = NVTools.Tools.GetColumnsLoc("news", q["sub"], true).Select(kv => kv.Key + "=" + kv.Value);
@@ -209,15 +188,15 @@ namespace IXTEZO.Tests
         {
             string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
             const string value = "insert into tbProductAttributeValue (Title,ParentID,Enable,OrderID,InputTime) values (@p0,0,1,0,now())";
-            long red = (long)Db(value, "Red" + tag), blue = (long)Db(value, "Blue" + tag);
-            long attr = (long)Db("insert into tbProductAttributeColumn (Title,ParentID,ControlType,ValueList,Enable,OrderID,InputTime,isTop) values (@p0,0,'DropDownList',@p1,1,0,now(),0)", "Color" + tag, "," + red + "," + blue + ",");
+            long red = (long)TestSite.Sql(value, "Red" + tag), blue = (long)TestSite.Sql(value, "Blue" + tag);
+            long attr = (long)TestSite.Sql("insert into tbProductAttributeColumn (Title,ParentID,ControlType,ValueList,Enable,OrderID,InputTime,isTop) values (@p0,0,'DropDownList',@p1,1,0,now(),0)", "Color" + tag, "," + red + "," + blue + ",");
             string top = Column("Product", "Shop " + tag, "", "shop-" + tag);
             string sub = Column("Product", "Shoes " + tag, "", "", "", IdOf("Product", top));
-            Db("update tbProductColumn set Attribute=@p0 where Title=@p1", attr.ToString(), "Shop " + tag);
+            TestSite.Sql("update tbProductColumn set Attribute=@p0 where Title=@p1", attr.ToString(), "Shop " + tag);
             string got = TestSite.Run(() =>
             {
                 var q = HttpContext.Current.Request;
-                ClearColumnCaches();
+                TestSite.ClearCache();
                 return MyTool.GetColumnHtml(Web.API.ColumnType.Product, q["sub"]) + " | " + MyTool.GetColumnAttrs(q["top"], q, true) + " | " + MyTool.GetSqlWhere("Enable=1", q["attr"], true);
             }, path: "/product/list.aspx", query: "attr=" + attr + ":" + red, form: "top=" + top + "&sub=" + sub);
             string[] part = got.Split(new[] { " | " }, StringSplitOptions.None);
@@ -238,15 +217,15 @@ namespace IXTEZO.Tests
         {
             string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
             const string col = "insert into tbKeywordColumn (Title,ParentID,Enable,OrderID,InputTime) values (@p0,@p1,1,0,now())";
-            long lane = (long)Db(col, "Lanes " + tag, 0), kc = (long)Db(col, "Lane " + tag, lane);
+            long lane = (long)TestSite.Sql(col, "Lanes " + tag, 0), kc = (long)TestSite.Sql(col, "Lane " + tag, lane);
             const string kw = "insert into tbKeyword (Title,ColumnID,URL,Enable,OrderID,InputTime) values (@p0,@p1,@p2,@p3,@p4,now())";
-            Db(kw, "Alpha" + tag, kc, "/alpha.html", 1, 1);
-            Db(kw, "Beta" + tag, kc, "", 1, 2);
-            Db(kw, "Gamma" + tag, kc, "/gamma.html", 0, 0);
+            TestSite.Sql(kw, "Alpha" + tag, kc, "/alpha.html", 1, 1);
+            TestSite.Sql(kw, "Beta" + tag, kc, "", 1, 2);
+            TestSite.Sql(kw, "Gamma" + tag, kc, "/gamma.html", 0, 0);
             string got = TestSite.Run(() =>
             {
                 var q = HttpContext.Current.Request;
-                ClearColumnCaches();
+                TestSite.ClearCache();
                 int c = int.Parse(q["kc"]);
                 return MyTool.GetSearchKeyWord(c, 5, "|") + " # " + MyTool.SetKeyword("<p>about Alpha" + q["tag"] + " here</p>", 1, 1, c) + " # "
                     + string.Join(",", MyTool.GetExpressLaneColumns(int.Parse(q["lane"])).Select(r => r["Title"])) + " # "
@@ -261,14 +240,14 @@ namespace IXTEZO.Tests
         public void LinksTagsSubSitesPinyin()
         {
             string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
-            long links = (long)Db("insert into tbFriendLinkColumn (ParentID,Title,OrderID,Enable,InputTime) values (0,@p0,0,1,now())", "Links " + tag);
-            Db("insert into tbFriendLink (Title,URL,ColumnID,Enable,OrderID,InputTime) values (@p0,@p1,@p2,1,-1000,now())", "FL" + tag, "http://fl.test/" + tag, links);
-            Db("insert into tbTag (Title,URL,Enable,OrderID,InputTime) values (@p0,@p1,1,0,now())", "Tg" + tag, "/tag/" + tag + ".html");
-            Db("insert into tbSubsiteInfo (Title,Domain,Enable,OrderID,InputTime) values (@p0,@p1,1,0,now())", "Sub" + tag, "sub" + tag + ".test");
+            long links = (long)TestSite.Sql("insert into tbFriendLinkColumn (ParentID,Title,OrderID,Enable,InputTime) values (0,@p0,0,1,now())", "Links " + tag);
+            TestSite.Sql("insert into tbFriendLink (Title,URL,ColumnID,Enable,OrderID,InputTime) values (@p0,@p1,@p2,1,-1000,now())", "FL" + tag, "http://fl.test/" + tag, links);
+            TestSite.Sql("insert into tbTag (Title,URL,Enable,OrderID,InputTime) values (@p0,@p1,1,0,now())", "Tg" + tag, "/tag/" + tag + ".html");
+            TestSite.Sql("insert into tbSubsiteInfo (Title,Domain,Enable,OrderID,InputTime) values (@p0,@p1,1,0,now())", "Sub" + tag, "sub" + tag + ".test");
             string got = TestSite.Run(() =>
             {
                 string t = HttpContext.Current.Request["tag"];
-                ClearColumnCaches();
+                TestSite.ClearCache();
                 MyTool.TagHash = null;
                 return string.Join(" # ", MyTool.GetFirendLink(1000).Contains("<a title=\"FL" + t + "\" target='_blank' href=\"http://fl.test/" + t + "\">FL" + t + "</a>"),
                     MyTool.GetTagUrl("Tg" + t + ",Other" + t, "<a href='{1}'>{0}</a>,", ",", ","), Web.MyTools.CreateURLListByCodes("Tg" + t + " Other" + t, "/s?k=", "", " ", ".x"),

@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Runtime.CompilerServices;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading;
@@ -20,11 +22,13 @@ namespace IXTEZO.Tests
     /// ASP.NET in its own application domain, so the code runs inside a request as it does on the site.
     /// Run() executes a lambda (no captured variables, so it can cross domains) in a request made of
     /// the given url, query, cookies, form and referer, with a session (database IXTEZO_TEST_DB, default ixtezo_test).
-    /// Get() requests the running site (IXTEZO_URL, default http://127.0.0.1:8080); SiteSql() writes to its database.
+    /// Get() requests the running site (IXTEZO_URL, default http://127.0.0.1:8080); Sql() and SiteSql() run SQL on the two databases.
     /// </summary>
     public static class TestSite
     {
-        public static readonly string Dir = Path.Combine(Path.GetTempPath(), "ixtezo-test-" + (Environment.GetEnvironmentVariable("IXTEZO_TEST_DB") ?? "ixtezo_test"));
+        static readonly string TestDb = Environment.GetEnvironmentVariable("IXTEZO_TEST_DB") ?? "ixtezo_test";
+        public static readonly string Url = Environment.GetEnvironmentVariable("IXTEZO_URL") ?? "http://127.0.0.1:8080";
+        public static readonly string Dir = Path.Combine(Path.GetTempPath(), "ixtezo-test-" + TestDb);
         static readonly Lazy<Host> host = new Lazy<Host>(Create);
         public static readonly SmtpSink Mail = new SmtpSink();
 
@@ -38,7 +42,7 @@ namespace IXTEZO.Tests
             Directory.CreateDirectory(Path.Combine(Dir, "bin"));
             foreach (string f in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory, "*.dll"))
                 File.Copy(f, Path.Combine(Dir, "bin", Path.GetFileName(f)), true);
-            Replace("web.config", "Database=ixtezo;", "Database=" + (Environment.GetEnvironmentVariable("IXTEZO_TEST_DB") ?? "ixtezo_test") + ";");
+            Replace("web.config", "Database=ixtezo;", "Database=" + TestDb + ";");
             Replace("Config/Appsetting.config", "\"SmtpPort\" value=\"2525\"", "\"SmtpPort\" value=\"" + Mail.Port + "\"");
             return (Host)ApplicationHost.CreateApplicationHost(typeof(Host), "/", Dir);
         }
@@ -64,14 +68,15 @@ namespace IXTEZO.Tests
         public static string PathOf(string virtualPath) { host.Value.ToString(); return Path.Combine(Dir, virtualPath.TrimStart('~', '/')); }
 
         /// <summary>Requests the running site (started by start.sh); returns the response, never throws on an HTTP error status.</summary>
-        public static HttpWebResponse Get(string path, string cookies = null, string acceptEncoding = null, string form = null)
+        public static HttpWebResponse Get(string path, string cookies = null, string acceptEncoding = null, string form = null, string referer = null, string agent = null)
         {
-            string root = Environment.GetEnvironmentVariable("IXTEZO_URL") ?? "http://127.0.0.1:8080";
-            var req = (HttpWebRequest)WebRequest.Create(root + path);
+            var req = (HttpWebRequest)WebRequest.Create(Url + path);
             req.AllowAutoRedirect = false;
             req.Timeout = 120000;
             if (cookies != null) req.Headers["Cookie"] = cookies;
             if (acceptEncoding != null) req.Headers["Accept-Encoding"] = acceptEncoding;
+            if (referer != null) req.Referer = referer;
+            if (agent != null) req.UserAgent = agent;
             if (form != null)
             {
                 req.Method = "POST";
@@ -83,16 +88,26 @@ namespace IXTEZO.Tests
             catch (WebException e) when (e.Response != null) { return (HttpWebResponse)e.Response; }
         }
 
-        /// <summary>Runs SQL on the running site's database (IXTEZO_SITE_DB, default ixtezo), e.g. to put in the rows a request needs.</summary>
-        public static int SiteSql(string sql, params object[] args)
+        /// <summary>Runs SQL (parameters @p0, @p1...) on the tests' database (IXTEZO_TEST_DB, the hosted copy's): returns a query's first cell
+        /// (null without a row), else the new row's id (long) if an insert made one, else the number of rows changed (int).</summary>
+        public static object Sql(string sql, params object[] args) { return Exec(TestDb, sql, args); }
+
+        /// <summary>Sql() on the running site's database (IXTEZO_SITE_DB, default ixtezo), e.g. to put in the rows a request needs.</summary>
+        public static object SiteSql(string sql, params object[] args) { return Exec(Environment.GetEnvironmentVariable("IXTEZO_SITE_DB") ?? "ixtezo", sql, args); }
+
+        static object Exec(string db, string sql, object[] args)
         {
-            string db = Environment.GetEnvironmentVariable("IXTEZO_SITE_DB") ?? "ixtezo";
             using (var c = new MySqlConnector.MySqlConnection("Server=127.0.0.1;Database=" + db + ";User ID=ixtezo;Password=ixtezo;"))
             using (var cmd = new MySqlConnector.MySqlCommand(sql, c))
             {
                 for (int i = 0; i < args.Length; i++) cmd.Parameters.AddWithValue("@p" + i, args[i]);
                 c.Open();
-                return cmd.ExecuteNonQuery();
+                using (var r = cmd.ExecuteReader())
+                {
+                    do if (r.FieldCount > 0) return r.Read() ? r[0] : null; while (r.NextResult());
+                    r.Close();
+                    return cmd.LastInsertedId > 0 ? cmd.LastInsertedId : (object)r.RecordsAffected;
+                }
             }
         }
 
@@ -100,6 +115,19 @@ namespace IXTEZO.Tests
         {
             using (r) using (var sr = new StreamReader(r.GetResponseStream(), Encoding.UTF8)) return sr.ReadToEnd();
         }
+
+        // In a request of the hosted copy (inside Run):
+
+        /// <summary>The value of the query-string parameter name.</summary>
+        public static string Q(string name) { return HttpContext.Current.Request.QueryString[name]; }
+
+        /// <summary>Empties the hosted copy's cache (column trees, settings, lists), as a restart or an admin page's change does.</summary>
+        public static void ClearCache() { foreach (System.Collections.DictionaryEntry e in HttpRuntime.Cache) HttpRuntime.Cache.Remove((string)e.Key); }
+
+        /// <summary>Runs f some calls below its caller, as a page's handler does: the settings' setters refuse a call whose
+        /// fifth frame up is a reflective Invoke (a template's call, or the test host's call of the lambda).</summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static T Deep<T>(Func<T> f, int n = 6) { return n > 0 ? Deep(f, n - 1) : f(); }
     }
 
     /// <summary>The object in the site's domain that makes each request.</summary>
@@ -188,6 +216,9 @@ namespace IXTEZO.Tests
         {
             lock (mails) return mails.ConvertAll(Decode).FindAll(m => m.Contains(text));
         }
+
+        /// <summary>The last of them.</summary>
+        public string Last(string text) { return Find(text).Last(); }
 
         public void Clear() { lock (mails) mails.Clear(); }
 

@@ -11,13 +11,11 @@ namespace IXTEZO.Tests
     /// <summary>The editor's uploads, posted as multipart/form-data to site/example/upload.aspx of the running site.</summary>
     public class UploadTests
     {
-        static string Root { get { return Environment.GetEnvironmentVariable("IXTEZO_URL") ?? "http://127.0.0.1:8080"; } }
-
         /// <summary>Posts the fields (name, value, ...) and, when given, the file as imgFile; returns the JSON reply.</summary>
         static JObject Post(string query, string fileName, byte[] file, params string[] fields)
         {
             string b = "----h15b" + Guid.NewGuid().ToString("N");
-            var req = (HttpWebRequest)WebRequest.Create(Root + "/example/upload.aspx" + query);
+            var req = (HttpWebRequest)WebRequest.Create(TestSite.Url + "/example/upload.aspx" + query);
             req.Method = "POST";
             req.ContentType = "multipart/form-data; boundary=" + b;
             var body = new MemoryStream();
@@ -34,18 +32,7 @@ namespace IXTEZO.Tests
             return JObject.Parse(TestSite.Text((HttpWebResponse)req.GetResponse()));
         }
 
-        static byte[] Download(string url) { using (var c = new WebClient()) return c.DownloadData(Root + url); }
-
-        static object SiteScalar(string sql, params object[] args)
-        {
-            using (var c = new MySqlConnector.MySqlConnection("Server=127.0.0.1;Database=" + (Environment.GetEnvironmentVariable("IXTEZO_SITE_DB") ?? "ixtezo") + ";User ID=ixtezo;Password=ixtezo;"))
-            using (var cmd = new MySqlConnector.MySqlCommand(sql, c))
-            {
-                for (int i = 0; i < args.Length; i++) cmd.Parameters.AddWithValue("@p" + i, args[i]);
-                c.Open();
-                return cmd.ExecuteScalar();
-            }
-        }
+        static byte[] Download(string url) { using (var c = new WebClient()) return c.DownloadData(TestSite.Url + url); }
 
         static byte[] Png(int w, int h, Color color)
         {
@@ -68,7 +55,7 @@ namespace IXTEZO.Tests
             Assert.Equal(0, (int)r["error"]);
             Assert.Matches(@"^/uploadfiles/image/\d{8}/\d{14}_\d{4}\.png$", url);
             Assert.Equal(red, Download(url));
-            Assert.Equal(url + "|" + title + "|" + red.Length, SiteScalar("select concat(Path,'|',FileName,'|',ContentSize) from tbFiles where ID=@p0", (int)r["fileID"]));
+            Assert.Equal(url + "|" + title + "|" + red.Length, TestSite.SiteSql("select concat(Path,'|',FileName,'|',ContentSize) from tbFiles where ID=@p0", (int)r["fileID"]));
             // Replace mode overwrites the file at the given path and keeps its address.
             r = Post("", "blue.png", blue, "ReplaceFile", url);
             Assert.Equal(-1, (int)r["fileID"]);
@@ -113,13 +100,13 @@ namespace IXTEZO.Tests
                 Assert.True(light > 100, light.ToString());
             }
             int id = (int)r["fileID"];
-            Assert.Equal("15601|1|1", SiteScalar("select concat(ColumnID,'|',IsThumb,'|',Revision) from tbPicture where ID=@p0", id));
+            Assert.Equal("15601|1|1", TestSite.SiteSql("select concat(ColumnID,'|',IsThumb,'|',Revision) from tbPicture where ID=@p0", id));
             // Replacing by ID writes the new image over the same path and counts a revision.
             byte[] green = Png(30, 30, Color.Green);
             r = Post("?to=picture", "green.png", green, "ReplaceFile", id.ToString());
             Assert.Equal(url, (string)r["url"]);
             Assert.Equal(green, Download(url));
-            Assert.Equal("2|green.png", SiteScalar("select concat(Revision,'|',SrcFilename) from tbPicture where ID=@p0", id));
+            Assert.Equal("2|green.png", TestSite.SiteSql("select concat(Revision,'|',SrcFilename) from tbPicture where ID=@p0", id));
         }
 
         [Fact]
@@ -132,7 +119,7 @@ namespace IXTEZO.Tests
             Assert.Matches(@"^/uploadfiles/files15/\d{14}_\d{4}\.txt$", url);
             Assert.Equal(doc, Download(url));
             // Size is kept in KB.
-            Assert.Equal("15602|h15b report|2|Report.TXT", SiteScalar("select concat(ColumnID,'|',Title,'|',ContentSize,'|',SrcFilename) from tbFiles where ID=@p0", (int)r["fileID"]));
+            Assert.Equal("15602|h15b report|2|Report.TXT", TestSite.SiteSql("select concat(ColumnID,'|',Title,'|',ContentSize,'|',SrcFilename) from tbFiles where ID=@p0", (int)r["fileID"]));
         }
 
         [Fact]

@@ -10,15 +10,13 @@ namespace IXTEZO.Tests
     /// <summary>String utilities, keyword links and list-control helpers, in requests of the test host.</summary>
     public class UtilityTests
     {
-        static string Q(string key) { return HttpContext.Current.Request.QueryString[key]; }
-
         [Fact]
         public void UrlEncryptionSurvivesAQueryString()
         {
             const string text = "id=42&name=张三+李四/?";
             string token = TestSite.Run(() => StringUtls.Encryption.Encrypt(text, true));
             Assert.Matches("^[A-Za-z0-9_%.-]+$", token);
-            Assert.Equal(text, TestSite.Run(() => StringUtls.Encryption.Decrypt(Q("m"), true), query: "m=" + token));
+            Assert.Equal(text, TestSite.Run(() => StringUtls.Encryption.Decrypt(TestSite.Q("m"), true), query: "m=" + token));
             Assert.Equal(text, StringUtls.Encryption.Decrypt(StringUtls.Encryption.Encrypt(text)));
         }
 
@@ -29,9 +27,9 @@ namespace IXTEZO.Tests
         public void SetKeywordLinksUpToRepeatOccurrences(int repeat, int links)
         {
             string t = "w" + Guid.NewGuid().ToString("N").Substring(0, 10);
-            long col = DataTests.Sql("INSERT INTO tbKeywordColumn (Title, ParentID, Enable, InputTime) VALUES (@p0, 0, 1, NOW())", t);
-            DataTests.Sql("INSERT INTO tbKeyword (Title, ColumnID, URL, Len, Enable, InputTime) VALUES (@p0, @p1, '/k.html', @p2, 1, NOW())", t, col, t.Length);
-            string r = TestSite.Run(() => Obvilix.Utls.OKeywords.SetKeyword("一 " + Q("t") + " 二 " + Q("t") + " 三", 5, int.Parse(Q("r")), int.Parse(Q("c"))),
+            long col = (long)TestSite.Sql("INSERT INTO tbKeywordColumn (Title, ParentID, Enable, InputTime) VALUES (@p0, 0, 1, NOW())", t);
+            TestSite.Sql("INSERT INTO tbKeyword (Title, ColumnID, URL, Len, Enable, InputTime) VALUES (@p0, @p1, '/k.html', @p2, 1, NOW())", t, col, t.Length);
+            string r = TestSite.Run(() => Obvilix.Utls.OKeywords.SetKeyword("一 " + TestSite.Q("t") + " 二 " + TestSite.Q("t") + " 三", 5, int.Parse(TestSite.Q("r")), int.Parse(TestSite.Q("c"))),
                 query: "t=" + t + "&r=" + repeat + "&c=" + col);
             Assert.Equal(links, Regex.Matches(r, "<a href=\"/k.html\" class='con_kwd'>" + t + "</a>").Count);
             if (repeat > 0) Assert.Equal("一 " + t + " 二 " + t + " 三", Regex.Replace(r, "<[^>]+>", ""));
