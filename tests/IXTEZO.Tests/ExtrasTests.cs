@@ -130,7 +130,9 @@ namespace IXTEZO.Tests
                 db.Save(new IXTEZO.Entities.tbIMService { Account = "10001?call", DisplayName = "电话", Title = "t1", Gid = main.ID, Enable = true, OrderID = 1 });
                 db.Save(new IXTEZO.Entities.tbIMService { Account = "10002", DisplayName = "小王", Title = "t2", Gid = main.ID, Enable = true, OrderID = 2 });
                 db.Save(new IXTEZO.Entities.tbIMService { Account = "10003", DisplayName = "小李", Title = "t3", Gid = other.ID, Enable = true, OrderID = 3 });
-                IXTEZO.OCache.IM = null; IXTEZO.OCache.IMGroups = null;
+                // No service QQ set and nothing cached from earlier requests.
+                IXTEZO.OConfig.GlobalConfig.ServiceQQ1 = ""; IXTEZO.OConfig.GlobalConfig.ServiceQQ2 = "";
+                TestSite.ClearCache();
                 return IXTEZO.Web.Tools.kefu.IMString + "\n" + IXTEZO.OConfig2.SMTP.SiteServiceURL + "\n" + IXTEZO.OConfig.GlobalConfig.ServiceQQ1;
             });
             string[] parts = r.Split('\n');
