@@ -241,6 +241,7 @@ namespace IXTEZO.Tests
                 Assert.Contains("|News|", TestSite.Text(TestSite.Get(path, a, form: SetForm + "&txt_kefutel=tel" + N + "&txt_MWebType=News&txtTitle=new+title")));
                 string again = TestSite.Text(TestSite.Get("/example/AdminPageSet.aspx", a));
                 Assert.Contains("value=\"tel" + N + "\" name=\"txt_kefutel\"", again);
+                Assert.Contains("|tel" + N + "|", again); // what GetAppWebConfig reads after the save
                 Assert.Contains("|News|", again);
                 Assert.Equal(1, TestSite.SiteSql("UPDATE tbNews SET Enable=Enable WHERE ID=@p0 AND Title='new title' AND isTop=0", 880000000 + N));
             }

@@ -438,11 +438,11 @@ namespace IXTEZO.Web.UI
                                     {
                                         var v = pi.GetValue(con, null);
 
-                                        // The cached copy of the setting is removed so that the
-                                        // next read sees the new value.
+                                        // As AppWebConfigSet.SetAppWebConfig does: the property cache is
+                                        // cleared and the appSettings cache takes the new value.
                                         xn.Attributes["value"].Value = v.ToString();
                                         ComUtls.RemoveCache("__obvilix__" + tempStr);
-                                        ComUtls.RemoveCache("__obvilix___" + tempStr);
+                                        ComUtls.SetCache("__obvilix___" + tempStr, v.ToString());
                                         hasChange = true;
                                     }
                                     catch (Exception ex)
