@@ -1,4 +1,10 @@
 <%@ Page Language="C#" Inherits="IXTEZO.Web.UI.UserPages" %>
+<script runat="server">
+    protected void Page_Load(object s, EventArgs e)
+    {
+        if (QS("note") != "") ShowMsgPages("Back", "/example/UserPages.aspx", "/", 3, QS("note"), IXTEZO.OEnum.Common.MessageType.Normal);
+    }
+</script>
 <!DOCTYPE html>
 <html>
 <head runat="server"><title>UserPages</title></head>

@@ -57,6 +57,15 @@ namespace IXTEZO.Tests
             Assert.Contains("IXTEZO|abc|def|", html);
         }
 
+        [Fact]
+        public void MessagePageLinkCarriesTheEncryptedMessageAndAddresses()
+        {
+            var r = TestSite.Get("/example/UserPages.aspx?note=saved");
+            string loc = r.Headers["Location"];
+            Assert.Equal("saved", Param(r, "msg"));
+            Assert.Contains("result=Normal&btntitle=Back&", loc);
+        }
+
         [Theory]
         [InlineData("/example/UserPage.aspx?q=it's", null)]
         [InlineData("/example/UserPage.aspx", "f=select%20name")]

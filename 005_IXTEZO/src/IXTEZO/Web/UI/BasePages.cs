@@ -540,10 +540,9 @@ namespace IXTEZO.Web.UI
 		protected void ShowMsgPages(string btnTitle, string btnHref, string defaultHref, int delay,
 		  string msg, IXTEZO.OEnum.Common.MessageType msgType)
 		{
-			// Only btnTitle is URL-encoded. btnHref, defaultHref and msg go through Decrypt and
-			// are placed in the URL as returned. Redirect ends the response, so nothing after this
-			// runs.
-			string Url = "/Tools/Message.aspx?result="+msgType.ToString()+"&btntitle=" + Server.UrlEncode( btnTitle) + "&btnhref=" + IXTEZO.Utls.StringUtls.Encryption.Decrypt(btnHref,true) + "&defaulthref=" + IXTEZO.Utls.StringUtls.Encryption.Decrypt(defaultHref,true) + "&delay=" + delay.ToString() + "&msg=" + IXTEZO.Utls.StringUtls.Encryption.Decrypt(msg,true) ;
+			// btnTitle is URL-encoded; btnHref, defaultHref and msg are encrypted for the URL, as
+			// BasePage.ShowMsgPages does. Redirect ends the response, so nothing after this runs.
+			string Url = "/Tools/Message.aspx?result="+msgType.ToString()+"&btntitle=" + Server.UrlEncode( btnTitle) + "&btnhref=" + IXTEZO.Utls.StringUtls.Encryption.Encrypt(btnHref,true) + "&defaulthref=" + IXTEZO.Utls.StringUtls.Encryption.Encrypt(defaultHref,true) + "&delay=" + delay.ToString() + "&msg=" + IXTEZO.Utls.StringUtls.Encryption.Encrypt(msg,true) ;
 			Response.Redirect(Url);
 		}
 
