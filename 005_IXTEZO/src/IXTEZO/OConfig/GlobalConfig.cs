@@ -103,7 +103,7 @@ namespace IXTEZO.OConfig
             }
 
             // Drops a cached entry for the key before the file changes.
-            ComUtls.RemoveCache("__obvilix___" + key);
+            ComUtls.RemoveCache("__obvilix__" + key);
             // HTML-encoding keeps markup characters in the value from breaking the XML file; Get
             // undoes it.
             IXTEZO.Utls.XmlUtls.Set(key, System.Web.HttpUtility.HtmlEncode(val.ToString()), CONFIG_PATH);
