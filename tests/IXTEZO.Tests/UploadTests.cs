@@ -11,6 +11,13 @@ namespace IXTEZO.Tests
     /// <summary>The editor's uploads, posted as multipart/form-data to site/example/upload.aspx of the running site.</summary>
     public class UploadTests
     {
+        // The album and the attachment column, there before the site first reads (and caches) its columns.
+        static UploadTests()
+        {
+            TestSite.SiteSql("INSERT IGNORE INTO tbPictureColumn (ID,Title,ParentID,Path,InputTime,Enable,OrderID) VALUES (15601,'h15b album',0,'/album15/',NOW(),1,1)");
+            TestSite.SiteSql("INSERT IGNORE INTO tbFilesColumn (ID,Title,ParentID,Path,InputTime,Enable,OrderID) VALUES (15602,'h15b files',0,'/files15/',NOW(),1,1)");
+        }
+
         /// <summary>Posts the fields (name, value, ...) and, when given, the file as imgFile; returns the JSON reply.</summary>
         static JObject Post(string query, string fileName, byte[] file, params string[] fields)
         {
@@ -85,7 +92,6 @@ namespace IXTEZO.Tests
         [Fact]
         public void PictureUploadWithTextWatermarkKeepsOriginalAndReplaces()
         {
-            TestSite.SiteSql("INSERT IGNORE INTO tbPictureColumn (ID,Title,ParentID,Path,InputTime,Enable,OrderID) VALUES (15601,'h15b album',0,'/album15/',NOW(),1,1)");
             byte[] black = Png(300, 120, Color.Black);
             JObject r = Post("?to=picture", "night.png", black, "ColumnID", "15601", "Watermark", "true");
             string url = (string)r["url"];
@@ -112,7 +118,6 @@ namespace IXTEZO.Tests
         [Fact]
         public void AttachmentUploadGoesToItsColumn()
         {
-            TestSite.SiteSql("INSERT IGNORE INTO tbFilesColumn (ID,Title,ParentID,Path,InputTime,Enable,OrderID) VALUES (15602,'h15b files',0,'/files15/',NOW(),1,1)");
             byte[] doc = Encoding.UTF8.GetBytes(new string('x', 3000));
             JObject r = Post("?to=files", "Report.TXT", doc, "ColumnID", "15602", "Title", "h15b report");
             string url = (string)r["url"];
