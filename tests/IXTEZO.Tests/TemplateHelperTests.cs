@@ -216,8 +216,10 @@ namespace IXTEZO.Tests
         public void KeywordsAndExpressLanes()
         {
             string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
-            const string col = "insert into tbKeywordColumn (Title,ParentID,Enable,OrderID,InputTime) values (@p0,@p1,1,0,now())";
-            long lane = (long)TestSite.Sql(col, "Lanes " + tag, 0), kc = (long)TestSite.Sql(col, "Lane " + tag, lane);
+            // Column ids of their own, far from the keyword columns other tests fill (e.g. 6, the header keywords).
+            const string col = "insert into tbKeywordColumn (ID,Title,ParentID,Enable,OrderID,InputTime) values (@p2,@p0,@p1,1,0,now())";
+            long lane = 800000 + new Random().Next(100000) * 2, kc = lane + 1;
+            TestSite.Sql(col, "Lanes " + tag, 0, lane); TestSite.Sql(col, "Lane " + tag, lane, kc);
             const string kw = "insert into tbKeyword (Title,ColumnID,URL,Enable,OrderID,InputTime) values (@p0,@p1,@p2,@p3,@p4,now())";
             TestSite.Sql(kw, "Alpha" + tag, kc, "/alpha.html", 1, 1);
             TestSite.Sql(kw, "Beta" + tag, kc, "", 1, 2);
