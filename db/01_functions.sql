@@ -18,9 +18,8 @@ CREATE OR REPLACE FUNCTION charindex(f longtext, s longtext, st int) RETURNS int
 RETURN LOCATE(f, s, GREATEST(st, 1)) //
 -- LEN(s): the number of characters, trailing spaces not counted.
 CREATE OR REPLACE FUNCTION len(s longtext) RETURNS int DETERMINISTIC RETURN CHAR_LENGTH(RTRIM(s)) //
--- OBJECT_ID(name): the id of a table or view of this database, NULL if there is none; SysObjects lists the same ids.
+-- OBJECT_ID(name): the id of a table or view of this database, NULL if there is none; dbo.SysObjects (db/load.sh)
+-- lists the same ids.
 CREATE OR REPLACE FUNCTION object_id(n varchar(255)) RETURNS bigint READS SQL DATA
 RETURN (SELECT CRC32(LOWER(TABLE_NAME)) FROM information_schema.TABLES WHERE TABLE_SCHEMA = DATABASE() AND TABLE_NAME = n) //
 DELIMITER ;
-CREATE OR REPLACE VIEW SysObjects AS
-SELECT CRC32(LOWER(TABLE_NAME)) AS ID, TABLE_NAME AS name FROM information_schema.TABLES WHERE TABLE_SCHEMA = DATABASE();

@@ -18,5 +18,7 @@ GRANT ALL ON \`ixtezo%\`.* TO 'ixtezo'@'%';
 GRANT ALL ON \`ixtezo%\`.* TO 'ixtezo'@'localhost';
 SQL
 mysql -uroot -e "CREATE DATABASE IF NOT EXISTS \`$db\` CHARACTER SET utf8mb4"
+# T-SQL's dbo.SysObjects, as the code's table check reads it (AdminTools.CheckTableExist): the ids object_id() gives.
+mysql -uroot -e "CREATE DATABASE IF NOT EXISTS dbo; CREATE OR REPLACE VIEW dbo.SysObjects AS SELECT CRC32(LOWER(TABLE_NAME)) AS ID, TABLE_NAME AS name FROM information_schema.TABLES; GRANT SELECT ON dbo.* TO 'ixtezo'@'%', 'ixtezo'@'localhost'"
 for f in *.sql; do mysql -uroot "$db" < "$f"; done
 echo "database $db ready"

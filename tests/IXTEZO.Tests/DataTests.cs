@@ -71,5 +71,11 @@ namespace IXTEZO.Tests
             }, query: "t=" + t + "&p=" + page + "&o=" + HttpUtility.UrlEncode(order));
             Assert.Equal(expected, r);
         }
+    
+        [Fact]
+        public void TableCheckThroughSysObjects()
+        {
+            Assert.Equal("True,False", TestSite.Run(() => AdminTools.CheckTableExist("tbCart") + "," + AdminTools.CheckTableExist("tbNoSuchTable")));
+        }
     }
 }
