@@ -108,7 +108,7 @@ namespace NVEngine
             {
                 if (!Engines.TryGetValue(path, out engine))
                 {
-                    engine = new VelocityEngine();
+                    engine = new VelocityEngine(path);
                     Engines.Add(path, engine);
                 }
             }
