@@ -15,7 +15,7 @@ CONF=${CONFIGURATION:-Release}
 mkdir -p "$RUN" "$SITE/bin" "$SITE/App_Data" "$SITE/UploadFiles"
 
 missing=()
-for p in mono-complete mono-fastcgi-server4 nginx-light mariadb-server python3-aiosmtpd curl; do
+for p in mono-complete mono-fastcgi-server4 nginx-light mariadb-server python3-aiosmtpd curl locales; do
   dpkg -s "$p" >/dev/null 2>&1 || missing+=("$p")
 done
 if [ ${#missing[@]} -gt 0 ]; then
@@ -33,7 +33,10 @@ bash "$ROOT/db/load.sh"
 nohup /usr/bin/python3 -u -m aiosmtpd -n -l 127.0.0.1:2525 > "$RUN/smtp.log" 2>&1 &
 echo $! > "$RUN/smtp.pid"
 
-MONO_IOMAP=all nohup fastcgi-mono-server4 /applications=/:"$SITE" /socket=tcp:127.0.0.1:"$FCGI_PORT" \
+# The code counts and cuts Chinese text in Encoding.Default bytes and sends GB2312 bodies as a server with that
+# code page does: the site runs under a zh_CN GBK locale (only the site: the mysql client of db/load.sh stays as it is).
+locale -a | grep -qix 'zh_CN.gbk' || localedef -i zh_CN -f GBK zh_CN.GBK
+LC_ALL=zh_CN.GBK MONO_IOMAP=all nohup fastcgi-mono-server4 /applications=/:"$SITE" /socket=tcp:127.0.0.1:"$FCGI_PORT" \
   /logfile="$RUN/fastcgi.log" /loglevels=Standard > "$RUN/fastcgi.out" 2>&1 &
 echo $! > "$RUN/fastcgi.pid"
 

@@ -186,6 +186,14 @@ namespace IXTEZO.Tests
                 try { return Site.ReplaceBadWord("a darn b bad c"); }
                 finally { ComUtls.RemoveCache("__obvilix__ForbiddenWord"); OCache.BadWord = null; }
             }));
+            // The list as shipped is empty: the text comes back as it is.
+            Assert.Equal("a darn b", TestSite.Run(() =>
+            {
+                ComUtls.SetCache("__obvilix__ForbiddenWord", "");
+                OCache.BadWord = null;
+                try { return Site.ReplaceBadWord("a darn b"); }
+                finally { ComUtls.RemoveCache("__obvilix__ForbiddenWord"); OCache.BadWord = null; }
+            }));
         }
 
         [Fact]
@@ -222,7 +230,8 @@ namespace IXTEZO.Tests
             dt.Rows.Add(1, 0, 1, "Root", "0001"); dt.Rows.Add(3, 1, 2, "B", "0001,0003"); dt.Rows.Add(2, 1, 1, "A's", "0001,0002"); dt.Rows.Add(4, 3, 1, "C", "0001,0003,0004");
             Assert.Equal("A's|B's parent 1|A's|C|", Site.GetColumnNameByID(dt, 2) + "|" + Site.GetColumnByID(dt, 3)["Title"] + "'s parent " + Site.GetColumnByID(dt, 3)["ParentID"] + "|" +
                 Site.GetColumnTitleBySID(dt, "0001,0002") + "|" + Site.GetColumnBySID(dt, "0001,0003,0004")["Title"] + "|" + Site.GetColumnTitleBySID(dt, "x'") + Site.GetColumnNameByID(dt, 9));
-            Assert.Equal(new[] { "A's", "B" }, Site.GetTopColumns(dt).Select(x => x["Title"].ToString()).OrderBy(x => x));
+            // Children in their OrderID order (B was added first).
+            Assert.Equal(new[] { "A's", "B" }, Site.GetTopColumns(dt).Select(x => x["Title"].ToString()));
             dt.Columns.Remove("sid");
             Site.RemoveParentID(dt);
             Site.InitCatTreeView(dt);

@@ -113,6 +113,24 @@ namespace IXTEZO.Tests
         }
 
         [Fact]
+        public void MicroPageHeaderShowsItsOwnTitleAndMeta()
+        {
+            string r = TestSite.Run(() =>
+            {
+                DbSession.Default.Excute("INSERT INTO tbWeiPage(Title,Content,ShortDesc,AddHead,AddFooter,AddLiuYan,Enable,InputTime,PageTitle,MetaKeyword) VALUES('MobWeiHd','<p>h</p>','a$#$/Spread/',1,0,0,1,now(),'Hd title','hd kw')");
+                int w = Convert.ToInt32(Sql("SELECT MAX(ID) FROM tbWeiPage"));
+                CreateHTML.CreateWeiPageHTML(w, "mobweihd", false);
+                CreateHTML.CreateWeiPageHTML(w, "mobweihd", true);
+                return Read("/mobile/Spread/mobweihd.html") + "\n@\n" + Read("/Spread/mobweihd.html");
+            });
+            foreach (string page in r.Split('@'))
+            {
+                Assert.Contains("<title>Hd title</title>", page);
+                Assert.Contains("<meta name=\"keywords\" content=\"hd kw\" />", page);
+            }
+        }
+
+        [Fact]
         public void MobileSiteMapsListTheColumnsEntries()
         {
             string r = TestSite.Run(() =>

@@ -46,6 +46,7 @@ namespace IXTEZO.Tests
         [InlineData("/modnews-3.html?x=1", null, "column 0001 page 3</form>")]
         [InlineData("/modparse-2.html", null, "column 00010002 page 2</form>")]
         [InlineData("/news/news-0001-2.html", null, "column 0001 page 2</form>")]
+        [InlineData("/News/News-0001,0028-2.html", null, "column 0001,0028 page 2</form>")]
         [InlineData("/modnone.html", null, "Requested URL: /modnone.html")]
         [InlineData("/manager/modnews.html", null, "Requested URL: /manager/modnews.html")]
         [InlineData("/template/mod.html", null, "Requested URL: /otherpage/page01.aspx")]

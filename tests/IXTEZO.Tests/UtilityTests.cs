@@ -21,18 +21,26 @@ namespace IXTEZO.Tests
         }
 
         [Theory]
-        [InlineData(1, 1)]
-        [InlineData(2, 2)]
-        [InlineData(0, 0)]
-        public void SetKeywordLinksUpToRepeatOccurrences(int repeat, int links)
+        [InlineData(1, 1, false)]
+        [InlineData(3, 3, false)]
+        [InlineData(0, 0, false)]
+        [InlineData(3, 3, true)]
+        [InlineData(0, 0, true)]
+        public void SetKeywordLinksUpToRepeatOccurrences(int repeat, int links, bool myTool)
         {
             string t = "w" + Guid.NewGuid().ToString("N").Substring(0, 10);
             long col = (long)TestSite.Sql("INSERT INTO tbKeywordColumn (Title, ParentID, Enable, InputTime) VALUES (@p0, 0, 1, NOW())", t);
             TestSite.Sql("INSERT INTO tbKeyword (Title, ColumnID, URL, Len, Enable, InputTime) VALUES (@p0, @p1, '/k.html', @p2, 1, NOW())", t, col, t.Length);
-            string r = TestSite.Run(() => Obvilix.Utls.OKeywords.SetKeyword("一 " + TestSite.Q("t") + " 二 " + TestSite.Q("t") + " 三", 5, int.Parse(TestSite.Q("r")), int.Parse(TestSite.Q("c"))),
-                query: "t=" + t + "&r=" + repeat + "&c=" + col);
-            Assert.Equal(links, Regex.Matches(r, "<a href=\"/k.html\" class='con_kwd'>" + t + "</a>").Count);
-            if (repeat > 0) Assert.Equal("一 " + t + " 二 " + t + " 三", Regex.Replace(r, "<[^>]+>", ""));
+            string text = string.Join(" " + t + " ", "一 二 三 四 五 六".Split(' '));
+            string r = TestSite.Run(() =>
+            {
+                // MyTool.SetKeyword is the template helpers' twin of OKeywords.SetKeyword.
+                Func<string, int, int, int, string> set = TestSite.Q("m") == "True" ? (Func<string, int, int, int, string>)IXTEZO.Tools.MyTool.SetKeyword : Obvilix.Utls.OKeywords.SetKeyword;
+                return set(TestSite.Q("x"), 5, int.Parse(TestSite.Q("r")), int.Parse(TestSite.Q("c")));
+            }, query: "x=" + HttpUtility.UrlEncode(text) + "&r=" + repeat + "&c=" + col + "&m=" + myTool);
+            // Each link stands alone (no link inside a link) and the text is kept.
+            Assert.Equal(links, Regex.Matches(r, "<a href=\"/k.html\" class='con_kwd'[^>]*>" + t + "</a>").Count);
+            Assert.Equal(text, Regex.Replace(r, "<[^>]+>", ""));
         }
 
         [Fact]

@@ -24,7 +24,7 @@ namespace Obvilix.Utls
         public static string SetKeyword(string Content, int KeywordMax, int KeywordRepeat, int ColumnID)
         {
             int i = 0;
-            if (string.IsNullOrEmpty(Content) || KeywordRepeat <= 0) return string.Empty;
+            if (string.IsNullOrEmpty(Content) || KeywordRepeat <= 0) return Content ?? string.Empty;
 
             WhereClip clip = VW_Keyword._.Enable == true;
             clip = clip && VW_Keyword._.ColumnID == ColumnID;
@@ -52,8 +52,8 @@ namespace Obvilix.Utls
                         string replaceString = "<a href=\"" + oRow["URL"].ToString() + "\" class='con_kwd'>" + oRow["Title"].ToString() + "</a>";
                         if (h > 0)
                         {
-                            // 如果有2个以上关键词，在替换的同时需要调整索引位置
-                            findindex = findindex + replaceString.Length - oRow["Title"].ToString().Length;
+                            // 如果有2个以上关键词，在替换的同时需要按已插入的链接数调整索引位置
+                            findindex = findindex + h * (replaceString.Length - oRow["Title"].ToString().Length);
                         }
                         if (Content.Length > findindex)
                         {

@@ -738,7 +738,7 @@ namespace IXTEZO.BLL
         {
             string filter = "[ParentID]=" + topColumnID;
             dt.DefaultView.Sort = " OrderID Asc ";
-            DataRow[] arr = dt.Select(filter);
+            DataRow[] arr = dt.Select(filter, dt.DefaultView.Sort);
             return arr;
         }
 

@@ -2887,7 +2887,7 @@ namespace IXTEZO.Tools
                         string _old = "<a href=\"" + _dr["URL"].ToString() + "\" class='con_kwd' title=\"" + _dr["Title"].ToString().Replace("\"", "“") + "\">" + _dr["Title"].ToString() + "</a>";//新字符串
                         if (iRepeat > 0)
                         {
-                            _iPosition = _iPosition + _old.Length - _dr["Title"].ToString().Length;
+                            _iPosition = _iPosition + iRepeat * (_old.Length - _dr["Title"].ToString().Length);
                         }
                         //插入关键词.
                         if (Content.Length > _iPosition)

@@ -10,9 +10,9 @@ namespace NVEngine.Tools
     public static class URLReWrite
     {
         /// <summary>
-        /// 旧版栏目地址 /Type/Type-SID[-页码]，如 /news/news-0001-2.html：1 类型，2 SID，3 页码
+        /// 旧版栏目地址 /Type/Type-SID[-页码]，如 /news/news-0001-2.html、/news/news-0001,0028.html：1 类型，2 SID，3 页码
         /// </summary>
-        public static readonly Regex SidRegex = new Regex(@"^/([a-z]+)/\1-((?:\d{4})+)(?:-(\d+))?", RegexOptions.IgnoreCase);
+        public static readonly Regex SidRegex = new Regex(@"^/([a-z]+)/\1-(\d{4}(?:,?\d{4})*)(?:-(\d+))?", RegexOptions.IgnoreCase);
 
         /// <summary>
         /// 地址末尾的分页部分 -页码[扩展名]，如 /about-2.html 中的 -2.html

@@ -223,36 +223,6 @@ namespace IXTEZO.Web.Mobile
                 dic.Add("temppath", curfolder);
                 dic.Add("templatepath", templatePath);
                 bool isen = AdminTools.IsEn;
-                #region header footer
-                // Without a header, the page gets the fixed document start for its target. The
-                // desktop one opens body, so the desktop footer stub closes body and html.
-                bool addHeader = model.AddHead;
-                if(addHeader)
-                    if(modelType)
-                        dic.Add("HeaderHtml", NVTempHelp.GetHtmlByString("#parses(\"$temppath/Common/Header.html\")", Context));
-                    else
-                        dic.Add("HeaderHtml", NVTempHelp.GetHtmlByString("#parses(\"$mtemppath/Common/Header.html\")\r\n#parses(\"$mtemppath/Common/BackPreviousControl.html?curtype=$!columntype\")\r\n#includes(\"$mtemppath/Common/SearchControl.html\")", Context));
-                else
-                    dic.Add("HeaderHtml",modelType? pcheader : mobileheader);
-
-                if (model.AddFooter)
-                    if(modelType)
-                         dic.Add("FooterHtml", NVTempHelp.GetHtmlByString("#parses(\"$temppath/Common/Footer.html\")", Context));
-                    else
-                        dic.Add("FooterHtml", NVTempHelp.GetHtmlByString("#parses(\"$mtemppath/Common/Footer.html\")", Context));
-                else
-                    dic.Add("FooterHtml",modelType? pcfooter : "");
-
-                if (model.AddLiuYan)
-                    dic.Add("LiuYanHtml",
-                        isen ?
-                        string.Format("<div class=\"m-con-4 z-use\"><h2 class=\"m-tit z-spe s-wc\">{0}</h2><div class=\"con_wrap\"><h4>{1}</h4><p><textarea id=\"txtConent\" class=\"ly u-inna clear_word\" rows=\"\" cols=\"\" name=\"\">{2}</textarea></p><h4 class=\"u-tel\">{3}</h4><p><input id=\"txtPhone\" class=\"name u-inna clear_word\" type=\"text\" name=\"\" value=\"{4}\" /></p><div runat=\"server\" id=\"Msg\"></div><p class=\"show_more\"><input type=\"button\" name=\"\" value=\"{5}\" class=\"u-co-bt\" onclick=\"SaveFaq('1')\" /></p></div></div>", "Message", "Brief description:", "You can also enter 500 words", "Fill in the phone number, convenient for us to contact you:", "Please enter your mobile phone number", "Submit")
-                        :
-                        string.Format("<div class=\"m-con-4 z-use\"><h2 class=\"m-tit z-spe s-wc\">{0}</h2><div class=\"con_wrap\"><h4>{1}</h4><p><textarea id=\"txtConent\" class=\"ly u-inna clear_word\" rows=\"\" cols=\"\" name=\"\">{2}</textarea></p><h4 class=\"u-tel\">{3}</h4><p><input id=\"txtPhone\" class=\"name u-inna clear_word\" type=\"text\" name=\"\" value=\"{4}\" /></p><div runat=\"server\" id=\"Msg\"></div><p class=\"show_more\"><input type=\"button\" name=\"\" value=\"{5}\" class=\"u-co-bt\" onclick=\"SaveFaq('1')\" /></p></div></div>", "留言", "简要描述（500字以内）：", "还可以输入500个字", "填写手机号，方便我们与您联系（选填）：", "请输入手机号", "提 交")
-                        );
-                else
-                    dic.Add("LiuYanHtml", "");
-                #endregion
                 #region Title & Keyword & Description
                 {
                     if (!string.IsNullOrEmpty(model.PageTitle))
@@ -289,6 +259,36 @@ namespace IXTEZO.Web.Mobile
                         Context.Put("meta_description", OConfig.GlobalConfig.DefaultMetaDesp);
                     }
                 }
+                #endregion
+                #region header footer
+                // Without a header, the page gets the fixed document start for its target. The
+                // desktop one opens body, so the desktop footer stub closes body and html.
+                bool addHeader = model.AddHead;
+                if(addHeader)
+                    if(modelType)
+                        dic.Add("HeaderHtml", NVTempHelp.GetHtmlByString("#parses(\"$temppath/Common/Header.html\")", Context));
+                    else
+                        dic.Add("HeaderHtml", NVTempHelp.GetHtmlByString("#parses(\"$mtemppath/Common/Header.html\")\r\n#parses(\"$mtemppath/Common/BackPreviousControl.html?curtype=$!columntype\")\r\n#includes(\"$mtemppath/Common/SearchControl.html\")", Context));
+                else
+                    dic.Add("HeaderHtml",modelType? pcheader : mobileheader);
+
+                if (model.AddFooter)
+                    if(modelType)
+                         dic.Add("FooterHtml", NVTempHelp.GetHtmlByString("#parses(\"$temppath/Common/Footer.html\")", Context));
+                    else
+                        dic.Add("FooterHtml", NVTempHelp.GetHtmlByString("#parses(\"$mtemppath/Common/Footer.html\")", Context));
+                else
+                    dic.Add("FooterHtml",modelType? pcfooter : "");
+
+                if (model.AddLiuYan)
+                    dic.Add("LiuYanHtml",
+                        isen ?
+                        string.Format("<div class=\"m-con-4 z-use\"><h2 class=\"m-tit z-spe s-wc\">{0}</h2><div class=\"con_wrap\"><h4>{1}</h4><p><textarea id=\"txtConent\" class=\"ly u-inna clear_word\" rows=\"\" cols=\"\" name=\"\">{2}</textarea></p><h4 class=\"u-tel\">{3}</h4><p><input id=\"txtPhone\" class=\"name u-inna clear_word\" type=\"text\" name=\"\" value=\"{4}\" /></p><div runat=\"server\" id=\"Msg\"></div><p class=\"show_more\"><input type=\"button\" name=\"\" value=\"{5}\" class=\"u-co-bt\" onclick=\"SaveFaq('1')\" /></p></div></div>", "Message", "Brief description:", "You can also enter 500 words", "Fill in the phone number, convenient for us to contact you:", "Please enter your mobile phone number", "Submit")
+                        :
+                        string.Format("<div class=\"m-con-4 z-use\"><h2 class=\"m-tit z-spe s-wc\">{0}</h2><div class=\"con_wrap\"><h4>{1}</h4><p><textarea id=\"txtConent\" class=\"ly u-inna clear_word\" rows=\"\" cols=\"\" name=\"\">{2}</textarea></p><h4 class=\"u-tel\">{3}</h4><p><input id=\"txtPhone\" class=\"name u-inna clear_word\" type=\"text\" name=\"\" value=\"{4}\" /></p><div runat=\"server\" id=\"Msg\"></div><p class=\"show_more\"><input type=\"button\" name=\"\" value=\"{5}\" class=\"u-co-bt\" onclick=\"SaveFaq('1')\" /></p></div></div>", "留言", "简要描述（500字以内）：", "还可以输入500个字", "填写手机号，方便我们与您联系（选填）：", "请输入手机号", "提 交")
+                        );
+                else
+                    dic.Add("LiuYanHtml", "");
                 #endregion
                 #region 写文件
                 // Mobile and desktop micro-pages always go to fixed Spread folders, whatever
