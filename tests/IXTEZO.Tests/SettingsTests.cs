@@ -88,7 +88,7 @@ namespace IXTEZO.Tests
         {
             string r = TestSite.Run(() =>
             {
-                HttpRuntime.Cache["__obvilix__ForbiddenWord"] = "a||b$$c||d$$bad$$a||z$$x||y||w";
+                HttpRuntime.Cache["__obvilix__ForbiddenWord"] = "a||b$$c||d$$bad$$a||z$$x||y||w$$";
                 OCache.BadWord = null;
                 try { return string.Join(",", OCache.BadWord.Select(kv => kv.Key + "=" + kv.Value)); }
                 finally { HttpRuntime.Cache.Remove("__obvilix__ForbiddenWord"); OCache.BadWord = null; }

@@ -75,15 +75,16 @@ namespace IXTEZO.Tests
                     c.Add(910002, 3, "", "");
                     c.Add(910002, 0, "", "");
                     c.BulidCart();
-                    return Cart.IsCookie + " " + HttpContext.Current.Response.Cookies[Cart.CART_COOKIE_KEY].Value;
+                    // The count in the request that changed the cart reads the new cookie.
+                    return Cart.IsCookie + " " + Cart.ProductCount + HttpContext.Current.Response.Cookies[Cart.CART_COOKIE_KEY].Value;
                 });
-                Assert.Equal("True 910001$$2$$red+1$$7,8||910001$$1$$blue$$", cookie);
+                Assert.Equal("True 2910001$$2$$red+1$$7,8||910001$$1$$blue$$", cookie);
                 string r = TestSite.Run(() =>
                 {
                     string o = Cart.ProductCount + " " + Lines(new Cart());
                     Cart.EmptyCart();
                     return o + " [" + HttpContext.Current.Response.Cookies[Cart.CART_COOKIE_KEY].Value + "]";
-                }, cookies: Cart.CART_COOKIE_KEY + "=" + cookie.Substring(5) + "||x$$1$$$$");
+                }, cookies: Cart.CART_COOKIE_KEY + "=" + cookie.Substring(6) + "||x$$1$$$$");
                 Assert.Equal("3 910001x2:red 1:7,8;910001x1:blue: []", r);
             }
             finally
@@ -100,16 +101,17 @@ namespace IXTEZO.Tests
             string cookie = TestSite.Run(() =>
             {
                 var q = new QuickOrder();
-                q.Add(910001, 2, "red 1", "gift wrap");
+                q.Add(910001, 2, "red 1", "gift wrap 10+2");
                 q.Add(910002, 1, "", "");
                 q.Add(910003, 1, "", "");
                 q.Add(910001, 1, "blue", "");
                 q.Add(new CartQuickOrder(910002, 4, "", ""), 1);
                 q.BulidCart();
                 OCookie.QuickOrderMem.Contact = "Li Lei";
-                return HttpContext.Current.Response.Cookies[QuickOrder.CART_COOKIE_KEY].Value;
+                return QuickOrder.ProductCount + HttpContext.Current.Response.Cookies[QuickOrder.CART_COOKIE_KEY].Value;
             });
-            Assert.Equal("910001$$2$$red+1$$gift+wrap||910002$$4$$$$||910003$$1$$$$||910001$$1$$blue$$", cookie);
+            Assert.Equal("4910001$$2$$red+1$$gift+wrap+10%2b2||910002$$4$$$$||910003$$1$$$$||910001$$1$$blue$$", cookie);
+            cookie = cookie.Substring(1);
             string r = TestSite.Run(() =>
             {
                 string o = QuickOrder.ProductCount + " " + OCookie.QuickOrderMem.Contact;
@@ -118,7 +120,7 @@ namespace IXTEZO.Tests
                         + "/" + row[CartQuickOrderDetail.REQUIREMENTS_TITLE] + " #" + row[CartQuickOrderDetail.REQUIREMENTS_ORADERID];
                 return o;
             }, cookies: QuickOrder.CART_COOKIE_KEY + "=" + cookie + "; __obvilix__g_Contact=Li Lei");
-            Assert.Equal("4 Li Lei | Lamp 12.50 x2 red 1/gift wrap #1 | Desk 99.00 x4 / #2 | Lamp 12.50 x1 blue/ #4", r);
+            Assert.Equal("4 Li Lei | Lamp 12.50 x2 red 1/gift wrap 10+2 #1 | Desk 99.00 x4 / #2 | Lamp 12.50 x1 blue/ #4", r);
             Assert.Throws<NullReferenceException>(() => TestSite.Run(() => new CartQuickOrderDetail().ProductDataTable.Rows.Count));
         }
 

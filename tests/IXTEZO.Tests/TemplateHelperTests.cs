@@ -153,6 +153,24 @@ namespace IXTEZO.Tests
             Assert.Equal("kw-PT " + tag + " - IXTEZO|PT " + tag + "|mk|md|news||True / Bare " + tag + " - IXTEZO||||news||True / |||||分类不存在|False / Dyn " + tag + " - IXTEZO|Dyn " + tag + "|dk|dd|||True", got);
         }
 
+        // Sub-site mode as the settings page saves it ("True"): a UserPages page on the sub-site's domain takes its title and metas.
+        [Fact]
+        public void SeoOfSubSitePages()
+        {
+            string host = "seo" + Guid.NewGuid().ToString("N").Substring(0, 6) + ".test";
+            TestSite.Sql("insert into tbSubsiteInfo (Domain,Enable,ContactInfo,InputTime) values (@p0,1,'Sub t$$sub kw$$sub d',now())", host);
+            File.WriteAllText(TestSite.PathOf("subseo.aspx"), "<%@ Page Language=\"C#\" Inherits=\"IXTEZO.Web.UI.UserPages\" %><% var c = new NVelocity.VelocityContext(); "
+                + "NVTools.NTools.SetColumnSeo(null, \"\", c); Response.Write(\"[\" + c.Get(\"pagetitle\") + \"|\" + c.Get(\"meta_keywords\") + \"|\" + c.Get(\"meta_description\") + \"]\"); %>");
+            string got = TestSite.Run(() =>
+            {
+                TestSite.ClearCache();
+                HttpRuntime.Cache.Insert("__obvilix__IsSubSite", "True");
+                try { return PageTests.Hosted(); }
+                finally { TestSite.ClearCache(); }
+            }, query: "p=subseo.aspx&ip=10.8.1.2&host=" + host);
+            Assert.Contains("[Sub t|sub kw|sub d]", got);
+        }
+
         // Template data calls: items of a column and its sub-columns (enabled, shown, ordered, limited), the
         // breadcrumb of a sub-column (type title first), and related items by tag without the item itself.
         [Fact]

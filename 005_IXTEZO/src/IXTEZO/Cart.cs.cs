@@ -206,6 +206,7 @@ namespace IXTEZO
                 if (cookie == null)
                 {
                     cookie = new HttpCookie(CART_COOKIE_KEY);
+                    HttpContext.Current.Request.Cookies.Set(cookie); // read back in this request, as ASP.NET on Windows does
                 }
                 if (value == null)
                 {

@@ -69,7 +69,7 @@ namespace IXTEZO
 					this.CopyDataToDtProduct(product, dataRow);
 					dataRow["__attrs__"] = current.Attributes;
 					dataRow["__quickorderquantity__"] = current.Quantity;
-					dataRow["__requirements__"] = System.Web.HttpUtility.UrlDecode(current.PRequirements);
+					dataRow["__requirements__"] = current.PRequirements;
 					dataRow["__requioraderid__"] = num;
 					this._dtProducts.Rows.Add(dataRow);
 				}

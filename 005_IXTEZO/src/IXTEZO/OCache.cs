@@ -161,13 +161,13 @@ namespace IXTEZO
                 // When the setting yields no valid pairs the map is empty. It is still stored, so
                 // the configuration is not parsed again on every call.
                 dict = new Dictionary<string, string>();
-                for (int i = 0; i < words.Length; i++)
+                for (int i = 0; words != null && i < words.Length; i++)
                 {
                     var w = IXTEZO.Utls.StringUtls.Split(words[i], "||");
-                    // Entries that do not split into exactly two parts are skipped. This covers a
+                    // Entries that are empty or do not split into exactly two parts are skipped. This covers a
                     // missing separator and extra "||" separators. For a repeated key the first
                     // occurrence wins, and later ones are ignored instead of throwing from Add.
-                    if (w.Length == 2 && !dict.ContainsKey(w[0]))
+                    if (w != null && w.Length == 2 && !dict.ContainsKey(w[0]))
                     {
                         dict.Add(w[0], w[1]);
                     }

@@ -77,6 +77,7 @@ namespace IXTEZO
                 if (c == null)
                 {
                     c = new HttpCookie(CART_COOKIE_KEY);
+                    HttpContext.Current.Request.Cookies.Set(c); // read back in this request, as ASP.NET on Windows does
                 }
                 if (value == null)
                 {

@@ -503,7 +503,7 @@ namespace NVTools
             }
 
             //子站功能处理
-            if (hasdefpostfix && nhttp != null && Common.IsSubSite.Equals("true"))
+            if (hasdefpostfix && nhttp != null && ComUtls.ParseBool(Common.IsSubSite, false))
             {
                 string HOST = nhttp.Request.Url.Host;
                 string key = " tbSubsiteInfo ";
