@@ -28,6 +28,7 @@ namespace LocalServers
 
         void Serve(HttpListenerContext c)
         {
+            c.Response.KeepAlive = false; // Connection: close: Mono's listener may never read a second request on a kept-alive connection
             try { Handle(c); }
             catch (Exception e) { c.Response.StatusCode = 500; Write(c, "text/plain", Encoding.UTF8.GetBytes(e.ToString())); }
             finally { c.Response.Close(); }

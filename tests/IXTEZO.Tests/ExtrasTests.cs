@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using Xunit;
 
 namespace IXTEZO.Tests
@@ -17,9 +18,10 @@ namespace IXTEZO.Tests
                 list.Add(new MuneXML { OID = "33", Title = "停用", URL = "/off/", Order = 3, ParentID = "0", Target = "本窗口", Enable = 0, MenuType = 1 });
                 list.Add(new MuneXML { OID = "34", Title = "联系", URL = "#", Order = 2, ParentID = "0", Target = "本窗口", Enable = 1, MenuType = 2, IsRel = 1 });
                 XMLTool.SerObject(file, list);
-                string before = IXTEZO.OConfig2.SMTP.GetHeader("1$|$1") + "\n" + IXTEZO.OConfig2.SMTP.GetFooter("|") + "\n" + IXTEZO.OConfig2.SMTP.GetMune(2);
+                Func<string> munes = () => string.Join(",", NVTools.Tools.GetMunes(1, 0).Select(m => m["Title"]));
+                string before = IXTEZO.OConfig2.SMTP.GetHeader("1$|$1") + "\n" + IXTEZO.OConfig2.SMTP.GetFooter("|") + "\n" + IXTEZO.OConfig2.SMTP.GetMune(2) + "\n" + munes();
                 XMLTool.UpdateMune(file, new MuneXML { OID = "31", Title = "商品", URL = "/products/", Order = 2, ParentID = "0", Target = "新窗口", Enable = 1, MenuType = 1 });
-                return before + "\n" + IXTEZO.OConfig2.SMTP.GetHeader("1$|$1");
+                return before + "\n" + IXTEZO.OConfig2.SMTP.GetHeader("1$|$1") + "\n" + munes();
             });
             string[] parts = r.Split('\n');
             // Header: enabled top items in order with the separator between them, a new-window item, its child as a second level.
@@ -30,7 +32,10 @@ namespace IXTEZO.Tests
             Assert.EndsWith("|<a href=\"javascript:void(0);\" title=\"联系\"  rel=\"nofollow\" >联系</a>", parts[1]);
             Assert.Contains("<ul class='erj'>", parts[2]);
             // Saving a menu item clears the cached header.
-            Assert.Contains("title=\"商品\"", parts[3]);
+            Assert.Contains("title=\"商品\"", parts[4]);
+            // And the menu table the template helpers read (Tools.GetMunes).
+            Assert.Contains(",产品", parts[3]);
+            Assert.Contains(",商品", parts[5]);
         }
 
         [Fact]
@@ -156,6 +161,9 @@ namespace IXTEZO.Tests
                 catch (Exception e) { return e.GetType().Name + ": " + e.Message; }
             });
             Assert.Contains("OleDb", r);
+            // No half-made connection is left for the finalizer, whose exception would end the process.
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
         }
     }
 }

@@ -106,6 +106,32 @@ namespace IXTEZO.Tests
         }
 
         [Fact]
+        public void DownloadInAPageRequestAnswersItsJsonAloneIntoANewTypeFolder()
+        {
+            File.WriteAllText(TestSite.PathOf("tdl.aspx"), "<%@ Page Language=\"C#\" %><% NVTools.NTools.TemplateDownload(\"nvtemps\", IXTEZO.Web.API.ColumnType.Help, 12); %>");
+            string r = TestSite.Run(() => { SetMarket(); return PageTests.Hosted(); }, query: "u=" + Market.Url + "&p=tdl.aspx&ip=127.0.0.1");
+            Assert.Matches("^200 \n{[^{}]*}$", r);
+            Assert.Equal("vhelp12||Tpl 12 red||/template/help/vhelp12/small.jpg||/template/help/vhelp12/small.jpg", (string)LitJson.JsonMapper.ToObject(r.Substring(5))["msg"]);
+        }
+
+        [Fact]
+        public void RefusedMarketLoginIsAskedAgain()
+        {
+            string r = TestSite.Run(() =>
+            {
+                SetMarket();
+                TestSite.Deep(() => OConfig2.PrivateSet.mbpass = "wrong");
+                try { new WebService.TemplateMarket(); }
+                finally { TestSite.Deep(() => OConfig2.PrivateSet.mbpass = "ixtezo"); }
+                string refused = HttpContext.Current.Response.RedirectLocation;
+                HttpContext.Current.Response.RedirectLocation = null;
+                new WebService.TemplateMarket();
+                return refused.Substring(0, refused.IndexOf('?')) + "|" + HttpContext.Current.Response.RedirectLocation;
+            }, query: "u=" + Market.Url);
+            Assert.Equal("/manager/Error.aspx|", r);
+        }
+
+        [Fact]
         public void MarketLoginIsRenewedWhenTheMarketForgetsIt()
         {
             int before = Market.LoginCount;

@@ -1376,6 +1376,7 @@ namespace NVTools
 
                 string parentDir = http.Server.MapPath(link.Substring(0, link.LastIndexOf('/')));
                 link = http.Server.MapPath(link);
+                Directory.CreateDirectory(parentDir); // the type folder of a first download
 
                 string[] @filters = Directory.GetDirectories(parentDir, "v" + type.ToString().ToLower() + "*");
                 // A type folder may hold at most two downloaded templates; re-downloading an
@@ -1529,6 +1530,11 @@ namespace NVTools
                     // Success reply: "<folder>||<title>||<small image>||<big image>", with the big
                     // image falling back to the small one.
                     WriteJson(true, "v" + type.ToString().ToLower() + tempID + "||" + title + "||" + photopath + "||" + photoname);
+                }
+                catch (System.Threading.ThreadAbortException)
+                {
+                    // Response.End in WriteJson: the reply is complete, nothing is written after it.
+                    throw;
                 }
                 catch (Exception ex)
                 {

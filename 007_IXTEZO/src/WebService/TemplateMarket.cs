@@ -34,7 +34,7 @@ namespace WebService
             {
                 o = WebServiceHelper.InvokeWebService("Login", new object[] { IXTEZO.OConfig2.PrivateSet.mbuser, IXTEZO.OConfig2.PrivateSet.mbpass,context.Request.Url.Host.ToLower() }, CookieContainer);
                 ret = (LogingInResult)Enum.Parse(typeof(LogingInResult), o.ToString());
-                ComUtls.AddSession(SessionKey, ret);
+                if (ret == LogingInResult.Successful) ComUtls.AddSession(SessionKey, ret); // a refusal is asked again next time
             }
             else
             {

@@ -332,7 +332,7 @@ public class SMTP
         HeaderByConfig = null;
         Header = null;
         Footer = null;
-        ComUtls.RemoveCache(" MuneXML DataTable");
+        ComUtls.RemoveCache(" tbMenu tbMune DataTable");
         ComUtls.RemoveCache("_Footer_");
     }
     /// <summary>

@@ -29,6 +29,9 @@ namespace IXTEZO.Web
             }
             string strCon = exconConfig.Replace("{path}", path);
 
+            // Mono has no OleDb: its connection throws from the constructor and again from its finalizer,
+            // which ends the process, so none is made there.
+            if (Type.GetType("Mono.Runtime") != null) throw new NotImplementedException("OleDb is not implemented.");
             OleDbConnection conn = new OleDbConnection(strCon);
             // Only the sheet named Sheet1 is read, so a workbook whose first sheet has another
             // name fails here.
