@@ -96,7 +96,7 @@ namespace IXTEZO.Tests
         {
             string r = TestSite.Run(() =>
             {
-                DbSession.Default.Excute("INSERT INTO tbWeiPage(Title,Content,ShortDesc,AddHead,AddFooter,AddLiuYan,Enable,InputTime) VALUES('MobWeiPg','<p>wei</p>','a$#$/Spread/',0,0,0,1,now())");
+                DbSession.Default.Excute("INSERT INTO tbWeiPage(Title,Content,ShortDesc,AddHead,AddFooter,AddLiuYan,Enable,InputTime,MetaKeyword) VALUES('MobWeiPg','<p>wei</p>','a$#$/Spread/',0,0,0,1,now(),'wk1')");
                 int w = Convert.ToInt32(Sql("SELECT MAX(ID) FROM tbWeiPage"));
                 CreateHTML.CreateWeiPageHTML(w, "mobwei", false);
                 string m = (string)Sql("SELECT URL FROM tbWeiPage WHERE ID=" + w);
@@ -106,10 +106,11 @@ namespace IXTEZO.Tests
                 return mobile + "\n" + m + "\n" + Read(m);
             });
             Assert.StartsWith("/mobile/Spread/mobwei.html\n<!DOCTYPE HTML>", r);
-            Assert.Contains("<title>MobWeiPg|IXTEZO</title>", r);
+            string phone = r.Substring(0, r.IndexOf("\n/Spread/"));
+            Assert.Contains("<title>MobWeiPg|IXTEZO</title><meta name=\"keywords\" content=\"wk1\" />", phone);
             Assert.Contains("<h1>MobWeiPg</h1>\n<div><p>wei</p></div>", r);
             Assert.Contains("/Spread/mobwei.html\n<!DOCTYPE html PUBLIC", r);
-            Assert.Contains("<title>MobWeiPg|IXTEZO</title>", r.Substring(r.IndexOf("\n/Spread/")));
+            Assert.Contains("<title>MobWeiPg|IXTEZO</title><meta name=\"keywords\" content=\"wk1\" />", r.Substring(r.IndexOf("\n/Spread/")));
         }
 
         [Fact]

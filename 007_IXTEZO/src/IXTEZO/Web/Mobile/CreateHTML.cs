@@ -270,7 +270,7 @@ namespace IXTEZO.Web.Mobile
                     else
                         dic.Add("HeaderHtml", NVTempHelp.GetHtmlByString("#parses(\"$mtemppath/Common/Header.html\")\r\n#parses(\"$mtemppath/Common/BackPreviousControl.html?curtype=$!columntype\")\r\n#includes(\"$mtemppath/Common/SearchControl.html\")", Context));
                 else
-                    dic.Add("HeaderHtml",modelType? pcheader : mobileheader);
+                    dic.Add("HeaderHtml",modelType? pcheader : ComUtls.ReplaceTag(mobileheader, dic));
 
                 if (model.AddFooter)
                     if(modelType)
