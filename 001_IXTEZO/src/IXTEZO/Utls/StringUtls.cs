@@ -79,7 +79,7 @@ namespace IXTEZO.Utls
                             nFlag = 0;
                         anResultFlag[i - p_StartIndex] = nFlag;
                     }
-                    if ((bsSrcString[p_EndIndex - 1] > 127) && (anResultFlag[p_Length - 1] == 1))
+                    if ((p_EndIndex < bsSrcString.Length) && (bsSrcString[p_EndIndex - 1] > 127) && (anResultFlag[p_Length - 1] == 1))
                         nRealLength = p_Length + 1;
                     bsResult = new byte[nRealLength];
                     Array.Copy(bsSrcString, p_StartIndex, bsResult, 0, nRealLength);
@@ -586,7 +586,7 @@ namespace IXTEZO.Utls
                 }
                 return strResult;
             }
-            int intEnd = Content.IndexOf(EndString);
+            int intEnd = intStart >= 0 ? Content.IndexOf(EndString, intStart + StartString.Length) : -1;
 
             if (intStart >= 0 && intEnd > 0)
             {
@@ -808,9 +808,9 @@ namespace IXTEZO.Utls
                     System.Text.Encoding encoding = System.Text.Encoding.UTF8;
                     return encoding.GetString(ms.ToArray());
                 }
-                catch (System.Exception ex)
+                catch (System.Exception)
                 {
-                    return ex.Message;
+                    return string.Empty;
                 }
             }
         }
