@@ -267,7 +267,11 @@ namespace IXTEZO.Utls
                 {
                     if (SelectedValue.Length > 0)
                     {
-                        myrd.Items.FindByValue(SelectedValue).Selected = true;
+                        ListItem item = myrd.Items.FindByValue(SelectedValue);
+                        if (item != null)
+                        {
+                            item.Selected = true;
+                        }
                     }
                 }
                 else
