@@ -70,8 +70,8 @@ namespace IXTEZO.Entities
 			_OrderAccount = 0;
 			// OrderState starts at 1, the unpaid state per its property comment.
 			_OrderState = 1;
-			// PayState also starts at 1; its property comment lists 0 and 1 as the defined values.
-			_PayState = 1;
+			// PayState starts at 0, the unpaid value per its property comment.
+			_PayState = 0;
 			// PayMethod and ActPayMethod start at 0, the value their comments give for no method
 			// chosen.
 			_PayMethod = 0;
