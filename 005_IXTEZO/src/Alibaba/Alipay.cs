@@ -35,10 +35,10 @@ namespace Alibaba
         private static string GATEWAY_NEW = "https://mapi.alipay.com/gateway.do?";
 
         //商户的私钥
-        private static string _key = "";
+        private string _key = "";
 
         //编码格式 目前支持 gbk 或 utf-8
-        private static string _input_charset = "";
+        private string _input_charset = "";
 
         //签名方式 不需修改
         private static string _sign_type = "MD5";
@@ -209,7 +209,7 @@ namespace Alibaba
         /// </summary>
         /// <param name="sPara">要签名的数据对象</param>
         /// <returns>签名</returns>
-        private static string BuildRequestMysign(Dictionary<string, string> sPara)
+        private string BuildRequestMysign(Dictionary<string, string> sPara)
         {
             string prestr = Core.CreateLinkString(sPara); //把数组所有元素，按照“参数=参数值”的模式用“&”字符拼接成字符串
 
@@ -231,7 +231,7 @@ namespace Alibaba
         /// </summary>
         /// <param name="sParaTemp">请求前的参数数组</param>
         /// <returns>要请求的参数数组</returns>
-        private static Dictionary<string, string> BuildRequestPara(SortedDictionary<string, string> sParaTemp)
+        private Dictionary<string, string> BuildRequestPara(SortedDictionary<string, string> sParaTemp)
         {
             //待加密字符串
             Dictionary<string, string> sPara = new Dictionary<string, string>();
