@@ -88,10 +88,11 @@ namespace IXTEZO.BLL
                 DateTime now = DateTime.Now;
                 if (now.CompareTo(File.GetLastWriteTime(filepath).AddSeconds(GetInterval(filename))) >= 0)
                 {
-                    StreamWriter sw1 = File.CreateText(filepath);
+                    StreamWriter sw1 = null;
                     try
                     {
                         pg.RenderControl(htw);
+                        sw1 = File.CreateText(filepath);
                         sw1.Write(sw.ToString() + endtag);
                     }
                     catch
@@ -99,7 +100,7 @@ namespace IXTEZO.BLL
                     }
                     finally
                     {
-                        sw1.Close();
+                        if (sw1 != null) sw1.Close();
                         htw.Close();
                         sw.Close();
                     }
@@ -107,10 +108,11 @@ namespace IXTEZO.BLL
             }
             else
             {
-                StreamWriter sw1 = File.CreateText(filepath);
+                StreamWriter sw1 = null;
                 try
                 {
                     pg.RenderControl(htw);
+                    sw1 = File.CreateText(filepath);
                     sw1.Write(sw.ToString() + endtag);
                 }
                 catch
@@ -118,7 +120,7 @@ namespace IXTEZO.BLL
                 }
                 finally
                 {
-                    sw1.Close();
+                    if (sw1 != null) sw1.Close();
                     htw.Close();
                     sw.Close();
                 }
