@@ -320,19 +320,17 @@ namespace IXTEZO.BLL
             {
                 s = s + "," + zhongxi + clinicalCategory1_Over1 + yaowei + zhongyao + fuzhuyao;
             }
-            // In this block the condition and the concatenated fields differ. The fields are
-            // written as they stand.
             if (yaojiannum != "" && zhongxi != "" && yaowei != "" && zhongyao != "" && jibenmc != "")
             {
-                s = s + "," + zhongxi + clinicalCategory1_Over1 + yaowei + zhongyao + jibenmc;
+                s = s + "," + yaojiannum + zhongxi + yaowei + zhongyao + jibenmc;
             }
             if (yaojiannum != "" && zhongxi != "" && yaowei != "" && zhongyao != "" && fuzhuyao != "")
             {
-                s = s + "," + zhongxi + clinicalCategory1_Over1 + yaowei + zhongyao + fuzhuyao;
+                s = s + "," + yaojiannum + zhongxi + yaowei + zhongyao + fuzhuyao;
             }
             if (yaojiannum != "" && zhongxi != "" && yaowei != "" && zhongyao != "" && jufang != "")
             {
-                s = s + "," + zhongxi + clinicalCategory1_Over1 + yaowei + zhongyao + jufang;
+                s = s + "," + yaojiannum + zhongxi + yaowei + zhongyao + jufang;
             }
             if (yysnyi != "" && yaojiannum != "" && zhongxi != "" && yaowei != "" && zhongyao != "")
             {
