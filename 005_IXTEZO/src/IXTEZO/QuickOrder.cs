@@ -123,8 +123,8 @@ namespace IXTEZO
 
         /// <summary>
         /// Type 1 replaces the quantity, 2 the attributes and 3 the PRequirements of the first line
-        /// for the product, matched by product id only. Other type values change nothing. Assumes
-        /// the product is already in the cart.
+        /// for the product, matched by product id only. Other type values change nothing. Nothing
+        /// changes if the product is not in the cart.
         /// </summary>
         public void Add(CartQuickOrder quickorder,int type) 
         {
@@ -136,19 +136,19 @@ namespace IXTEZO
             if (type == 1)
             {
                 CartQuickOrder existedProduct1 = Get(quickorder.ProductId, quickorder.Attributes,1);
-                existedProduct1.Quantity = quickorder.Quantity;
+                if (existedProduct1 != null) existedProduct1.Quantity = quickorder.Quantity;
             }
             if (type == 2)
             {
                 CartQuickOrder existedProduct2 = Get(quickorder.ProductId, quickorder.Attributes,2);
-                existedProduct2.Attributes = quickorder.Attributes;
+                if (existedProduct2 != null) existedProduct2.Attributes = quickorder.Attributes;
             }
             if (type == 3)
             {
                 // Passing PRequirements here is harmless because this Get overload ignores its
                 // string argument.
                 CartQuickOrder existedProduct3 = Get(quickorder.ProductId, quickorder.PRequirements,3);
-                existedProduct3.PRequirements = quickorder.PRequirements;
+                if (existedProduct3 != null) existedProduct3.PRequirements = quickorder.PRequirements;
             }
         }
 
