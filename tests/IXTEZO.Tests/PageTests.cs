@@ -257,6 +257,24 @@ namespace IXTEZO.Tests
             finally { TestSite.Get("/example/AdminPageSet.aspx", a, form: SetForm + "&txt_kefutel=&txt_MWebType=Product").Close(); }
         }
 
+        [Fact]
+        public void AdminSettingsKeepAmpersandsAndInvertedCheckboxes()
+        {
+            string a = Admin("amp", "");
+            TestSite.SiteSql("INSERT INTO tbNews (ID,Title,isTop,Enable,InputTime) VALUES (@p0,'amp title',1,1,NOW())", 881000000 + N);
+            string path = "/example/AdminPageSet.aspx?oid=" + (881000000 + N);
+            Assert.DoesNotMatch("name=\"chkIsTopNo\" checked", TestSite.Text(TestSite.Get(path, a)));
+            try
+            {
+                // A mobile setting with "&" is saved and read back; the "No" box, left unticked, keeps isTop on.
+                string form = "__EVENTTARGET=&hdMobileConfig=txt_MWebType&hdOtherField=txtTitle,chkIsTopNo&txtTitle=amp&txt_MWebType=A%26B";
+                Assert.Contains("|A&B|", TestSite.Text(TestSite.Get(path, a, form: form)));
+                Assert.Contains("value=\"A&amp;B\" name=\"txt_MWebType\"", TestSite.Text(TestSite.Get(path, a)));
+                Assert.Equal(1, TestSite.SiteSql("UPDATE tbNews SET Enable=Enable WHERE ID=@p0 AND Title='amp' AND isTop=1", 881000000 + N));
+            }
+            finally { TestSite.Get("/example/AdminPageSet.aspx", a, form: SetForm + "&txt_kefutel=&txt_MWebType=Product").Close(); }
+        }
+
         // ---- job 5: user controls ----
 
         [Fact]

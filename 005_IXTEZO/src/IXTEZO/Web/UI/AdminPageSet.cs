@@ -87,7 +87,7 @@ namespace IXTEZO.Web.UI
         {
             // The switch matches lowercased Type.ToString() names. A nullable type prints as
             // "system.nullable`1[system.int32]", which is why those entries appear. Types not
-            // listed, such as nullable decimal, keep the raw string.
+            // listed keep the raw string.
             string name = type.ToString().ToLower();
             object obj = null;
             // A nullable target with a null value stays null. For every other case, input that
@@ -104,11 +104,13 @@ namespace IXTEZO.Web.UI
                     case "system.nullable`1[system.int]":
                     case "system.int32":
                     case "system.nullable`1[system.int32]":
+                        obj = ComUtls.ParseInt(value, 0);
+                        break;
                     case "system.int64":
                     case "system.nullable`1[system.int64]":
-                        // Int64 targets get the result of ParseInt here. Unboxing it to long in
-                        // GetValue<T> fails the cast, and the caller then gets defvalue.
-                        obj = ComUtls.ParseInt(value, 0);
+                        // Int64 targets are parsed as long, so GetValue<T> can unbox them.
+                        long l;
+                        obj = long.TryParse(value, out l) ? l : 0L;
                         break;
                     case "system.boolean":
                     case "system.nullable`1[system.boolean]":
@@ -119,9 +121,11 @@ namespace IXTEZO.Web.UI
                         obj = ComUtls.ParseDateTime(value, DateTime.Now);
                         break;
                     case "system.decimal":
+                    case "system.nullable`1[system.decimal]":
                         obj = ComUtls.ParseDecimal(value, 0m);
                         break;
                     case "system.double":
+                    case "system.nullable`1[system.double]":
                         obj = ComUtls.ParseDouble(value, 0d);
                         break;
                     case "system.single":
@@ -507,9 +511,10 @@ namespace IXTEZO.Web.UI
                                 {
                                     try
                                     {
-                                        // Mobile settings keep their value in the element's inner
-                                        // XML rather than in a value attribute.
-                                        var v = xn.InnerXml.Trim();
+                                        // Mobile settings keep their value HTML-encoded in the
+                                        // element rather than in a value attribute, as MobileConfig
+                                        // reads it.
+                                        var v = HttpUtility.HtmlDecode(xn.InnerXml.Trim());
                                         switch (pi.Name)
                                         {
                                             case "Value":
@@ -595,10 +600,10 @@ namespace IXTEZO.Web.UI
                                     {
                                         var v = pi.GetValue(con, null);
 
-                                        // The value is written as inner XML, so markup characters
-                                        // in the input are parsed as XML. If parsing fails, the
+                                        // The value is written as element text, so markup characters
+                                        // in the input are escaped. If an error occurs, the
                                         // exception is logged and that field is skipped.
-                                        xn.InnerXml = v.ToString();
+                                        xn.InnerText = v.ToString();
                                         ComUtls.RemoveCache("__obvilix__config_" + tempStr);
                                         hasChange = true;
                                     }
@@ -857,7 +862,7 @@ namespace IXTEZO.Web.UI
                 }
                 else if (txt is CheckBox)
                 {
-                    str = (((CheckBox)txt).Checked).ToString();
+                    str = (((CheckBox)txt).Checked != txtID.Contains("No")).ToString();
                 }
                 else
                 {
