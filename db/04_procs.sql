@@ -3,11 +3,12 @@ SET sql_mode = 'MSSQL';
 DELIMITER //
 -- PageView (AdminTools.GetBatch, mysql branch): page PageCurrentIndex (from 1) of PageSize rows of
 -- SELECT SelectFields FROM tbname WHERE SQLWhere ORDER BY FieldOrder; PageCount gets the number of rows matching
--- SQLWhere, which GetBatch hands on as the record count.
+-- SQLWhere, which GetBatch hands on as the record count. A SQLWhere that begins with "and" (as BasePage builds it)
+-- has that word dropped.
 CREATE OR REPLACE PROCEDURE PageView(tbname varchar(255), SelectFields longtext, SQLWhere longtext, FieldOrder longtext,
   PageSize int, PageCurrentIndex int, OUT PageCount int)
 BEGIN
-  DECLARE w longtext DEFAULT IF(TRIM(IFNULL(SQLWhere, '')) = '', '', CONCAT(' WHERE ', SQLWhere));
+  DECLARE w longtext DEFAULT IF(TRIM(IFNULL(SQLWhere, '')) = '', '', CONCAT(' WHERE ', REGEXP_REPLACE(SQLWhere, '(?i)^[[:space:]]*and[[:space:]]', '')));
   SET @pv_sql = CONCAT('SELECT COUNT(*) INTO @pv_count FROM ', tbname, w);
   PREPARE pv FROM @pv_sql; EXECUTE pv; DEALLOCATE PREPARE pv;
   SET PageCount = @pv_count;

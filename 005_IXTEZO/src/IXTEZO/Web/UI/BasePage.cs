@@ -212,7 +212,7 @@ namespace IXTEZO.Web.UI
 						}
 						else
 						{
-							this._sqlWhere = string.Format("{0} LIKE '%{1}%'", this.SqlField, this.SqlKeyword);
+							this._sqlWhere = string.Format(" and {0} LIKE '%{1}%'", this.SqlField, this.SqlKeyword);
 						}
 					}
 					//字段条件，支持SID和ColumnID
@@ -848,7 +848,7 @@ namespace IXTEZO.Web.UI
 		protected void AddScriptToHeader(string script)
 		{
 			script = string.Format(_scriptFmt, script);
-			this.ClientScript.RegisterClientScriptBlock(this.GetType(), DateTime.Now.Ticks.ToString(), script);
+			this.ClientScript.RegisterClientScriptBlock(this.GetType(), Guid.NewGuid().ToString(), script);
 		}
 
 		/// <summary>

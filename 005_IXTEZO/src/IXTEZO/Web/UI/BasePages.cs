@@ -960,9 +960,7 @@ namespace IXTEZO.Web.UI
 		protected void AddScriptToHeader(string script)
 		{
 			script = string.Format(_scriptFmt, script);
-			// A second block with the same type and key is ignored, so two calls within one tick
-			// keep only the first.
-			ClientScript.RegisterClientScriptBlock(this.GetType(), DateTime.Now.Ticks.ToString(), script);
+			ClientScript.RegisterClientScriptBlock(this.GetType(), Guid.NewGuid().ToString(), script);
         }
 
 		#region 添加初始化"脚本"

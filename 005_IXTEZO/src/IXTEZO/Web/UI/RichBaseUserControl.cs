@@ -70,7 +70,7 @@ namespace IXTEZO.Web.UI
         protected void AddScriptToHeader(string script)
         {
             script = string.Format(_scriptFmt, script);
-            Parent.Page.ClientScript.RegisterClientScriptBlock(this.GetType(), DateTime.Now.Ticks.ToString(), script);
+            Parent.Page.ClientScript.RegisterClientScriptBlock(this.GetType(), Guid.NewGuid().ToString(), script);
         }
 
         /// <summary>
