@@ -875,7 +875,7 @@ namespace IXTEZO.Web.UI
 		/// <param name="message"></param>
 		protected void Alert(string message)
 		{
-			this.AddScript(string.Format("alert('{0}')", message));
+			this.AddScript(string.Format("alert('{0}')", message.Replace("\\", "\\\\").Replace("'", "\\'")));
 		}
 
 		/// <summary>
@@ -884,7 +884,7 @@ namespace IXTEZO.Web.UI
 		/// <param name="message"></param>
 		protected void AlertAndRedirect(string message,string url)
 		 {
-			   string script = string.Format("alert('{0}');location.href='{1}';", message, url);
+			   string script = string.Format("alert('{0}');location.href='{1}';", message.Replace("\\", "\\\\").Replace("'", "\\'"), url);
 				this.AddScript(script);
 		   }
 

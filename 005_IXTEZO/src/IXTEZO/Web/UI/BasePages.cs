@@ -986,9 +986,7 @@ namespace IXTEZO.Web.UI
 		/// <param name="message"></param>
 		protected void Alert(string message)
 		{
-			// The message sits inside single quotes unescaped. Callers must escape quotes and line
-			// breaks.
-			this.AddScript(string.Format("alert('{0}')", message));
+			this.AddScript(string.Format("alert('{0}')", message.Replace("\\", "\\\\").Replace("'", "\\'")));
         }
 		#endregion
 
@@ -1000,7 +998,7 @@ namespace IXTEZO.Web.UI
 		/// <param name="url"></param>
 		protected void AlertAndRedirect(string message, string url)
 		{
-			string script = string.Format("alert('{0}');location.href='{1}';", message, url);
+			string script = string.Format("alert('{0}');location.href='{1}';", message.Replace("\\", "\\\\").Replace("'", "\\'"), url);
 			this.AddScript(script);
         }
 		#endregion

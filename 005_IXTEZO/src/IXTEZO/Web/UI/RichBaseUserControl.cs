@@ -24,7 +24,7 @@ namespace IXTEZO.Web.UI
         protected void Alert(string message, bool toHeader)
         {
             string js = @"alert('{0}');";
-            js = string.Format(js, message);
+            js = string.Format(js, message.Replace("\\", "\\\\").Replace("'", "\\'"));
 
             if (toHeader)
             {
@@ -80,11 +80,8 @@ namespace IXTEZO.Web.UI
         protected void AddScript(string script)
         {
             script = string.Format(_scriptFmt, script);
-            int tick = 0;
-            tick = (int)DateTime.Now.Ticks;
-            Random rand = new Random(tick);
 
-            Parent.Page.ClientScript.RegisterStartupScript(this.GetType(), rand.Next().ToString(), script);
+            Parent.Page.ClientScript.RegisterStartupScript(this.GetType(), Guid.NewGuid().ToString(), script);
         }
 
         #endregion WEB快捷操作
