@@ -31,7 +31,7 @@ namespace IXTEZO.Web.UI
                     // With absolute paths enabled, only root-relative URLs get the site domain;
                     // "/css/a.css" becomes the domain plus "/css/a.css", while relative and full
                     // URLs stay as given.
-                    if (value.StartsWith("/"))
+                    if (value.StartsWith("/") && !value.StartsWith("//"))
                     {
                         this._url = OConfig.Common.SiteDomain + value;
                     }
