@@ -11,7 +11,9 @@ namespace WxPayAPI
     /// </summary>
     public class Log
     {
-        public static string path = HttpContext.Current.Server.MapPath("~/App_Data/");
+        public static string path = System.Web.Hosting.HostingEnvironment.MapPath("~/App_Data/");
+
+        private static readonly object writeLock = new object();
 
 
         public static void Debug(string className, string content)
@@ -39,11 +41,16 @@ namespace WxPayAPI
 
             var time = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff");
             var filename = path + "/" + DateTime.Now.ToString("yyyy-MM-dd_wx") + ".log";
-            StreamWriter sr = File.AppendText(filename);
-            string write_content = time + " " + type + " " + className + ": " + content;
-            sr.WriteLine(write_content);
-            sr.WriteLine();
-            sr.Close();
+            lock (writeLock)
+            {
+                using (StreamWriter sr = File.AppendText(filename))
+                {
+                    string write_content = time + " " + type + " " + className + ": " + content;
+                    sr.WriteLine(write_content);
+                    sr.WriteLine();
+                    sr.Close();
+                }
+            }
         }
             
     }
