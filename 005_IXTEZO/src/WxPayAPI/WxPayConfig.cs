@@ -35,13 +35,13 @@ namespace WxPayAPI
                 _APPSECRET = (strArray.Length > 1) ? strArray[1] : string.Empty;
                 if (string.IsNullOrEmpty(_APPSECRET))
                 {
-                    _APPSECRET = payMethod.PhotoName;
+                    _APPSECRET = payMethod.PhotoName ?? string.Empty;
                 }
                 // A secret shorter than ten characters is treated as absent, so PhotoName and then
                 // ShortDesc are tried as fallbacks before the secret is cleared.
                 if (_APPSECRET.Length < 10)
                 {
-                    _APPSECRET = payMethod.ShortDesc;
+                    _APPSECRET = payMethod.ShortDesc ?? string.Empty;
                 }
                 if (_APPSECRET.Length < 10)
                 {
