@@ -435,8 +435,8 @@ namespace IXTEZO.Mobile.Config
             raw.Close();
             gif.Flush();
 
-            // Bitmap reads from gif's current position, so this depends on how the stream is
-            // positioned after writing.
+            // Bitmap reads from gif's current position, so the stream is rewound first.
+            gif.Seek(0, SeekOrigin.Begin);
             return new Bitmap(gif);
         }
 
