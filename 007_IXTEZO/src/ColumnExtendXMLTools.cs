@@ -62,6 +62,10 @@ public class ColumnExtendXMLTools
                         {
                             xn.InnerText = model.DefaultTemplate;
                         }
+                        else if (xn.Name == "DefaultMcTemplate")
+                        {
+                            xn.InnerText = model.DefaultMcTemplate;
+                        }
                     }
                 }
                 if (st)

@@ -49,15 +49,15 @@ namespace IXTEZO.Tests
                     new ColumnExtend { ID = 8, UrlType = T, DefaultMcTemplate = "news01" },
                     new ColumnExtend { ID = 7, UrlType = IXTEZO.Web.API.ColumnType.Product, DefaultTemplate = "Product01" } });
                 string found = ColumnExtendXMLTools.FindColumnExtend(T).Count + "," + ColumnExtendXMLTools.FindColumnExtend(T, true).Count;
-                bool updated = ColumnExtendXMLTools.UpdateInfo(new ColumnExtend { ID = 7, UrlType = T, Width = -5, Height = 60, DefaultTemplate = "News02" });
+                bool updated = ColumnExtendXMLTools.UpdateInfo(new ColumnExtend { ID = 7, UrlType = T, Width = -5, Height = 60, DefaultTemplate = "News02", DefaultMcTemplate = "news02" });
                 ColumnExtend news = ColumnExtendXMLTools.ReadInfo(7, T);
-                found += "|" + updated + "," + news.Width + "," + news.Height + "," + news.DefaultTemplate + "," + ColumnExtendXMLTools.ReadInfo(7, IXTEZO.Web.API.ColumnType.Product).DefaultTemplate;
+                found += "|" + updated + "," + news.Width + "," + news.Height + "," + news.DefaultTemplate + "," + news.DefaultMcTemplate + "," + ColumnExtendXMLTools.ReadInfo(7, IXTEZO.Web.API.ColumnType.Product).DefaultTemplate;
                 ColumnExtendXMLTools.DeleteInfo(news);
                 return found + "|" + (ColumnExtendXMLTools.ReadInfo(7, T) == null) + "," + ColumnExtendXMLTools.Deserialize().Count;
             });
             // Desktop and mobile lists by the template each sets; an update of one column and type (no negative size);
             // a deleted entry is gone from the file.
-            Assert.Equal("1,1|True,0,60,News02,Product01|True,2", r);
+            Assert.Equal("1,1|True,0,60,News02,news02,Product01|True,2", r);
         }
 
         [Fact]
