@@ -53,13 +53,13 @@ namespace IXTEZO.OConfig2
             {
                 // A missing key is added by cloning the first child of the root, so the file needs
                 // at least one existing add element carrying key and value attributes; an empty
-                // root leaves xmlNode null and the next line throws.
-                xmlNode = xmlDocU.FirstChild;
+                // root makes the clone throw.
+                xmlNode = xmlDocU.DocumentElement;
                 if (xmlNode != null)
                 {
                     xmlNode = xmlNode.ChildNodes[0].Clone();
                     xmlNode.Attributes["key"].Value = key;
-                    xmlDocU.FirstChild.AppendChild(xmlNode);
+                    xmlDocU.DocumentElement.AppendChild(xmlNode);
                 }
             }
             // The property cache is cleared and the appSettings cache takes the new value: the
