@@ -146,7 +146,7 @@ public class SMTP
                 }
                 if (!string.IsNullOrEmpty(PrivateSet.NoRead))
                     sb.Append(PrivateSet.NoRead);
-                sb.Append(",CustomerNumber");
+                sb.Append(",customernumber,");
                 _PrivateSets = sb.ToString();
             }
             return _PrivateSets;
