@@ -172,7 +172,8 @@ namespace IXTEZO.Tests
         }
 
         // Template data calls: items of a column and its sub-columns (enabled, shown, ordered, limited), the
-        // breadcrumb of a sub-column (type title first), and related items by tag without the item itself.
+        // breadcrumb of a sub-column (type title first), related items by tag without the item itself, and the
+        // items of one column that meet an extra condition.
         [Fact]
         public void DetailedListsCrumbsAndRelated()
         {
@@ -194,9 +195,10 @@ namespace IXTEZO.Tests
                 var titles = NVTools.Tools.GetDetailed(Web.API.ColumnType.News, opts).Rows.Cast<System.Data.DataRow>().Select(r => r["Title"]);
                 var loc = NVTools.Tools.GetColumnsLoc("news", q["sub"], true).Select(kv => kv.Key + "=" + kv.Value);
                 var related = NVTools.Tools.GetRelevantByTags(Web.API.ColumnType.News, "w" + q["tag"], 5, int.Parse(q["a"])).Rows.Cast<System.Data.DataRow>().Select(r => r["Title"]);
-                return string.Join(",", titles) + " | " + string.Join(",", loc) + " | " + string.Join(",", related);
-            }, form: "top=" + top + "&sub=" + sub + "&a=" + a + "&tag=" + tag);
-            Assert.Equal("B " + tag + ",A " + tag + " | 新闻中心=http://127.0.0.1:8080/news/,Top " + tag + "=/News/News-" + top + ".html,Mid " + tag + "=/News/News-" + sub.Substring(0, sub.LastIndexOf(',')) + ".html,Sub " + tag + "=/News/News-" + sub + ".html | B " + tag + ",C " + tag, got);
+                var filtered = MyTool.GetDetailedByColumnType(Web.API.ColumnType.News, int.Parse(q["subid"]), 5, "OrderID>1", null).Rows.Cast<System.Data.DataRow>().Select(r => r["Title"]);
+                return string.Join(",", titles) + " | " + string.Join(",", loc) + " | " + string.Join(",", related) + " | " + string.Join(",", filtered);
+            }, form: "top=" + top + "&sub=" + sub + "&a=" + a + "&tag=" + tag + "&subid=" + subId);
+            Assert.Equal("B " + tag + ",A " + tag + " | 新闻中心=http://127.0.0.1:8080/news/,Top " + tag + "=/News/News-" + top + ".html,Mid " + tag + "=/News/News-" + sub.Substring(0, sub.LastIndexOf(',')) + ".html,Sub " + tag + "=/News/News-" + sub + ".html | B " + tag + ",C " + tag + " | A " + tag + ",C " + tag, got);
         }
 
         // Column menu of a type (top columns, their children, the current one marked), the attribute filter of a

@@ -651,7 +651,7 @@ namespace IXTEZO.Tools
         public static DataTable GetDetailedByColumnType(ColumnType type, Int32 columnId, Int32 selectCount, String sqlWhere, String orderBy)
         {
             HybridDictionary opts = new HybridDictionary();
-            opts.Add("otherwhere", "ColumnID=" + columnId);
+            opts.Add("otherwhere", "ColumnID=" + columnId + (String.IsNullOrEmpty(sqlWhere) ? "" : " and " + sqlWhere));
             opts.Add("orderby", GetNotNullOrEmpty(orderBy, OrderBy));
             opts.Add("selectcount", selectCount);
             return NVTools.Tools.GetDetailed(type, opts);
@@ -1861,7 +1861,7 @@ namespace IXTEZO.Tools
             String[] attValues = null;
             String attrValueString = String.Empty;
             Int32 lis_index = 0;
-            url = url.Replace("/index.aspx", "");
+            url = url.Replace("/index.aspx", "").Replace("\"", "%22").Replace("'", "%27").Replace("<", "%3C").Replace(">", "%3E");
             foreach (String _attrKey in Attrs)
             {
                 DataRow _tempDR = htc[_attrKey] as DataRow;
@@ -2029,7 +2029,7 @@ namespace IXTEZO.Tools
                             SqlWhere_0 = drv["Title"].ToString().Replace("'", "''");
                             if (!string.IsNullOrEmpty(attrTemp))
                             {
-                                if (drv != null)
+                                if (htc[arr[0]] != null)
                                 {
                                     SqlWhere += String.Format(attrTempHtml, arr[0], SqlWhere_0);
                                 }
@@ -3180,6 +3180,7 @@ namespace IXTEZO.Tools
             for (Int32 i = 0, j = indexs.Length; i < j; i++)
             {
                 Int32 index = indexs[i];
+                if (startindex > lastcount) break;
                 vt = new T[((lastcount - startindex) > index ? index : (lastcount - startindex))];
                 Array.Copy(rows, startindex, vt, 0, vt.Length);
                 tl.Add(vt);
@@ -3558,8 +3559,9 @@ namespace IXTEZO.Tools
                         cid = MyTool.GetColumnIdBySID(sids[i]);
                         if (cid > 1)
                         {
-                            sb.AppendFormat(" OR [OtherColumns] LIKE ('%${0}$%') )", cid);
+                            sb.AppendFormat(" OR [OtherColumns] LIKE ('%${0}$%') ", cid);
                         }
+                        sb.Append(")");
                     }
                     if (sids.Count > 0)
                     {
