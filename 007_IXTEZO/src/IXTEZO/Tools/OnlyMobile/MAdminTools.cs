@@ -414,7 +414,7 @@ namespace IXTEZO.Tools.OnlyMobile
                 {
                     string subSiteInfo = subSiteRow[0]["ContactInfo"].ToString();
                     // ContactInfo is split on "$$" as title$$keywords$$description. An empty title
-                    // keeps the computed one. Fewer than three parts makes the indexing throw.
+                    // keeps the computed one, and so does a missing description part.
                     if (subSiteInfo.IndexOf("$$") != -1)
                     {
                         string[] subinfo = subSiteInfo.Split(new string[] { "$$" }, StringSplitOptions.None);
@@ -423,7 +423,10 @@ namespace IXTEZO.Tools.OnlyMobile
                             pageTitle = subinfo[0];
                         }
                         metaKwd = subinfo[1].Trim();
-                        metaDesc = subinfo[2].Trim();
+                        if (subinfo.Length > 2)
+                        {
+                            metaDesc = subinfo[2].Trim();
+                        }
                         context.Put("curdomain", curdomain);
                     }
                 }
