@@ -132,22 +132,22 @@ namespace IXTEZO.Web.Module
                 return;
             }
 
-            // Requests that contain the IsOut marker or the user profile page skip the parameter
-            // check.
-            if (IsCheckSafe && pathAndQuery.IndexOf(IXTEZO.OConfig2.PrivateSet.IsOut) == -1 && pathAndQuery.IndexOf("/user/userprofile.aspx") == -1)
+            // Requests whose path contains the IsOut marker or the user profile page skip the
+            // parameter check.
+            if (IsCheckSafe && path.IndexOf(IXTEZO.OConfig2.PrivateSet.IsOut) == -1 && path.IndexOf("/user/userprofile.aspx") == -1)
             {
                 string otherout = IXTEZO.OConfig2.AppWebConfigSet.GetAppWebConfig("otherout");
                 bool isout = true;
                 if (!string.IsNullOrEmpty(otherout))
                 {
-                    // "otherout" is a "$$"-separated list; any entry found in the path and query
-                    // exempts the request from the check.
+                    // "otherout" is a "$$"-separated list; any entry found in the path exempts
+                    // the request from the check.
                     string[] otherouts = IXTEZO.Utls.StringUtls.Split(otherout, "$$");
                     if (otherouts != null && otherouts.Length > 0)
                     {
                         foreach (string item in otherouts)
                         {
-                            if (!string.IsNullOrEmpty(item) && pathAndQuery.IndexOf(item) > -1)
+                            if (!string.IsNullOrEmpty(item) && path.IndexOf(item) > -1)
                             {
                                 isout = false;
                                 break;
