@@ -23,8 +23,11 @@ namespace IXTEZO.Web
             {
                 pagerMain.Visible = false;
             }
-            // Visibility is never set back to true here, so a reused pager hidden once stays
-            // hidden.
+            else
+            {
+                pagerMain.Visible = true;
+            }
+            // Visibility is set on every call, so a reused pager hidden once is shown again.
             SetPager(pagerMain, RecordCountVariable, PageSize, PageIndex, SkinPath, false, null);
         }
 
