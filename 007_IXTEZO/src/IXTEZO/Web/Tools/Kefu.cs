@@ -88,7 +88,7 @@ namespace IXTEZO.Web.Tools
         {
             StringBuilder strAll = new StringBuilder();
             strAll.Append("<script type=\"text/javascript\" src=\"/UserControls/IM/im.js\"></script>");
-            strAll.Append("<script type=\"text/javascript\">writeIm('" + IMString + "');__obvilix_kf_setPostion('divObvilixIm');</script>");
+            strAll.Append("<script type=\"text/javascript\">writeIm('" + System.Web.HttpUtility.JavaScriptStringEncode(IMString) + "');__obvilix_kf_setPostion('divObvilixIm');</script>");
             return strAll.ToString();
 
         }
