@@ -180,10 +180,13 @@ namespace NVTools
                 value = NVEngine.Tools.NewTools.GetMobileGlobal(key);
                 // The key is stored only once. A cached empty value is never replaced until the
                 // cache entry, kept for 10 hours, expires.
-                if (!lcache.ContainsKey(key))
+                lock (lcache)
                 {
-                    lcache.Add(key, value);
-                    IXTEZO.ComUtls.AddCache("mobile_cateinfo", lcache, DateTime.Now.AddHours(10));
+                    if (!lcache.ContainsKey(key))
+                    {
+                        lcache.Add(key, value);
+                        IXTEZO.ComUtls.AddCache("mobile_cateinfo", lcache, DateTime.Now.AddHours(10));
+                    }
                 }
             }
             return value;
