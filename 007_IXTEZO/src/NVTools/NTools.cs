@@ -530,10 +530,10 @@ namespace NVTools
                             if (arrcont[0].Trim().Length > 0)
                             {
                                 pageTitle = arrcont[0];
-                                // Indexes 1 and 2 are read after only checking that "$$" occurs
-                                // once, so a value with a single "$$" throws here.
+                                // A value with a single "$$" has no description part, so the
+                                // current description is kept.
                                 metaKwd = arrcont[1].Trim();
-                                metaDesc = arrcont[2].Trim();
+                                metaDesc = arrcont.Length > 2 ? arrcont[2].Trim() : metaDesc;
                                 context.Put("curdomain", HOST);
                             }
                         }
@@ -808,9 +808,12 @@ namespace NVTools
             resource = resource.ToLower();
             if (File.Exists(resource))
             {
-                if (Resources.ContainsKey(resource))
+                lock (Resources)
                 {
-                    return Resources[resource];
+                    if (Resources.ContainsKey(resource))
+                    {
+                        return Resources[resource];
+                    }
                 }
 
 
@@ -882,7 +885,12 @@ namespace NVTools
             {
                 dicCaches = new Dictionary<string, string>();
             }
-            if (!dicCaches.TryGetValue(path, out value))
+            bool found;
+            lock (dicCaches)
+            {
+                found = dicCaches.TryGetValue(path, out value);
+            }
+            if (!found)
             {
                 string @dir = HttpContext.Current.Server.MapPath(path);
                 // A missing folder moves to the default path at once and is not cached.
