@@ -1015,14 +1015,16 @@ namespace NVTools
         {
             if (rows == null)
                 return where;
-            System.Collections.Generic.IEnumerator<DataRow> ie = rows.GetEnumerator() as System.Collections.Generic.IEnumerator<DataRow>;
+            System.Collections.IEnumerator ie = rows.GetEnumerator();
             if (ie == null)
                 return where;
             string _where = " and ID not IN(";
             int i = 0;
             while (ie.MoveNext())
             {
-                DataRow dr = ie.Current;
+                DataRow dr = ie.Current as DataRow;
+                if (dr == null)
+                    continue;
                 _where += dr["ID"].ToString() + ",";
                 i++;
             }
