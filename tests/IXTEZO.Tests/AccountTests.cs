@@ -11,7 +11,7 @@ using Xunit;
 
 namespace IXTEZO.Tests
 {
-    /// <summary>Member and admin accounts (issue 9): registration, activation, login, mails, points, admin login and permissions.</summary>
+    /// <summary>Member and admin accounts: registration, activation, login, mails, points, admin login and permissions.</summary>
     public class AccountTests
     {
         const string Pw = "pw-g49";

@@ -44,7 +44,7 @@ namespace IXTEZO.Tests
         /// <summary>The "[ID:Title:Enable isTop isCommend isBest]" items the example list shows.</summary>
         static string Items(string html) { return string.Join(" ", Regex.Matches(html, @"\[\d+:[^\]]*\]").Cast<Match>().Select(m => m.Value)); }
 
-        // ---- job 1: front pages ----
+        // ---- front pages ----
 
         [Fact]
         public void FrontPageRendersQueuedFilesInOrderWithTitlePostfixAndMeta()
@@ -130,7 +130,7 @@ namespace IXTEZO.Tests
             Assert.Contains("UserPages - IXTEZO", TestSite.Run(() => Hosted(), query: "p=example/UserPages.aspx&ip=10.8.1.2"));
         }
 
-        // ---- job 2: member-only pages ----
+        // ---- member-only pages ----
 
         [Fact]
         public void MemberPageShowsMemberAndSendsOthersToLogin()
@@ -147,7 +147,7 @@ namespace IXTEZO.Tests
             }
         }
 
-        // ---- job 3: admin list pages ----
+        // ---- admin list pages ----
 
         [Theory]
         [InlineData(null, "您尚未登录后台管理")]
@@ -230,7 +230,7 @@ namespace IXTEZO.Tests
             Assert.Contains("verify:False", TestSite.Text(TestSite.Get("/example/AdminPages.aspx", Admin("vc" + code, "Permission"), form: "vcode=" + code)));
         }
 
-        // ---- job 4: admin settings form ----
+        // ---- admin settings form ----
 
         const string SetForm = "__EVENTTARGET=&hdOtherConfig=txt_kefutel&hdMobileConfig=txt_MWebType&hdOtherField=txtTitle,chkIsTop";
 
@@ -275,7 +275,7 @@ namespace IXTEZO.Tests
             finally { TestSite.Get("/example/AdminPageSet.aspx", a, form: SetForm + "&txt_kefutel=&txt_MWebType=Product").Close(); }
         }
 
-        // ---- job 5: user controls ----
+        // ---- user controls ----
 
         [Fact]
         public void UserControlReadsQueryFormAndPagingAndRedirectsToErrorPage()

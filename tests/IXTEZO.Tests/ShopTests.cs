@@ -11,7 +11,7 @@ using Xunit;
 
 namespace IXTEZO.Tests
 {
-    /// <summary>Cart, quick order, checkout cookies, orders, cards and payment requests (issue 10).</summary>
+    /// <summary>Cart, quick order, checkout cookies, orders, cards and payment requests.</summary>
     public class ShopTests
     {
         static void Products()
