@@ -48,7 +48,6 @@ namespace WxPayAPI
                     string write_content = time + " " + type + " " + className + ": " + content;
                     sr.WriteLine(write_content);
                     sr.WriteLine();
-                    sr.Close();
                 }
             }
         }

@@ -875,7 +875,7 @@ namespace IXTEZO.Web.UI
 		/// <param name="message"></param>
 		protected void Alert(string message)
 		{
-			this.AddScript(string.Format("alert('{0}')", message.Replace("\\", "\\\\").Replace("'", "\\'")));
+			this.AddScript(string.Format("alert('{0}')", HttpUtility.JavaScriptStringEncode(message)));
 		}
 
 		/// <summary>
@@ -884,7 +884,7 @@ namespace IXTEZO.Web.UI
 		/// <param name="message"></param>
 		protected void AlertAndRedirect(string message,string url)
 		 {
-			   string script = string.Format("alert('{0}');location.href='{1}';", message.Replace("\\", "\\\\").Replace("'", "\\'"), url);
+			   string script = string.Format("alert('{0}');location.href='{1}';", HttpUtility.JavaScriptStringEncode(message), url);
 				this.AddScript(script);
 		   }
 

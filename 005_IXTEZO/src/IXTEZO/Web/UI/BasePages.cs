@@ -986,7 +986,7 @@ namespace IXTEZO.Web.UI
 		/// <param name="message"></param>
 		protected void Alert(string message)
 		{
-			this.AddScript(string.Format("alert('{0}')", message.Replace("\\", "\\\\").Replace("'", "\\'")));
+			this.AddScript(string.Format("alert('{0}')", HttpUtility.JavaScriptStringEncode(message)));
         }
 		#endregion
 
@@ -998,7 +998,7 @@ namespace IXTEZO.Web.UI
 		/// <param name="url"></param>
 		protected void AlertAndRedirect(string message, string url)
 		{
-			string script = string.Format("alert('{0}');location.href='{1}';", message.Replace("\\", "\\\\").Replace("'", "\\'"), url);
+			string script = string.Format("alert('{0}');location.href='{1}';", HttpUtility.JavaScriptStringEncode(message), url);
 			this.AddScript(script);
         }
 		#endregion

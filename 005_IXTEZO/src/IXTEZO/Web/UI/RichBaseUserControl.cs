@@ -24,7 +24,7 @@ namespace IXTEZO.Web.UI
         protected void Alert(string message, bool toHeader)
         {
             string js = @"alert('{0}');";
-            js = string.Format(js, message.Replace("\\", "\\\\").Replace("'", "\\'"));
+            js = string.Format(js, HttpUtility.JavaScriptStringEncode(message));
 
             if (toHeader)
             {
