@@ -168,7 +168,7 @@ namespace IXTEZO.Tests
             finally { Market.Accounts["ixtezo"] = "ixtezo"; }
         }
 
-        static string Sync(string urls, string action, string user, string password)
+        static string Sync(string urls, string action, string user, string password, int rollback = 0)
         {
             TestSite.Deep(() => OConfig.Common.UserAPIUrls = urls);
             var s = new SyncUser();
@@ -178,6 +178,7 @@ namespace IXTEZO.Tests
             s.sPE_Items["08email"] = user + "@example.com";
             s.prepareXML(true);
             s.SendPost();
+            if (rollback > 0) s.RollbackUser(rollback);
             return s.FindError ? string.Join(";", s.errorInfor.ToArray()) : "ok";
         }
 
@@ -189,11 +190,13 @@ namespace IXTEZO.Tests
             {
                 string urls = "a@@" + TestSite.Q("a") + "|b@@" + TestSite.Q("b");
                 return Sync(urls, "reguser", TestSite.Q("n"), "pw1") + "|" + Sync(urls, "login", TestSite.Q("n"), "pw1") + "|" + Sync(urls, "login", TestSite.Q("n"), "pw2")
-                    + "|" + Sync(urls, "reguser", TestSite.Q("n"), "pw3");
+                    + "|" + Sync(urls, "reguser", TestSite.Q("n"), "pw3") + "|" + Sync(urls, "reguser", TestSite.Q("n") + "r", "pw", 2);
             }, query: "a=" + PartnerA.Url + "&b=" + PartnerB.Url + "&n=" + user);
-            Assert.Equal("ok|ok|wrong password;wrong password|user " + user + " exists;user " + user + " exists", r);
+            Assert.Equal("ok|ok|wrong password;wrong password|user " + user + " exists;user " + user + " exists|ok", r);
             Assert.Equal("pw1", PartnerA.Users[user]);
             Assert.Equal("pw1", PartnerB.Users[user]);
+            // A rolled-back registration is deleted again at each partner.
+            Assert.False(PartnerA.Users.ContainsKey(user + "r") || PartnerB.Users.ContainsKey(user + "r"));
             string sent = PartnerB.Received.First(x => x.Contains(user));
             Assert.Contains("<action>reguser</action>", sent);
             Assert.Contains("<syskey>" + StringUtls.MD5(user + "ixtezo").Substring(0, 16) + "</syskey>", sent);

@@ -185,7 +185,22 @@ namespace WebService
         {
             MemoryStream ms = new MemoryStream(b, 0, b.Length);
             BinaryFormatter bf = new BinaryFormatter();
+            bf.Binder = new ReplyBinder();
             return bf.Deserialize(ms);
+        }
+        /// <summary>
+        /// 只读取市场回复所用的类型（Hashtable、DataTable 及其版本号 Version）
+        /// </summary>
+        private class ReplyBinder : System.Runtime.Serialization.SerializationBinder
+        {
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                foreach (Type t in new Type[] { typeof(Hashtable), typeof(DataTable), typeof(Version) })
+                {
+                    if (t.FullName == typeName) return t;
+                }
+                throw new System.Runtime.Serialization.SerializationException(typeName);
+            }
         }
         #endregion
     }

@@ -493,15 +493,17 @@ namespace IXTEZO.Web.API
             startIndex--;
             for (; startIndex >= 0; startIndex--)
             {
-                setNodeText("action", "delete");
+                setNodeText(sPE_Items.GetKey(conAction).ToString(), "delete");
                 sMyXmlHTTP = (HttpWebRequest)HttpWebRequest.Create(arrUrlsSP2[startIndex].ToString());
                 sMyXmlHTTP.Method = "POST";
                 sMyXmlHTTP.KeepAlive = true;
                 sMyXmlHTTP.ContentType = "application/x-www-form-urlencoded";
-                byte[] bytes = Encoding.Default.GetBytes(sMyXmlDoc.ToString());
+                byte[] bytes = Encoding.Default.GetBytes(sMyXmlDoc.InnerXml);
                 sMyXmlHTTP.ContentLength = bytes.Length;
+                using (Stream requestStream = sMyXmlHTTP.GetRequestStream()) requestStream.Write(bytes, 0, bytes.Length);
 
                 HttpWebResponse resp = (HttpWebResponse)sMyXmlHTTP.GetResponse();
+                resp.Close();
             }
         }
 
@@ -545,9 +547,10 @@ namespace IXTEZO.Web.API
                 StreamReader sr = new StreamReader(resp.GetResponseStream(), Encoding.Default);
                 sHTML = (string)sr.ReadToEnd();
                 sr.Close();
+                HttpStatusCode status = resp.StatusCode;
                 resp.Close();
 
-                if (resp.StatusCode == HttpStatusCode.OK)
+                if (status == HttpStatusCode.OK)
                 {
                     try
                     {
