@@ -67,6 +67,14 @@ namespace IXTEZO.Tests
         }
 
         [Theory]
+        [InlineData("/example/UserPage.aspx?ask=1", "if(confirm('Delete Bob\\u0027s order?'))location.href='/example/UserPage.aspx?name=O\\u0027Brien';")]
+        [InlineData("/example/UserPages.aspx?ask=1", "alert('It\\u0027s saved');location.href='/example/UserPages.aspx?name=O\\u0027Brien';")]
+        public void ScriptMessagesAndAddressesKeepTheirApostrophes(string path, string script)
+        {
+            Assert.Contains(script, TestSite.Text(TestSite.Get(path)));
+        }
+
+        [Theory]
         [InlineData("/example/UserPage.aspx?q=it's", null)]
         [InlineData("/example/UserPage.aspx", "f=select%20name")]
         public void FrontPageSendsSqlLikeInputToMessagePage(string path, string form)

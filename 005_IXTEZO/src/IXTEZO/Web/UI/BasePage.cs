@@ -884,7 +884,7 @@ namespace IXTEZO.Web.UI
 		/// <param name="message"></param>
 		protected void AlertAndRedirect(string message,string url)
 		 {
-			   string script = string.Format("alert('{0}');location.href='{1}';", HttpUtility.JavaScriptStringEncode(message), url);
+			   string script = string.Format("alert('{0}');location.href='{1}';", HttpUtility.JavaScriptStringEncode(message), HttpUtility.JavaScriptStringEncode(url));
 				this.AddScript(script);
 		   }
 
@@ -896,7 +896,7 @@ namespace IXTEZO.Web.UI
 		/// <param name="noToUri"></param>
 		protected void ConfirmAndRedirect(string message, string yesToUri, string noToUri)
 		{
-			string script = string.Format("if(confirm('{0}'))location.href='{1}';else location.href='{2}'", message, yesToUri, noToUri);
+			string script = string.Format("if(confirm('{0}'))location.href='{1}';else location.href='{2}'", HttpUtility.JavaScriptStringEncode(message), HttpUtility.JavaScriptStringEncode(yesToUri), HttpUtility.JavaScriptStringEncode(noToUri));
 			this.AddScript(script);
 		}
 		/// <summary>
@@ -907,7 +907,7 @@ namespace IXTEZO.Web.UI
 		/// <param name="noToDo"></param>
 		protected void ConfirmAndDo(string message, string yesToDo, string noToDo)
 		{
-			string script = "if(confirm('" + message + "')){" + yesToDo + "}else{" + noToDo + "}";
+			string script = "if(confirm('" + HttpUtility.JavaScriptStringEncode(message) + "')){" + yesToDo + "}else{" + noToDo + "}";
 			this.AddScript(script);
 		}
 		#endregion

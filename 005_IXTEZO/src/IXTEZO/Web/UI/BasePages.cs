@@ -998,7 +998,7 @@ namespace IXTEZO.Web.UI
 		/// <param name="url"></param>
 		protected void AlertAndRedirect(string message, string url)
 		{
-			string script = string.Format("alert('{0}');location.href='{1}';", HttpUtility.JavaScriptStringEncode(message), url);
+			string script = string.Format("alert('{0}');location.href='{1}';", HttpUtility.JavaScriptStringEncode(message), HttpUtility.JavaScriptStringEncode(url));
 			this.AddScript(script);
         }
 		#endregion
@@ -1006,7 +1006,7 @@ namespace IXTEZO.Web.UI
 		#region 确定后跳转
 		protected void ConfirmAndRedirect(string message, string yesToUri, string noToUri)
 		{
-			string script = string.Format("if(confirm('{0}'))location.href='{1}';else location.href='{2}'", message, yesToUri, noToUri);
+			string script = string.Format("if(confirm('{0}'))location.href='{1}';else location.href='{2}'", HttpUtility.JavaScriptStringEncode(message), HttpUtility.JavaScriptStringEncode(yesToUri), HttpUtility.JavaScriptStringEncode(noToUri));
 			this.AddScript(script);
 		}
 		#endregion
@@ -1015,7 +1015,7 @@ namespace IXTEZO.Web.UI
 		protected void ConfirmAndDo(string message, string yesToDo, string noToDo)
 		{
 			// yesToDo and noToDo are inserted as raw script.
-			string script = "if(confirm('" + message + "')){" + yesToDo + "}else{" + noToDo + "}";
+			string script = "if(confirm('" + HttpUtility.JavaScriptStringEncode(message) + "')){" + yesToDo + "}else{" + noToDo + "}";
 			this.AddScript(script);
         }
 		#endregion
