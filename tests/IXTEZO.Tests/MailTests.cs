@@ -101,15 +101,15 @@ namespace IXTEZO.Tests
             sms.Messages.Clear();
             string text = TestSite.Run(() => EC.EcOrderContent((int)IXTEZO.OEnum.Order.OrderState.Delivery) + "|" + EC.EcOrderContent(99));
             Assert.Equal("Your order is on its way.|Your order is waiting for confirmation.", text);
-            string content = new string('x', 60) + "订单已发货，请注意查收。";
+            string content = new string('x', 60) + "订单 A&B+1 #5 已发货。";
             Assert.Equal("11", TestSite.Run(() => EC.EcSMS("13800138000", "shop", "pw", true, TestSite.Q("c"), true), query: "c=" + HttpUtility.UrlEncode(content)));
             Assert.Equal(2, sms.Messages.Count);
             Assert.Equal(content, sms.Messages[0]["content"] + sms.Messages[1]["content"]);
             Assert.Equal(67, sms.Messages[0]["content"].Length);
             Assert.Equal(new[] { "shop", "13800138000", IXTEZO.Utls.StringUtls.MD5Big("pw"), "1" },
                 new[] { sms.Messages[0]["username"], sms.Messages[0]["mobile"], sms.Messages[0]["passwd"], sms.Messages[0]["md5"] });
-            Assert.Equal("1", TestSite.Run(() => EC.EcSMSBulk("13800138000,13900139000", "shop", "pw", false, "Your order is on its way.", true)));
-            Assert.Equal("13800138000,13900139000|Your order is on its way.|pw|0", sms.Messages[2]["mobile"] + "|" + sms.Messages[2]["content"] + "|" + sms.Messages[2]["passwd"] + "|" + sms.Messages[2]["md5"]);
+            Assert.Equal("1", TestSite.Run(() => EC.EcSMSBulk("13800138000,13900139000", "shop", "pw", false, "Your order A&B+1 #5 is on its way.", true)));
+            Assert.Equal("13800138000,13900139000|Your order A&B+1 #5 is on its way.|pw|0", sms.Messages[2]["mobile"] + "|" + sms.Messages[2]["content"] + "|" + sms.Messages[2]["passwd"] + "|" + sms.Messages[2]["md5"]);
         }
 
         [Theory]

@@ -44,7 +44,7 @@ namespace IXTEZO.BLL
 
                         smsInfo = EcContent.Substring(67 * (i - 1), (strContentWL - (67 * (i - 1))));
 
-                        string url = "http://www.workec.com/cgi-bin/sms/sms_send?username=" + EcName + "&passwd=" + EcPwd + "&mobile=" + mobile + "&content=" + smsInfo + "&code=utf-8&md5=" + md5;
+                        string url = "http://www.workec.com/cgi-bin/sms/sms_send?username=" + EcName + "&passwd=" + EcPwd + "&mobile=" + mobile + "&content=" + System.Web.HttpUtility.UrlEncode(smsInfo) + "&code=utf-8&md5=" + md5;
 
                         HttpWebRequest req = (HttpWebRequest)WebRequest.Create(url);
                         HttpWebResponse rsp = (HttpWebResponse)req.GetResponse();
@@ -105,7 +105,7 @@ namespace IXTEZO.BLL
 
                         smsInfo = EcContent.Substring(67 * (i - 1), (strContentWL - (67 * (i - 1))));
 
-                        string url = "http://www.workec.com/cgi-bin/sms/sms_send_batch?username=" + EcName + "&passwd=" + EcPwd + "&mobile=" + mobile + "&content=" + smsInfo + "&code=utf-8&md5=" + md5;
+                        string url = "http://www.workec.com/cgi-bin/sms/sms_send_batch?username=" + EcName + "&passwd=" + EcPwd + "&mobile=" + mobile + "&content=" + System.Web.HttpUtility.UrlEncode(smsInfo) + "&code=utf-8&md5=" + md5;
 
                         HttpWebRequest req = (HttpWebRequest)WebRequest.Create(url);
                         HttpWebResponse rsp = (HttpWebResponse)req.GetResponse();
