@@ -179,18 +179,24 @@ namespace IXTEZO.Tests
         }
 
         [Theory]
-        [InlineData("HW", "100x100")]
-        [InlineData("W", "100x50")]
-        [InlineData("H", "200x100")]
+        [InlineData("HW", "100x100 green")]
+        [InlineData("W", "100x50 green")]
+        [InlineData("H", "200x100 green")]
+        [InlineData("Cut", "100x100 red")]
         public void ThumbnailModesSizeThePicture(string mode, string size)
         {
             string r = TestSite.Run(() =>
             {
                 string dir = HttpContext.Current.Server.MapPath("/UploadFiles/mobmode/");
                 Directory.CreateDirectory(dir);
-                using (var b = new Bitmap(400, 200)) b.Save(dir + "m.png");
+                // Green left quarter, red middle half: a cut keeps the middle only.
+                using (var b = new Bitmap(400, 200))
+                {
+                    using (var g = Graphics.FromImage(b)) { g.Clear(Color.Red); g.FillRectangle(Brushes.Lime, 0, 0, 100, 200); }
+                    b.Save(dir + "m.png");
+                }
                 IXTEZO.Mobile.Config.ImageHelper.MakeSmallImage(dir + "m.png", dir + "out.jpg", 100, 100, HttpContext.Current.Request.QueryString["m"], 0);
-                using (var im = new Bitmap(dir + "out.jpg")) return im.Width + "x" + im.Height;
+                using (var im = new Bitmap(dir + "out.jpg")) return im.Width + "x" + im.Height + (im.GetPixel(2, im.Height / 2).G > 200 ? " green" : " red");
             }, query: "m=" + mode);
             Assert.Equal(size, r);
         }

@@ -29,8 +29,9 @@ namespace IXTEZO.Mobile.Config
                 MakeSmallImage(originalImagePath, thumbnailPath, width, height, flag);
         }
         /// <summary>
-        /// Works out the target size from the mode, then resizes the whole image to it. With "W",
-        /// width 120 and a 600x400 source, H = 400 * 120 / 600 = 80.
+        /// Works out the target size from the mode, then resizes the image to it, after "Cut" has
+        /// cut the middle part of the target's shape. With "W", width 120 and a 600x400 source,
+        /// H = 400 * 120 / 600 = 80.
         /// </summary>
         public static void MakeSmallImage(string originalImagePath, string thumbnailPath, int width, int height, string mode, int type, bool isContent)
         {
@@ -43,6 +44,7 @@ namespace IXTEZO.Mobile.Config
                 int towidth = image.Width;
                 int toheight = image.Height;
                 int x = 0;
+                int y = 0;
 
                 switch (mode)
                 {
@@ -66,15 +68,27 @@ namespace IXTEZO.Mobile.Config
                         {
                             towidth = image.Width;
                             toheight = image.Width * height / W;
-                            x = (image.Height - toheight) / 2;
+                            y = (image.Height - toheight) / 2;
                         }
                         break;
                     default:
                         break;
                 }
 
-                // Only W and H reach the resize. The whole source is drawn into them.
-                MakeSmallImage(originalImagePath, thumbnailPath, W, H, type);
+                if (mode == "Cut")
+                {
+                    // The cut part is saved beside the source, under the source's extension, which picks the GIF path.
+                    string cutPath = originalImagePath + "_cut" + Path.GetExtension(originalImagePath);
+                    using (Bitmap cut = new Bitmap(towidth, toheight))
+                    {
+                        using (Graphics g = Graphics.FromImage(cut)) g.DrawImage(image, new Rectangle(0, 0, towidth, toheight), x, y, towidth, toheight, GraphicsUnit.Pixel);
+                        cut.Save(cutPath, ImageFormat.Png);
+                    }
+                    MakeSmallImage(cutPath, thumbnailPath, W, H, type);
+                    File.Delete(cutPath);
+                }
+                else
+                    MakeSmallImage(originalImagePath, thumbnailPath, W, H, type);
                 image.Dispose();
             }
             catch (Exception)
