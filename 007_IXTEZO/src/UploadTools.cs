@@ -63,7 +63,7 @@ public class UploadTools
             if (!string.IsNullOrEmpty(dirPath))
             {
                 dirPath = dirPath.ToLower();
-                if (!dirPath.Contains("/uploadfiles/"))
+                if (!dirPath.Contains("/uploadfiles/") || dirPath.Contains(".."))
                 {
                     dirPath = string.Empty;
                 }
@@ -245,7 +245,7 @@ public class UploadTools
             {
 
                 dirPath = dirPath.ToLower();
-                if (!dirPath.Contains("/uploadfiles/"))
+                if (!dirPath.Contains("/uploadfiles/") || dirPath.Contains(".."))
                 {
                     dirPath = string.Empty;
                 }
@@ -386,7 +386,7 @@ public class UploadTools
             if (!string.IsNullOrEmpty(dirPath))
             {
                 dirPath = dirPath.ToLower();
-                if (!dirPath.Contains("/uploadfiles/"))
+                if (!dirPath.Contains("/uploadfiles/") || dirPath.Contains(".."))
                 {
                     dirPath = string.Empty;
                 }
@@ -1056,7 +1056,7 @@ public class UploadTools
             newFilePath = newFilePath.TrimStart('\\');
             newFilePath = Path.Combine(siteBase, uploadFilesPath.TrimStart('\\') + "compile\\" + newFilePath);
         }
-        var extName = Path.GetExtension(newFilePath);
+        var extName = Path.GetExtension(filepath);
         Int64 bit = size * 1024;
         if (info.Length > bit)
         {

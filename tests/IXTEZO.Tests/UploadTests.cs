@@ -139,13 +139,13 @@ namespace IXTEZO.Tests
                 using (var bmp = new Bitmap(900, 450))
                 {
                     for (int x = 0; x < 900; x++) for (int y = 0; y < 450; y++) bmp.SetPixel(x, y, Color.FromArgb(rnd.Next(256), rnd.Next(256), rnd.Next(256)));
-                    bmp.Save(dir + "big.jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
+                    bmp.Save(dir + "big.JPG", System.Drawing.Imaging.ImageFormat.Jpeg);
                     bmp.Save(dir + "col.jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
                 }
                 // Over 50 KB: the original is kept under /uploadfiles/compile/, the file shrinks to 600 wide, re-encoded.
-                long before = new FileInfo(dir + "big.jpg").Length;
-                int after = UploadTools.ResizePic(new FileInfo(dir + "big.jpg"), 50);
-                string res = (after > 0 && after < before) + "," + Image.FromFile(dir + "big.jpg").Width + ","
+                long before = new FileInfo(dir + "big.JPG").Length;
+                int after = UploadTools.ResizePic(new FileInfo(dir + "big.JPG"), 50);
+                string res = (after > 0 && after < before) + "," + Image.FromFile(dir + "big.JPG").Width + ","
                     + Directory.GetFiles(ctx.Server.MapPath("/uploadfiles/compile/"), "big.jpg", SearchOption.AllDirectories).Length;
                 // A column's size from ColumnExtend.xml: the file gets a new name at that size, its tbFiles row follows.
                 var list = ColumnExtendXMLTools.Deserialize();
