@@ -718,7 +718,8 @@ namespace IXTEZO.Mobile
                 return string.Empty;
             }
 
-            string badstr = "exec|insert|select|delete|update|chr|mid|master|truncate|declare|'|or|create|drop";
+            // The quote goes first and only whole words go after it, so no removal joins two parts into a keyword.
+            string badstr = "'|exec|insert|select|delete|update|chr|mid|master|truncate|declare|or|create|drop";
 
             inputStr = inputStr.ToLower();// 统一转为小写
 
@@ -726,7 +727,7 @@ namespace IXTEZO.Mobile
 
             for (int i = 0; i < badstrary.Length; i++)
             {
-                inputStr = inputStr.Replace(badstrary[i], string.Empty);
+                inputStr = Regex.Replace(inputStr, i == 0 ? "'" : @"\b" + badstrary[i] + @"\b", string.Empty);
             }
             return inputStr.Trim();
         }

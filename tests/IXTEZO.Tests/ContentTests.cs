@@ -206,7 +206,7 @@ namespace IXTEZO.Tests
                 Site.IncreaseHits(QI("id"), "tbNews");
                 var dt = new System.Data.DataTable();
                 dt.Columns.Add("Tag");
-                dt.Rows.Add("a,b"); dt.Rows.Add("b,c'd");
+                dt.Rows.Add("a,b"); dt.Rows.Add("b,c'd,");
                 string s = Site.GetTagQuery(dt) + "|";
                 try { Site.ShowMsgPage("Back", "/x?a=1", "Done", IXTEZO.OEnum.Common.MessageType.Successful); }
                 catch (System.Threading.ThreadAbortException) { System.Threading.Thread.ResetAbort(); }

@@ -283,6 +283,19 @@ namespace IXTEZO.Tests
         // Small helpers of pages and templates: cutting text, keeping chosen tags, extension values, list paging
         // links, survey options and template, custom form templates (and the bracket check).
         [Fact]
+        public void DomainComesFromTheRequestWhenNoneIsSet()
+        {
+            string got = TestSite.Run(() =>
+            {
+                var cached = typeof(SysCommon).GetField("domain", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+                ComUtls.AddCache("__obvilix__SiteDomain", "");
+                try { cached.SetValue(null, ""); return SysCommon.GetDomain(); }
+                finally { ComUtls.RemoveCache("__obvilix__SiteDomain"); cached.SetValue(null, ""); }
+            }, path: "/");
+            Assert.Equal("http://127.0.0.1/", got);
+        }
+
+        [Fact]
         public void PageHelpers()
         {
             string got = TestSite.Run(() =>

@@ -28,7 +28,7 @@ namespace IXTEZO.Tests
         [InlineData(0, 0, true)]
         public void SetKeywordLinksUpToRepeatOccurrences(int repeat, int links, bool myTool)
         {
-            string t = "w" + Guid.NewGuid().ToString("N").Substring(0, 10);
+            string t = "w" + Guid.NewGuid().ToString("N").Substring(0, 10) + "(1)";
             long col = (long)TestSite.Sql("INSERT INTO tbKeywordColumn (Title, ParentID, Enable, InputTime) VALUES (@p0, 0, 1, NOW())", t);
             TestSite.Sql("INSERT INTO tbKeyword (Title, ColumnID, URL, Len, Enable, InputTime) VALUES (@p0, @p1, '/k.html', @p2, 1, NOW())", t, col, t.Length);
             string text = string.Join(" " + t + " ", "一 二 三 四 五 六".Split(' '));
@@ -39,7 +39,7 @@ namespace IXTEZO.Tests
                 return set(TestSite.Q("x"), 5, int.Parse(TestSite.Q("r")), int.Parse(TestSite.Q("c")));
             }, query: "x=" + HttpUtility.UrlEncode(text) + "&r=" + repeat + "&c=" + col + "&m=" + myTool);
             // Each link stands alone (no link inside a link) and the text is kept.
-            Assert.Equal(links, Regex.Matches(r, "<a href=\"/k.html\" class='con_kwd'[^>]*>" + t + "</a>").Count);
+            Assert.Equal(links, Regex.Matches(r, "<a href=\"/k.html\" class='con_kwd'[^>]*>" + Regex.Escape(t) + "</a>").Count);
             Assert.Equal(text, Regex.Replace(r, "<[^>]+>", ""));
         }
 
@@ -53,6 +53,13 @@ namespace IXTEZO.Tests
                 StringUtls.CreateURLListByCode("电脑,pc", "/tag/", "t", ",", ".html"));
             Assert.Equal("", StringUtls.CreateURLListByCode("", "/tag/", "t", ",", ".html"));
             Assert.Equal("ab", StringUtls.RemoveTag("<b>a</b><br/>b"));
+        }
+
+        [Fact]
+        public void FiltersKeepOrdinaryWordsAndCatchEveryHandler()
+        {
+            Assert.Equal("word order, midday", IXTEZO.Mobile.String.FilterSql("Word order, midday"));
+            Assert.Equal("<img <I>onload:</I>=\"show()\" alt=\"one\">", StringUtls.Filt_JS("<img onload=\"show()\" alt=\"one\">"));
         }
 
         [Fact]

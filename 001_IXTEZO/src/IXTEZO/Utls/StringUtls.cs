@@ -526,7 +526,7 @@ namespace IXTEZO.Utls
             myReg = new Regex("(vbs:)", RegexOptions.IgnoreCase);
             InputString = myReg.Replace(InputString, "<I>vbs:</I>");
 
-            myReg = new Regex("(on(mouse|Exit|error|click|key))", RegexOptions.IgnoreCase);
+            myReg = new Regex("(\\bon(\\w+))(?=\\s*=)", RegexOptions.IgnoreCase);
             InputString = myReg.Replace(InputString, "<I>on$2:</I>");
 
             return InputString;

@@ -37,7 +37,7 @@ namespace Obvilix.Utls
             for (int j = 0; j < oTable.Rows.Count && i < KeywordMax; j++)
             {
                 DataRow oRow = oTable.Rows[j];
-                sc = new Regex(@"(?!<[^>]*)" + oRow["Title"].ToString() + @"(?![^<]*>)", RegexOptions.IgnoreCase);
+                sc = new Regex(@"(?!<[^>]*)" + Regex.Escape(oRow["Title"].ToString()) + @"(?![^<]*>)", RegexOptions.IgnoreCase);
                 ArrayList list = GetIndexOf(oRow["Title"].ToString(), Content);
 
                 //如果这行有符合的关键词的话

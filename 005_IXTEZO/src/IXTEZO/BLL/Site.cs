@@ -207,7 +207,7 @@ namespace IXTEZO.BLL
                 string[] itemTagArr = itemTags.Split(',');
                 foreach (string tag in itemTagArr)
                 {
-                    if (!resuilt.Contains(tag))
+                    if (tag != string.Empty && !resuilt.Contains(tag))
                     {
                         resuilt.Add(tag);
                     }

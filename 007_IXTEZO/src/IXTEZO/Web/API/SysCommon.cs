@@ -842,7 +842,7 @@ namespace IXTEZO.Web.API
                 string requrl = HttpContext.Current.Request.Url.AbsoluteUri.ToLower();
                 string ABSP = HttpContext.Current.Request.Url.AbsolutePath.ToLower();
 
-                int next = requrl.IndexOf(ABSP);
+                int next = requrl.IndexOf(ABSP, requrl.IndexOf("//") + 2);
                 if (next > 0)
                 {
                     return domain = requrl.Substring(0, next + 1);
